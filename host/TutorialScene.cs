@@ -1,0 +1,7 @@
+/// <summary>The "Tutorial" scene.</summary>
+public static class TutorialScene
+{
+    public static void Build()
+    {
+    }
+}
