@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -30,17 +31,22 @@ public sealed class GameRun : IDisposable
         GameHost.Start();
     }
 
-    /// <summary>Static fields start as in a new process.</summary>
+    static Dictionary<FieldInfo, object> initial;
+
+    /// <summary>Static fields start as in a new process: the values they had before the first run, arrays copied.</summary>
     static void ResetStatics()
     {
-        foreach (Type t in typeof(GeneralSettings).Assembly.GetTypes())
+        if (initial == null)
         {
-            if (t.IsGenericTypeDefinition) continue;
-            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsLiteral && !f.IsInitOnly))
-                f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-            t.TypeInitializer?.Invoke(null, null);
+            initial = new Dictionary<FieldInfo, object>();
+            foreach (Type t in typeof(GeneralSettings).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition))
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsLiteral && !f.IsInitOnly))
+                    initial[f] = Copy(f.GetValue(null));
         }
+        foreach (KeyValuePair<FieldInfo, object> f in initial) f.Key.SetValue(null, Copy(f.Value));
     }
+
+    static object Copy(object value) { return value is Array a ? a.Clone() : value; }
 
     /// <summary>Runs host commands, one a line, and returns what they printed.</summary>
     public string Do(params string[] commands)
