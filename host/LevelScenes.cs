@@ -53,7 +53,7 @@ public static class LevelScenes
         MenuManager menuManager = Add<MenuManager>("MenuManager");
         GameObject canvas = Obj("Canvas");
         foreach (string menu in new[] { "gamePlayMenu", "highScoreMenu", "pauseMenu", "penaltyPauseMenu", "startMenu", "videoForCoinsMenu" })
-            Obj(menu, canvas).AddComponent<Menu>();
+            Obj(menu, canvas, menu != "videoForCoinsMenu").AddComponent<Menu>(); // levels 4-10 leave the offer as the scene holds it: hidden
         Named("pauseMenu").AddComponent<Animator>();
         GameObject gamePlay = Named("gamePlayMenu");
         foreach (string holder in new[] { "item1AnimHolder", "item2AnimHolder", "item3AnimHolder", "item4AnimHolder", "buttonHintAnimHolder" })
@@ -96,7 +96,8 @@ public static class LevelScenes
     {
         GameObject root = Obj("Game_" + side, game, true, 0, y);
         GameObject hidden = Obj("HiddenObjects", root);
-        Obj("Background" + side, root, true, 0, 0, 10).AddComponent<BoxCollider2D>().size = new Vector2(100, 100);
+        // Its centre (where "tap BackgroundLeft" lands) lies above the objects' rows, so that tap is a miss.
+        Obj("Background" + side, root, true, 0, 8, 10).AddComponent<BoxCollider2D>().size = new Vector2(100, 100);
         return objects.Select((o, i) =>
         {
             GameObject go = Obj("Object_" + o.k + "_" + side, hidden, true, -5.6f + (i % 9) * 1.4f, -6f + (i / 9) * 2.5f);

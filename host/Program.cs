@@ -15,6 +15,7 @@ using UnityEngine.UI;
 ///   send Name Method arg      a native plug-in's message to object Name
 ///   wait S                    run frames for S seconds
 ///   text Name                 print what the Text on object Name shows
+///   show Name                 print whether object Name is shown, its scale and place (and an Image's fill)
 ///   prefs                     print the saved PlayerPrefs
 /// </summary>
 public static class GameHost
@@ -59,6 +60,7 @@ public static class GameHost
                 case "send": Send(line.Split(new[] { ' ' }, 4)); Frames(1); break;
                 case "wait": Frames((int)Math.Round(Float(p[1]) * 60)); break;
                 case "text": Console.WriteLine(p[1] + ": " + FindAny(p[1]).GetComponent<Text>().text); break;
+                case "show": Show(p[1], FindAny(p[1])); break;
                 case "prefs": foreach (string s in PlayerPrefs.Dump()) Console.WriteLine(s); break;
                 default: Console.WriteLine("unknown command: " + p[0]); break;
             }
@@ -67,6 +69,13 @@ public static class GameHost
         {
             Console.WriteLine("cannot do '" + line + "': " + e.Message);
         }
+    }
+
+    static void Show(string name, GameObject go)
+    {
+        Image image = go.GetComponent<Image>();
+        Console.WriteLine(name + ": " + (go.activeInHierarchy ? "shown" : go.activeSelf ? "on, in a hidden parent" : "hidden") + ", scale " + go.transform.localScale
+            + ", at " + ((RectTransform)go.transform).anchoredPosition + (image != null ? ", fill " + image.fillAmount.ToString(CultureInfo.InvariantCulture) : ""));
     }
 
     static float Float(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
@@ -83,8 +92,9 @@ public static class GameHost
         Type type = typeof(GameControllerMenu).Assembly.GetType(tm[0]) ?? typeof(GameObject).Assembly.GetType(tm[0]);
         Component c = Resources.FindObjectsOfTypeAll(type).Cast<Component>().OrderBy(x => x.gameObject.activeInHierarchy ? 0 : 1).First();
         MethodInfo m = type.GetMethods().First(x => x.Name == tm[1]);
-        object[] args = m.GetParameters().Length == 0 ? null
-            : new object[] { m.GetParameters()[0].ParameterType == typeof(int) ? (object)int.Parse(arg) : arg };
+        Type parameter = m.GetParameters().Length == 0 ? null : m.GetParameters()[0].ParameterType;
+        object[] args = parameter == null ? null
+            : new object[] { parameter == typeof(int) ? int.Parse(arg) : parameter == typeof(GameObject) ? FindAny(arg) : (object)arg };
         m.Invoke(c, args);
     }
 
@@ -113,6 +123,8 @@ public static class GameHost
     /// <summary>An object by name or path, active ones first, else an inactive one.</summary>
     public static GameObject FindAny(string name)
     {
-        return GameObject.Find(name) ?? Resources.FindObjectsOfTypeAll<GameObject>().FirstOrDefault(g => g.name == name);
+        string[] path = name.Split(new[] { '/' }, 2);
+        return GameObject.Find(name) ?? Resources.FindObjectsOfTypeAll<GameObject>().Where(g => g.name == path[0])
+            .Select(g => path.Length == 1 ? g : g.transform.Find(path[1])?.gameObject).FirstOrDefault(g => g != null);
     }
 }

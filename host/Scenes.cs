@@ -60,12 +60,30 @@ public static class Scenes
         menu.startElements.crossEvent = cross.AddComponent<CrossPromotionAnimEvent>();
         Obj("rectLevel_1", m.levelMenu_1);
         Obj("rectLevel_2", m.levelMenu_2);
+        Obj("exitBtnSubMenu", m.settingsSubMenu);
+        Obj("exitBtnLngMenu", m.language);
+        Obj("exitBtnSettingsMenu", m.settings);
         menu.wifiIcon = Obj("wifiIcon", canvas, false);
         Obj("Language", m.settings);
+
+        // The texts sit in their menus.
+        menu.logoTexts = new Logo();
+        Fill(menu.logoTexts, m.logo);
+        menu.videoElements = new VideoForCoinsElements();
+        Fill(menu.videoElements, m.videoForCoinsMenu);
+        menu.menuSettingsTexts = new MenuSettingsTexts();
+        foreach (var f in typeof(MenuSettingsTexts).GetFields())
+        {
+            GameObject owner = f.Name.StartsWith("lng") || f.Name == "selectYourLanguage" ? m.language
+                : f.Name.StartsWith("quit") ? m.quitMenu : f.Name == "settings" || f.Name == "languageBtn" ? m.settings : m.rateUsMenu;
+            f.SetValue(menu.menuSettingsTexts, Label(f.Name, owner));
+        }
 
         // The worlds menu: two world cards; world two has a lock, a stars card and a play button.
         GameControllerWorlds worlds = Add<GameControllerWorlds>("GameControllerWorlds");
         worlds.menuManagerScript = menu.menuManagerScript;
+        worlds.menus = new MenusInWorlds();
+        foreach (var f in typeof(MenusInWorlds).GetFields()) f.SetValue(worlds.menus, typeof(MenusInMenuScene).GetField(f.Name).GetValue(m));
         GameObject scroll = Obj("Scroll", m.worldMenu);
         worlds.scrollTransform = (RectTransform)scroll.transform;
         worlds.worlds = Array(2, i => Obj("World" + (i + 1), scroll, true, i * 1000));
@@ -81,33 +99,34 @@ public static class Scenes
             playButtons = new[] { Label("PlayText", Obj("World1PlayButton", worlds.worlds[0])), Label("PlayText", worlds.playButtons[0]) }
         };
 
-        // The two level menus: a card a slot.
-        menu.gameControllerMainMenu = LevelMenu<GameControllerMainMenu>(m.levelMenu_1, "W1Slot", 9);
-        menu.gameControllerMainMenu2 = LevelMenu<GameControllerMainMenu2>(m.levelMenu_2, "W2Slot", 10);
-        GameControllerMainMenu[] levelMenus = { menu.gameControllerMainMenu, menu.gameControllerMainMenu2 };
+        // The two level menus: a card a slot, with its points to the next star, stars, lock and play button.
+        menu.gameControllerMainMenu = Add<GameControllerMainMenu>("GameControllerMainMenu");
+        menu.gameControllerMainMenu2 = Add<GameControllerMainMenu2>("GameControllerMainMenu2");
+        GameObject[] cards = Array(9, i => Obj("W1Slot" + i, m.levelMenu_1)).Concat(Array(10, i => Obj("W2Slot" + i, m.levelMenu_2))).ToArray();
+        Text[] points = cards.Select(c => Label("PointsToNextStar", c)).ToArray();
+        Image[] stars = cards.Select(c => Add<Image>("Stars", c)).ToArray();
+        GameObject[] locks = cards.Select(c => Obj("Lock", c)).ToArray();
+        GameObject[] buttons = cards.Select(c => Obj("PlayButton", c)).ToArray();
         menu.levelsTexts = new LevelsTexts
         {
-            lockTexts = levelMenus.SelectMany(l => l.lockInfo.Select(x => x.GetComponentInChildren<Text>())).ToArray(),
-            pointsToNextStars = levelMenus.SelectMany(l => l.pointsToNextStars).ToArray(),
-            playButtons = levelMenus.SelectMany(l => l.playButtons.Select(x => x.GetComponentInChildren<Text>())).ToArray()
+            lockTexts = locks.Select(l => Label("LockText", l)).ToArray(),
+            pointsToNextStars = points,
+            playButtons = buttons.Select(b => Label("PlayText", b)).ToArray()
         };
+        menu.gameControllerMainMenu.pointsToNextStars = points.Take(9).ToArray();
+        menu.gameControllerMainMenu.stars = stars.Take(9).ToArray();
+        menu.gameControllerMainMenu.lockInfo = locks.Take(9).ToArray();
+        menu.gameControllerMainMenu.playButtons = buttons.Take(9).ToArray();
+        menu.gameControllerMainMenu2.pointsToNextStars = points.Skip(9).ToArray();
+        menu.gameControllerMainMenu2.stars = stars.Skip(9).ToArray();
+        menu.gameControllerMainMenu2.lockInfo = locks.Skip(9).ToArray();
+        menu.gameControllerMainMenu2.playButtons = buttons.Skip(9).ToArray();
 
         Fill(menu, canvas);
         Fill(worlds, canvas);
         AdManager ads = Add<AdManager>("AdManager");
         Fill(ads, canvas);
         SetFonts();
-    }
-
-    static T LevelMenu<T>(GameObject levelMenu, string prefix, int slots) where T : GameControllerMainMenu
-    {
-        T script = Add<T>(prefix + "Menu");
-        GameObject[] cards = Array(slots, i => Obj(prefix + i, levelMenu));
-        script.pointsToNextStars = cards.Select(c => Label("PointsToNextStar", c)).ToArray();
-        script.stars = cards.Select(c => Add<Image>("Stars", c)).ToArray();
-        script.lockInfo = cards.Select(c => { GameObject l = Obj("Lock", c); Label("LockText", l); return l; }).ToArray();
-        script.playButtons = cards.Select(c => { GameObject b = Obj("PlayButton", c); Label("PlayText", b); return b; }).ToArray();
-        return script;
     }
 
     /// <summary>Texts the builders made show the first normal font, as the scene's texts do.</summary>

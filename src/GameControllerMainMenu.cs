@@ -2,9 +2,9 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// World one's level menu: one card a slot (level, then its time attack), with its stars, lock and
-/// points to the next star. The first slot is open; each next one opens once the slot before it
-/// has won a star.
+/// World one's level menu: a card a slot (0 = level 1, 1/2 = level 2 and its time attack, ...
+/// 7/8 = level 5) with its stars, lock and points to the next star. The first slot is open; each
+/// next one opens once the slot before it has won a star.
 /// </summary>
 public class GameControllerMainMenu : MonoBehaviour
 {
@@ -13,81 +13,55 @@ public class GameControllerMainMenu : MonoBehaviour
 	public GameObject[] lockInfo;
 	public GameObject[] playButtons;
 
-	protected virtual int[] Points { get { return GeneralSettings.points; } }
-	protected virtual int[] StarsWon { get { return GeneralSettings.starsWonInLevel; } }
-	protected virtual int[][] Thresholds
-	{
-		get
-		{
-			return new int[][] { GeneralSettings.pointsForFirstStarInLevel, GeneralSettings.pointsForSecondStarInLevel,
-				GeneralSettings.pointsForThirdStarInLevel, GeneralSettings.pointsForFourthStarInLevel, GeneralSettings.pointsForFifthStarInLevel };
-		}
-	}
-	protected virtual int UnlockedSlots
-	{
-		get { return GeneralSettings.numberOfUnlockedLevelInWorldOne; }
-		set { GeneralSettings.numberOfUnlockedLevelInWorldOne = value; }
-	}
-
 	void Awake()
 	{
-		UnlockLevels();
-	}
-
-	/// <summary>Counts the open slots and shows each card's stars and lock.</summary>
-	public void UnlockLevels()
-	{
-		int unlocked = 1;
-		while (unlocked < StarsWon.Length && StarsWon[unlocked - 1] > 0)
+		// Counted here, before the worlds menu sums the stars of the open slots.
+		GeneralSettings.numberOfUnlockedLevelInWorldOne = 1;
+		while (GeneralSettings.numberOfUnlockedLevelInWorldOne < GeneralSettings.starsWonInLevel.Length
+			&& GeneralSettings.starsWonInLevel[GeneralSettings.numberOfUnlockedLevelInWorldOne - 1] > 0)
 		{
-			unlocked++;
+			GeneralSettings.numberOfUnlockedLevelInWorldOne++;
 		}
-		UnlockedSlots = unlocked;
 
 		for (int i = 0; i < lockInfo.Length; i++)
 		{
-			lockInfo[i].SetActive(i >= unlocked);
-			playButtons[i].SetActive(i < unlocked);
-			stars[i].fillAmount = StarsWon[i] / 5f;
+			lockInfo[i].SetActive(i >= GeneralSettings.numberOfUnlockedLevelInWorldOne);
+			playButtons[i].SetActive(i < GeneralSettings.numberOfUnlockedLevelInWorldOne);
+			stars[i].fillAmount = GeneralSettings.starsWonInLevel[i] / 5f;
 		}
 	}
 
 	public void SetPointsToNextStars()
 	{
+		int[][] thresholds = { GeneralSettings.pointsForFirstStarInLevel, GeneralSettings.pointsForSecondStarInLevel,
+			GeneralSettings.pointsForThirdStarInLevel, GeneralSettings.pointsForFourthStarInLevel, GeneralSettings.pointsForFifthStarInLevel };
+
 		for (int i = 0; i < pointsToNextStars.Length; i++)
 		{
-			int next = 0;
-			foreach (int[] threshold in Thresholds)
+			pointsToNextStars[i].text = LanguageManager.youWonAllStars;
+			foreach (int[] threshold in thresholds)
 			{
-				if (Points[i] < threshold[i])
+				if (GeneralSettings.points[i] < threshold[i])
 				{
-					next = threshold[i];
+					pointsToNextStars[i].text = LanguageManager.pointsToNextStar + (threshold[i] - GeneralSettings.points[i]).ToString("##,#");
 					break;
 				}
 			}
-			pointsToNextStars[i].text = next > 0
-				? LanguageManager.pointsToNextStar + (next - Points[i]).ToString("##,#")
-				: LanguageManager.youWonAllStars;
 		}
 	}
 
 	/// <summary>A card's play button: an open slot starts through the "Loading" scene; a locked one does nothing.</summary>
-	public void PlayLevel(int slot)
+	public void PlayLevel(int level)
 	{
-		if (slot >= UnlockedSlots)
+		if (level >= GeneralSettings.numberOfUnlockedLevelInWorldOne)
 		{
-			Debug.Log("Slot " + slot + " is locked.");
+			Debug.Log("Level slot " + level + " is locked.");
 			return;
 		}
 		SoundManager.Instance.SoundClickPlay();
-		SaveLevel(slot);
+		GeneralSettings.currentLevel = level;
+		PlayerPrefs.SetInt("level", GeneralSettings.currentLevel);
 		PlayerPrefs.Save();
 		Application.LoadLevel("Loading");
-	}
-
-	protected virtual void SaveLevel(int slot)
-	{
-		GeneralSettings.currentLevel = slot;
-		PlayerPrefs.SetInt("level", slot);
 	}
 }

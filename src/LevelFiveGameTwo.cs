@@ -309,7 +309,7 @@ public class LevelFiveGameTwo : MonoBehaviour
 
     private void StartGame()
     {
-        Debug.Log("game number in lvl: " + GeneralSettings.gameNumberInLevel[5]);
+        Debug.Log("game number in lvl: " + GeneralSettings.gameNumberInLevel[7]);
         // Game number 2 of the level stored at index 7 is the only game this script runs.
         if (GeneralSettings.gameNumberInLevel[7] == 2)
         {

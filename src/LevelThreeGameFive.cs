@@ -113,28 +113,6 @@ public class LevelThreeGameFive : MonoBehaviour
                 hiddenObjectsInThisGame_left[i].collider2D.enabled = false;
                 hiddenObjectsInThisGame_right[i].collider2D.enabled = false;
             }
-            //only the "left" part of the object is in the dictionary, but both sides are needed. You can't use the checkMouseClick because it only leads to that first passed object!
-            gameController.hiddenObjectsDictionary =
-                new Dictionary<string,string>(hiddenObjectsInThisGame_left.Length);
-            // Dictionary.Add throws on a duplicate key, so every hiddenObjectName on the left must
-            // be unique.
-            for (var i = 0; i < hiddenObjectsInThisGame_left.Length; i++)
-            {
-                gameController.hiddenObjectsDictionary.Add(hiddenObjectsInThisGame_left[i].GetComponent<HiddenObject>().hiddenObjectName,
-                                    hiddenObjectsInThisGame_left[i].GetComponent<HiddenObject>().translatedWord);
-            }
-
-            // keys[0] to keys[3] below need at least four objects.
-            keys = new List<string>(gameController.hiddenObjectsDictionary.Keys);
-
-            //fill items here according to keys
-            gameController.items.item1text.text = gameController.hiddenObjectsDictionary[keys[0]];
-            gameController.items.item2text.text = gameController.hiddenObjectsDictionary[keys[1]];
-            gameController.items.item3text.text = gameController.hiddenObjectsDictionary[keys[2]];
-            gameController.items.item4text.text = gameController.hiddenObjectsDictionary[keys[3]];
-
-            // The localized words are assigned after the dictionary and the item texts were
-            // filled, so those keep the values set on the components before this point.
             hiddenObjectsInThisGame_left[0].GetComponent<HiddenObject>().translatedWord = LanguageManager.windowBlind;
             hiddenObjectsInThisGame_left[1].GetComponent<HiddenObject>().translatedWord = LanguageManager.binoculars;
             hiddenObjectsInThisGame_left[2].GetComponent<HiddenObject>().translatedWord = LanguageManager.washingMachine;
@@ -224,6 +202,26 @@ public class LevelThreeGameFive : MonoBehaviour
             hiddenObjectsInThisGame_right[41].GetComponent<HiddenObject>().translatedWord = LanguageManager.bearPin;
             hiddenObjectsInThisGame_right[42].GetComponent<HiddenObject>().translatedWord = LanguageManager.birdPin;
             hiddenObjectsInThisGame_right[43].GetComponent<HiddenObject>().translatedWord = LanguageManager.plushBunny;
+
+            //only the "left" part of the object is in the dictionary, but both sides are needed. You can't use the checkMouseClick because it only leads to that first passed object!
+            gameController.hiddenObjectsDictionary =
+                new Dictionary<string,string>(hiddenObjectsInThisGame_left.Length);
+            // Dictionary.Add throws on a duplicate key, so every hiddenObjectName on the left must
+            // be unique.
+            for (var i = 0; i < hiddenObjectsInThisGame_left.Length; i++)
+            {
+                gameController.hiddenObjectsDictionary.Add(hiddenObjectsInThisGame_left[i].GetComponent<HiddenObject>().hiddenObjectName,
+                                    hiddenObjectsInThisGame_left[i].GetComponent<HiddenObject>().translatedWord);
+            }
+
+            // keys[0] to keys[3] below need at least four objects.
+            keys = new List<string>(gameController.hiddenObjectsDictionary.Keys);
+
+            //fill items here according to keys
+            gameController.items.item1text.text = gameController.hiddenObjectsDictionary[keys[0]];
+            gameController.items.item2text.text = gameController.hiddenObjectsDictionary[keys[1]];
+            gameController.items.item3text.text = gameController.hiddenObjectsDictionary[keys[2]];
+            gameController.items.item4text.text = gameController.hiddenObjectsDictionary[keys[3]];
 
             // This must run after the words are assigned, because EnableCollider looks objects up
             // by translatedWord.

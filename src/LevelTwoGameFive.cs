@@ -111,23 +111,6 @@ public class LevelTwoGameFive : MonoBehaviour
                 hiddenObjectsInThisGame_right[i].collider2D.enabled = false;
             }
 
-            // Add throws on a duplicate key, so every left object needs a unique hiddenObjectName.
-            gameController.hiddenObjectsDictionary = new Dictionary<string, string>(hiddenObjectsInThisGame_left.Length);
-            for (int i = 0; i < hiddenObjectsInThisGame_left.Length; i++)
-            {
-                gameController.hiddenObjectsDictionary.Add(hiddenObjectsInThisGame_left[i].GetComponent<HiddenObject>().hiddenObjectName,
-                    hiddenObjectsInThisGame_left[i].GetComponent<HiddenObject>().translatedWord);
-            }
-
-            // The four lines below need at least four entries. The order of keys follows the
-            // dictionary's enumeration order.
-            keys = new List<string>(gameController.hiddenObjectsDictionary.Keys);
-            //Put the first 4 words from the dictionary on the screen
-            gameController.items.item1text.text = gameController.hiddenObjectsDictionary[keys[0]];
-            gameController.items.item2text.text = gameController.hiddenObjectsDictionary[keys[1]];
-            gameController.items.item3text.text = gameController.hiddenObjectsDictionary[keys[2]];
-            gameController.items.item4text.text = gameController.hiddenObjectsDictionary[keys[3]];
-
             // Fixed indices 0 to 41 mean each array needs at least 42 elements. Both sides get the
             // same word at the same index, and RemoveFromScreen and the collider lookup rely on
             // that pairing.
@@ -216,6 +199,23 @@ public class LevelTwoGameFive : MonoBehaviour
             hiddenObjectsInThisGame_left[39].GetComponent<HiddenObject>().translatedWord = LanguageManager.greenFlower;
             hiddenObjectsInThisGame_left[40].GetComponent<HiddenObject>().translatedWord = LanguageManager.ladybug;
             hiddenObjectsInThisGame_left[41].GetComponent<HiddenObject>().translatedWord = LanguageManager.padlock;
+
+            // Add throws on a duplicate key, so every left object needs a unique hiddenObjectName.
+            gameController.hiddenObjectsDictionary = new Dictionary<string, string>(hiddenObjectsInThisGame_left.Length);
+            for (int i = 0; i < hiddenObjectsInThisGame_left.Length; i++)
+            {
+                gameController.hiddenObjectsDictionary.Add(hiddenObjectsInThisGame_left[i].GetComponent<HiddenObject>().hiddenObjectName,
+                    hiddenObjectsInThisGame_left[i].GetComponent<HiddenObject>().translatedWord);
+            }
+
+            // The four lines below need at least four entries. The order of keys follows the
+            // dictionary's enumeration order.
+            keys = new List<string>(gameController.hiddenObjectsDictionary.Keys);
+            //Put the first 4 words from the dictionary on the screen
+            gameController.items.item1text.text = gameController.hiddenObjectsDictionary[keys[0]];
+            gameController.items.item2text.text = gameController.hiddenObjectsDictionary[keys[1]];
+            gameController.items.item3text.text = gameController.hiddenObjectsDictionary[keys[2]];
+            gameController.items.item4text.text = gameController.hiddenObjectsDictionary[keys[3]];
 
             // Must run after the words are assigned, because it enables colliders by
             // translatedWord.
