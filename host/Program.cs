@@ -65,9 +65,9 @@ public static class GameHost
                 default: Console.WriteLine("unknown command: " + p[0]); break;
             }
         }
-        catch (Exception e) when (e is IndexOutOfRangeException || e is NullReferenceException || e is FormatException || e is ArgumentException)
+        catch (Exception e)
         {
-            Console.WriteLine("cannot do '" + line + "': " + e.Message);
+            Console.WriteLine("cannot do '" + line + "': " + (e.InnerException ?? e).Message);
         }
     }
 

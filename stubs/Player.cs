@@ -1,6 +1,7 @@
 // Stand-in for Unity's player loop: scenes built by registered builders, the life cycle of
 // MonoBehaviours (Awake, OnEnable, Start, Update, OnDisable), coroutines, Invoke and fixed 1/60 s
-// frames. The host registers scenes and runs frames through this class.
+// frames. As in Unity, an exception in a script is logged and the frame goes on. The host
+// registers scenes and runs frames through this class.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -136,8 +137,12 @@ namespace UnityEngine
         {
             MethodInfo m = FindMethod(mb.GetType(), method, 0);
             if (m == null) return;
-            object r = m.Invoke(mb, null);
-            if (r is IEnumerator e) mb.StartCoroutine(e);
+            try
+            {
+                object r = m.Invoke(mb, null);
+                if (r is IEnumerator e) mb.StartCoroutine(e);
+            }
+            catch (TargetInvocationException e) { Debug.LogError(mb.GetType().Name + "." + method + ": " + e.InnerException); }
         }
 
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
@@ -172,7 +177,10 @@ namespace UnityEngine
             while (!r.stopped && r.stack.Count > 0)
             {
                 IEnumerator top = r.stack.Peek();
-                if (!top.MoveNext()) { r.stack.Pop(); continue; }
+                bool more;
+                try { more = top.MoveNext(); }
+                catch (Exception e) { Debug.LogError("Coroutine of " + r.owner.GetType().Name + ": " + e); r.stack.Clear(); break; }
+                if (!more) { r.stack.Pop(); continue; }
                 object y = top.Current;
                 if (y is WaitForSeconds w) { r.waitUntil = Time.time + w.seconds; r.waitFrame = frame; return; }
                 if (y is IEnumerator nested) { r.stack.Push(nested); continue; }

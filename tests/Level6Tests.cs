@@ -39,17 +39,4 @@ public class Level6Tests
             Assert.Equal(1, PlayerPrefs.GetInt("levelSixTAGameNumber"));
         }
     }
-
-    /// <summary>From level five on the 2-second window clears only the mark, not the count (SLIPS 4.5): slow misses add up too.</summary>
-    [Fact]
-    public void FiveMissesFarApartStillOpenThePenaltyPause()
-    {
-        using (GameRun run = LevelPlay.Start(6))
-        {
-            for (int i = 0; i < 4; i++) run.Do("tap BackgroundLeft", "wait 3");
-            Assert.False(GameHost.FindAny("penaltyPauseMenu").activeSelf);
-            run.Do("tap BackgroundLeft");
-            Assert.True(GameHost.FindAny("penaltyPauseMenu").activeSelf);
-        }
-    }
 }

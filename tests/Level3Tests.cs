@@ -1,0 +1,38 @@
+using UnityEngine;
+using Xunit;
+
+public class Level3Tests
+{
+    /// <summary>Game five sets its words before it lists them (a slip mended), so the list shows them.</summary>
+    [Fact]
+    public void GameFiveListsItsWordsAndEndsWithTheNextGameSaved()
+    {
+        using (GameRun run = LevelPlay.Start(3, gameNumber: 5))
+        {
+            Assert.Equal("Window Blind", run.Text("item1text"));
+            Assert.Equal("0 / 6", run.Text("scoreText"));
+            LevelPlay.FindAll(run);
+            run.Do("wait 3");
+            Assert.True(GameHost.FindAny("highScoreMenu").activeSelf);
+            Assert.Equal(6, PlayerPrefs.GetInt("levelThreeGameNumber"));
+            Assert.Equal(120, PlayerPrefs.GetInt("coins"));
+            Assert.Equal(210000, PlayerPrefs.GetInt("pointsInLevelThree"));
+        }
+    }
+
+    [Fact]
+    public void TimeAttackEndsWhenItsClockRunsOut()
+    {
+        using (GameRun run = LevelPlay.Start(3, timeAttack: true))
+        {
+            Assert.Equal("0 / 7", run.Text("scoreText"));
+            run.Do("tap " + LevelPlay.ToFind()[0].name, "wait 25");
+            Assert.False(GameHost.FindAny("highScoreMenu").activeSelf);
+            run.Do("wait 8");
+            Assert.Equal("00:00", run.Text("timeText"));
+            Assert.True(GameHost.FindAny("highScoreMenu").activeSelf);
+            Assert.Equal(10000, PlayerPrefs.GetInt("pointsInLevelThreeTA"));
+            Assert.Equal(120, PlayerPrefs.GetInt("coins"));
+        }
+    }
+}
