@@ -4,15 +4,11 @@ using System;
 
 public static class AdNetworks
 {
-    public static bool bannerVisible;
-    public static int interstitialsShown;
-
-    public static void ShowBanner() { bannerVisible = true; UnityEngine.Debug.Log("Ad: banner shown"); }
-    public static void HideBanner() { bannerVisible = false; UnityEngine.Debug.Log("Ad: banner hidden"); }
+    public static void ShowBanner() { UnityEngine.Debug.Log("Ad: banner shown"); }
+    public static void HideBanner() { UnityEngine.Debug.Log("Ad: banner hidden"); }
 
     public static void ShowInterstitial(string placement, Action closed)
     {
-        interstitialsShown++;
         UnityEngine.Debug.Log("Ad: interstitial " + placement + " shown and closed");
         closed?.Invoke();
     }

@@ -5,7 +5,6 @@ namespace UnityEngine
     {
         public float x, y, z;
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-        public Vector3(float x, float y) : this(x, y, 0) { }
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
         public static Vector3 one { get { return new Vector3(1, 1, 1); } }
         public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
@@ -60,9 +59,6 @@ namespace UnityEngine
     {
         public static float Abs(float f) { return System.Math.Abs(f); }
         public static int Max(int a, int b) { return System.Math.Max(a, b); }
-        public static float Max(float a, float b) { return System.Math.Max(a, b); }
-        public static int Min(int a, int b) { return System.Math.Min(a, b); }
-        public static float Min(float a, float b) { return System.Math.Min(a, b); }
     }
 
     public class Random

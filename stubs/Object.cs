@@ -56,7 +56,6 @@ namespace UnityEngine
         public string tag = "Untagged";
         public Transform transform { get; private set; }
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name, params Type[] types)
         {
             this.name = name;
@@ -94,7 +93,6 @@ namespace UnityEngine
         }
         public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
         public Component GetComponent(Type t) { return components.FirstOrDefault(t.IsInstanceOfType); }
-        public T GetComponentInChildren<T>() { return transform.Tree().Select(x => x.gameObject.GetComponent<T>()).FirstOrDefault(x => x != null); }
 
         public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
@@ -209,7 +207,6 @@ namespace UnityEngine
                 if (this is MonoBehaviour mb && gameObject.activeInHierarchy) Player.EnabledChanged(mb, value);
             }
         }
-        public bool isActiveAndEnabled { get { return isEnabled && gameObject.activeInHierarchy; } }
     }
 
     public class MonoBehaviour : Behaviour
@@ -223,13 +220,8 @@ namespace UnityEngine
         {
             return StartCoroutine((IEnumerator)Player.FindMethod(GetType(), methodName, 0).Invoke(this, null));
         }
-        public Coroutine StartCoroutine(string methodName, object value)
-        {
-            return StartCoroutine((IEnumerator)Player.FindMethod(GetType(), methodName, 1).Invoke(this, new[] { value }));
-        }
         public void StopAllCoroutines() { foreach (Player.Routine r in routines) r.stopped = true; routines.Clear(); }
         public void Invoke(string methodName, float time) { Player.ScheduleInvoke(this, methodName, time); }
-        public void CancelInvoke() { Player.CancelInvokes(this); }
         public static void print(object message) { Debug.Log(message); }
     }
 
@@ -240,5 +232,5 @@ namespace UnityEngine
         internal float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
-    public class AsyncOperation : YieldInstruction { public bool isDone; }
+    public class AsyncOperation : YieldInstruction { }
 }

@@ -30,7 +30,6 @@ namespace UnityEngine
         static string sceneToLoad;
         internal static int frame;
 
-        public static string currentScene { get; private set; }
         public static bool quitRequested { get; internal set; }
 
         /// <summary>Registers the builder that creates the objects of a scene, as a scene file would hold them.</summary>
@@ -44,7 +43,7 @@ namespace UnityEngine
             routines.Clear(); invokes.Clear(); pending.Clear();
             builders.Clear();
             Time.time = 0; frame = 0;
-            sceneToLoad = null; currentScene = null; quitRequested = false;
+            sceneToLoad = null; quitRequested = false;
             Input.Clear();
             PlayerPrefs.Unload();
         }
@@ -60,7 +59,6 @@ namespace UnityEngine
         {
             foreach (GameObject g in GameObject.all.Where(g => g.transform.parent == null && !g.keptOnLoad).ToList()) g.DestroyNow();
             invokes = invokes.Where(i => !i.target.destroyed).ToList();
-            currentScene = name;
             Debug.Log("Loaded scene \"" + name + "\"");
             building = true;
             try { builders[name](); }
@@ -200,6 +198,5 @@ namespace UnityEngine
         {
             invokes.Add(new Invocation { target = target, method = method, time = Time.time + time });
         }
-        internal static void CancelInvokes(MonoBehaviour target) { invokes.RemoveAll(i => i.target == target); }
     }
 }

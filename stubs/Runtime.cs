@@ -13,7 +13,6 @@ namespace UnityEngine
     {
         public static void LoadLevel(string name) { Player.RequestLoad(name); }
         public static void Quit() { Debug.Log("Application.Quit"); Player.quitRequested = true; }
-        public static string loadedLevelName { get { return Player.currentScene; } }
     }
 
     public class Time
@@ -28,7 +27,7 @@ namespace UnityEngine
         public static int height { get { return 1080; } }
     }
 
-    public enum KeyCode { None = 0, Escape = 27, Space = 32, Return = 13 }
+    public enum KeyCode { None = 0, Escape = 27 }
     public enum SendMessageOptions { RequireReceiver = 0, DontRequireReceiver = 1 }
 
     public class Input
@@ -95,8 +94,6 @@ namespace UnityEngine
         public static int GetInt(string key, int defaultValue = 0) { return Values.TryGetValue(key, out object v) && v is int i ? i : defaultValue; }
         public static float GetFloat(string key, float defaultValue = 0f) { return Values.TryGetValue(key, out object v) && v is float f ? f : defaultValue; }
         public static string GetString(string key, string defaultValue = "") { return Values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
-        public static bool HasKey(string key) { return Values.ContainsKey(key); }
-        public static void DeleteAll() { Values.Clear(); }
         public static void Save()
         {
             File.WriteAllLines(Path, Values.OrderBy(kv => kv.Key, StringComparer.Ordinal).Select(kv =>
@@ -152,7 +149,6 @@ namespace UnityEngine
                 return (int)Math.Max(1, reply.Result.RoundtripTime);
             }
         }
-        public string ip { get { return Environment.GetEnvironmentVariable("PING_HOST") ?? "127.0.0.1"; } }
     }
 
     public class AndroidJavaObject : IDisposable

@@ -8,7 +8,6 @@ namespace UnityEngine
     public sealed class Camera : Behaviour
     {
         public float orthographicSize = 5f;
-        public bool orthographic = true;
         public float nearClipPlane = 0.3f;
         public Rect rect = new Rect(0, 0, 1, 1);
         public static Camera main { get { return GameObject.FindGameObjectsWithTag("MainCamera").Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null); } }
@@ -78,7 +77,6 @@ namespace UnityEngine
     {
         public int nameHash;
         public float normalizedTime;
-        public bool IsName(string name) { return nameHash == Animator.StringToHash(name); }
     }
 
     public class Animator : Behaviour
@@ -86,7 +84,6 @@ namespace UnityEngine
         int state;
         float startTime;
         int startFrame;
-        public int currentState { get { return state; } }
 
         /// <summary>A fixed hash of the name (FNV-1a), the same in every run.</summary>
         public static int StringToHash(string name)
@@ -105,7 +102,6 @@ namespace UnityEngine
             startTime = Time.time - (float.IsInfinity(normalizedTime) ? 0f : normalizedTime);
             startFrame = Player.frame;
         }
-        public void Play(string stateName) { Play(StringToHash(stateName)); }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
             return new AnimatorStateInfo { nameHash = state, normalizedTime = Player.frame == startFrame ? 0f : Time.time - startTime };
@@ -116,18 +112,12 @@ namespace UnityEngine
     public sealed class Animation : Behaviour
     {
         public bool isPlaying;
-        public string clip = "";
         public bool Play() { isPlaying = true; return true; }
-        public bool Play(string animation) { clip = animation; isPlaying = true; return true; }
-        public void Stop() { isPlaying = false; }
-        public bool IsPlaying(string name) { return isPlaying && clip == name; }
+        public bool Play(string animation) { isPlaying = true; return true; }
     }
 
-    public sealed class AudioClip : Object { }
     public sealed class AudioSource : Behaviour
     {
-        public AudioClip clip;
-        public bool loop;
         public int playCount;
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; playCount++; }

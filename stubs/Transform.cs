@@ -12,7 +12,6 @@ namespace UnityEngine
         public Vector3 localPosition;
         public Vector3 localScale = Vector3.one;
         public Quaternion rotation = Quaternion.identity;
-        public Quaternion localRotation { get { return rotation; } set { rotation = value; } }
 
         internal override void ResetClone() { children = new List<Transform>(children); }
 
@@ -66,7 +65,6 @@ namespace UnityEngine
             parentTransform.children.Remove(this);
             parentTransform.children.Insert(System.Math.Min(index, parentTransform.children.Count), this);
         }
-        public void SetAsFirstSibling() { SetSiblingIndex(0); }
 
         // Unity's Transform.Find: a child by name, or a path "A/B" below this transform; inactive ones too.
         public Transform Find(string path)
@@ -91,7 +89,7 @@ namespace UnityEngine
 
     public sealed class RectTransform : Transform
     {
-        public Vector2 anchorMin, anchorMax, sizeDelta, pivot = new Vector2(0.5f, 0.5f);
+        public Vector2 anchorMin, anchorMax;
         public Vector2 anchoredPosition
         {
             get { return localPosition; }

@@ -7,7 +7,6 @@ namespace UnityEngine.UI
         string value = "";
         public string text { get { return value; } set { this.value = value ?? ""; } }
         public Font font;
-        public int fontSize = 14;
     }
     public class Image : Graphic
     {
