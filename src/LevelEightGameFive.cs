@@ -310,10 +310,10 @@ public class LevelEightGameFive : MonoBehaviour
         // Kode bruges til at vælge collider på det objekt brugeren skal finde. 
         for (int i = 0; i < numberOfObjects; i++)
         {
-            // Colliders are enabled by translated word, read from the right-hand object of each
+            // Colliders are enabled by hiddenObjectName, read from the right-hand object of each
             // chosen pair.
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }        
     }
 

@@ -270,9 +270,9 @@ public class LevelEightGameFour : MonoBehaviour
 		for(int i = 0; i < numberOfObjects; i++)
 		{
 			Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-			// Colliders are enabled by translated word, which is shared by the left and right
+			// Colliders are enabled by hiddenObjectName, which is shared by the left and right
 			// copies. This lets either copy be tapped.
-			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 		}
 	}
 

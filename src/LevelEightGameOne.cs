@@ -286,10 +286,10 @@ public class LevelEightGameOne : MonoBehaviour
 
 		for (int i = 0; i < numberOfObjects; i++)
 		{
-			// Colliders are enabled by the right object's translated word. Left and right share
-			// the same word at each index, so this also covers a hide on the left.
+			// Colliders are enabled by the right object's hiddenObjectName. Left and right share
+			// the same name at each index, so this also covers a hide on the left.
 			Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 		}
 	}
 	

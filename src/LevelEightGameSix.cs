@@ -283,8 +283,8 @@ public class LevelEightGameSix : MonoBehaviour {
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[this.randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
             // StartGame disabled every collider first, so only the objects enabled here respond to
-            // taps. The lookup is by translated word, which both sides share.
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[this.randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            // taps. The lookup is by hiddenObjectName, which both sides share.
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[this.randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }
     }
 

@@ -289,9 +289,9 @@ public class LevelEightGameThree : MonoBehaviour
 		for (int i = 0; i < numberOfObjects; i++)
 		{
 			Debug.Log ("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-			// Colliders are enabled by translated word, not by index. Two objects that share a
-			// word would therefore both become tappable.
-			gameController.EnableCollider (hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+			// Colliders are enabled by hiddenObjectName, not by index. Two objects that share a
+			// name would therefore both become tappable.
+			gameController.EnableCollider (hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 		}
 	}
 	

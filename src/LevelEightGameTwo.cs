@@ -309,13 +309,13 @@ public class LevelEightGameTwo : MonoBehaviour
 		}
 		
 		// Runs after every index is chosen, so exactly numberOfObjects entries get their collider
-		// turned on. The lookup is by translated word through the right-side array; both arrays
-		// carry the same words at the same index.
+		// turned on. The lookup is by hiddenObjectName through the right-side array; both arrays
+		// carry the same names at the same index.
 		for(int i = 0; i < numberOfObjects; i++)
 		{
 			Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
 			
-			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 		}
 	}
 	

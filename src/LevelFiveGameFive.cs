@@ -314,9 +314,9 @@ public class LevelFiveGameFive : MonoBehaviour {
 		for (int c=0; c<numberOfObjects; c++) 
 		{
 			Debug.Log ("Object to find is: "+hiddenObjectsInThisGame_right [randomNumber [c]].GetComponent<HiddenObject> ().translatedWord);
-			// Colliders are enabled through the right object's translated word. Both arrays get
-			// the same word at each index, so the word names the same pair on either side.
-			gameController.EnableCollider (hiddenObjectsInThisGame_right [randomNumber [c]].GetComponent<HiddenObject> ().translatedWord);
+			// Colliders are enabled through the right object's hiddenObjectName. Both arrays get
+			// the same name at each index, so the name stands for the same pair on either side.
+			gameController.EnableCollider (hiddenObjectsInThisGame_right [randomNumber [c]].GetComponent<HiddenObject> ().hiddenObjectName);
 		}
 		
 	}

@@ -287,13 +287,13 @@ public class LevelFiveGameFour : MonoBehaviour {
 
 										}
 			}
-			// Colliders are enabled by translated word through the right-hand object only; both
-			// sides share the same word at each index, so this covers either side as far as
-			// EnableCollider matches by word.
+			// Colliders are enabled by hiddenObjectName through the right-hand object only; both
+			// sides share the same name at each index, so this covers either side as far as
+			// EnableCollider matches by name.
 			for (int j = 0; j < numberOfObjects; j++) {
 				Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right [randomNumber [j]].GetComponent<HiddenObject> ().translatedWord);
 
-				gameController.EnableCollider (hiddenObjectsInThisGame_right [randomNumber [j]].GetComponent<HiddenObject> ().translatedWord);
+				gameController.EnableCollider (hiddenObjectsInThisGame_right [randomNumber [j]].GetComponent<HiddenObject> ().hiddenObjectName);
 			}
 
 	}

@@ -309,13 +309,13 @@ public class LevelFiveGameOne : MonoBehaviour
 			}
 		}
 
-		// The collider is enabled by the right object's translated word. The left and right arrays
-		// carry the same words at each index, so this also selects the matching left object.
+		// The collider is enabled by the right object's hiddenObjectName. The left and right arrays
+		// carry the same names at each index, so this also selects the matching left object.
 		for(int i = 0; i < numberOfObjects; i++)
 		{
 			Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
 
-			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 		}
 	}
 

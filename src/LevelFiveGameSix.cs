@@ -293,9 +293,9 @@ public class LevelFiveGameSix : MonoBehaviour
 		for(int i = 0; i < numberOfObjects; i++)
 		{
 			Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-			// Colliders are enabled by translated word, not by object. Two objects sharing a word
+			// Colliders are enabled by hiddenObjectName, not by object. Two objects sharing a name
 			// would both become tappable.
-			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);			
+			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);			
 		}
 	}
 

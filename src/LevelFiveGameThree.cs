@@ -279,12 +279,12 @@ public class LevelFiveGameThree : MonoBehaviour {
                 hiddenObjectsInThisGame_right[randomNumber[i]].transform.Find("AnimationHolder/Picture").gameObject.SetActive(false);
             }
         }
-        // Colliders are enabled by translated word after all picks are made; every collider was
+        // Colliders are enabled by hiddenObjectName after all picks are made; every collider was
         // switched off in StartGame, so only these objects respond to taps.
         for (int i = 0; i < numberOfObjects; i++)
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }
     }
 

@@ -426,9 +426,9 @@ public class LevelFiveGameTwo : MonoBehaviour
         for (int i = 0; i < numberOfObjects; i++)
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            // Targets are enabled by translated word, so every translatedWord must be distinct or
+            // Targets are enabled by hiddenObjectName, so every hiddenObjectName must be distinct or
             // the wrong object could be enabled.
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }
         #endregion
 

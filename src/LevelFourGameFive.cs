@@ -275,12 +275,12 @@ public class LevelFourGameFive : MonoBehaviour
 
         }
 
-        // Colliders are enabled by translated word, after all six picks are made. Both sides share
-        // the same word, so either side of a chosen pair becomes tappable.
+        // Colliders are enabled by hiddenObjectName, after all six picks are made. Both sides share
+        // the same name, so either side of a chosen pair becomes tappable.
         for (int j = 0; j < numberOfObjects; j++)
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[j]].GetComponent<HiddenObject>().translatedWord);
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[j]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[j]].GetComponent<HiddenObject>().hiddenObjectName);
         }
     }
 

@@ -324,9 +324,9 @@ public class LevelFourGameFour : MonoBehaviour {
 		for(int i = 0; i < numberOfObjects; i++)
 		{
 			Debug.Log ("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-			// Colliders are enabled by translated word, so two objects with the same word would
+			// Colliders are enabled by hiddenObjectName, so two objects with the same name would
 			// both become clickable.
-			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 		}
 
 	}

@@ -246,11 +246,11 @@ public class LevelFourGameOne : MonoBehaviour {
             }
         }
 
-        // Colliders are enabled by translated word through the controller, using the right-hand
-        // object. This relies on left and right entries at the same index sharing a word.
+        // Colliders are enabled by hiddenObjectName through the controller, using the right-hand
+        // object. This relies on left and right entries at the same index sharing a name.
         for (int i = 0; i < numberOfObjects; i++) {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }
     }
 

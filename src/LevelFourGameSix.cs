@@ -287,9 +287,9 @@ public class LevelFourGameSix : MonoBehaviour
         for (int i = 0; i < numberOfObjects; i++)
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            // Colliders are enabled by translated word only after all seven picks are made.
+            // Colliders are enabled by hiddenObjectName only after all seven picks are made.
             // StartGame disabled every collider first, so only these seven can score a tap.
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }
     }
 

@@ -256,7 +256,7 @@ public class LevelFourGameThree : MonoBehaviour
 			Debug.Log ("Object to find is: " + hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject> ().translatedWord);
 			// Only the chosen objects get colliders back here; StartGame switched them all off
 			// first, so nothing else can be scored.
-			gameController.EnableCollider (hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject> ().translatedWord);
+			gameController.EnableCollider (hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject> ().hiddenObjectName);
 		}
 	}
 

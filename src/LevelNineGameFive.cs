@@ -301,9 +301,9 @@ public class LevelNineGameFive : MonoBehaviour
         for (int i = 0; i < numberOfObjects; i++)
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[this.randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            // Colliders are enabled by translated word rather than by reference. This relies on
-            // each translated word belonging to exactly one object.
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[this.randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            // Colliders are enabled by hiddenObjectName rather than by reference. This relies on
+            // each hiddenObjectName belonging to exactly one object.
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[this.randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }
     }
 

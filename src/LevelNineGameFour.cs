@@ -294,11 +294,11 @@ public class LevelNineGameFour : MonoBehaviour
         }
 
         // Runs after all picks are made, so only the chosen objects get their colliders back. The
-        // word is read from the right array, and both sides carry the same word per index.
+        // name is read from the right array, and both sides carry the same name per index.
         for (int i = 0; i < numberOfObjects; i++)
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }
     }
 

@@ -304,10 +304,10 @@ public class LevelNineGameOne : MonoBehaviour {
 
 		for(int i=0;i<numberOfObjects;i++)
 		{
-			// The right object's translated word is used as the lookup; it is set to the same word
-			// as the left twin in Start.
+			// The right object's hiddenObjectName is used as the lookup; it is set to the same name
+			// as the left twin in the scene.
 			Debug.Log("Object to find is: "+hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 		}
 	}
 

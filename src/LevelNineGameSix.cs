@@ -295,9 +295,9 @@ public class LevelNineGameSix : MonoBehaviour {
         //Aktivira se colider na desnoj slici
         for (int i = 0; i < numberOfObjects; i++) {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            // The collider is enabled by translated word, not by object. Every translatedWord must
+            // The collider is enabled by hiddenObjectName, not by object. Every hiddenObjectName must
             // be distinct, or a different pair could be made tappable.
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         } 
     }
 

@@ -295,14 +295,14 @@ public class LevelNineGameThree : MonoBehaviour {
             }
         }
 
-        // Colliders are enabled by the right-side object's translated word, for every pick,
-        // whichever side had its picture hidden. Both arrays therefore need the same word at the
+        // Colliders are enabled by the right-side object's hiddenObjectName, for every pick,
+        // whichever side had its picture hidden. Both arrays therefore need the same name at the
         // same index.
         for (int i = 0; i < numberOfObjects; i++)
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
 
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }
     }
 

@@ -263,13 +263,13 @@ public class LevelNineGameTwo : MonoBehaviour
                 hiddenObjectsInThisGame_right[randomNumber[i]].transform.Find("AnimationHolder/Picture").gameObject.SetActive(false);
             }
         }
-        // Colliders are re-enabled by translated word through the controller, after all picks are
+        // Colliders are re-enabled by hiddenObjectName through the controller, after all picks are
         // made. Only the chosen differences become tappable; every other object stays disabled
         // from StartGame.
         for (int i = 0; i < numberOfObjects; i++)
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }
     }
     void Win()

@@ -275,10 +275,10 @@ public class LevelOneGameFive : MonoBehaviour
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
      
-            // Colliders are enabled by translated word, read from the right-side object. This
-            // relies on left and right objects at the same index carrying the same word, as set in
-            // Start.
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            // Colliders are enabled by hiddenObjectName, read from the right-side object. This
+            // relies on left and right objects at the same index carrying the same name, as set in
+            // the scene.
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }
     }
     void Win()

@@ -299,12 +299,12 @@ public class LevelOneGameFour : MonoBehaviour
         }
 
 
-        // Each chosen item is passed to the controller by its translated word, not by its
-        // GameObject. That word is the same on both sides.
+        // Each chosen item is passed to the controller by its hiddenObjectName, not by its
+        // GameObject. That name is the same on both sides.
         for (int i = 0; i < numberOfObjects; i++)
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord); 
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName); 
         }
     }
 

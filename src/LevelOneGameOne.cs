@@ -281,10 +281,10 @@ public class LevelOneGameOne : MonoBehaviour
 		for (int i = 0; i < numberOfObjects; i++) 
 		{
 			Debug.Log ("Object to find is: " + hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject> ().translatedWord);
-			// Colliders are enabled by translated word, not by index. This depends on left and
-			// right entries at the same index sharing a word. Duplicate words would enable more
+			// Colliders are enabled by hiddenObjectName, not by index. This depends on left and
+			// right entries at the same index sharing a name. Duplicate names would enable more
 			// than the chosen objects.
-			gameController.EnableCollider (hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject> ().translatedWord);
+			gameController.EnableCollider (hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject> ().hiddenObjectName);
 		}
 
 	}

@@ -286,9 +286,9 @@ public class LevelOneGameSix : MonoBehaviour
         for (int i = 0; i < numberOfObjects; i++)
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            // Colliders are enabled by translated word. Both sides share the same word at each
+            // Colliders are enabled by hiddenObjectName. Both sides share the same name at each
             // index, so taking it from the right array covers the pair.
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }
     }
 

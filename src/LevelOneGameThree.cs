@@ -260,9 +260,9 @@ public class LevelOneGameThree : MonoBehaviour
 
 		for (int i = 0; i < numberOfObjects; i++) {
 			Debug.Log ("Object to find is: " + hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject> ().translatedWord);
-			// Colliders are enabled by translated word, so only the picked objects become
+			// Colliders are enabled by hiddenObjectName, so only the picked objects become
 			// tappable; every other object keeps the collider disabled in StartGame.
-			gameController.EnableCollider (hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject> ().translatedWord);
+			gameController.EnableCollider (hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject> ().hiddenObjectName);
 		}
 	}
 

@@ -280,9 +280,9 @@ public class LevelOneGameTwo : MonoBehaviour
 		for(int i = 0 ; i < numberOfObjects ; i ++)
 		{
 			Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-			// Colliders are enabled by translated word, not by index, so two objects with the same
-			// word would both become clickable.
-			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+			// Colliders are enabled by hiddenObjectName, not by index, so two objects with the same
+			// name would both become clickable.
+			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 		}
 	}
 

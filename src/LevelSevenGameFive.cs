@@ -305,12 +305,12 @@ public class LevelSevenGameFive : MonoBehaviour
 			}
 		}	
 		
-		// Colliders are enabled by translated word through the right-hand object. Since both
-		// arrays carry the same words, this covers the pair.
+		// Colliders are enabled by hiddenObjectName through the right-hand object. Since both
+		// arrays carry the same names, this covers the pair.
 		for(int i = 0; i < numberOfObjects; i++)
 		{
 			Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 		}
     }
 

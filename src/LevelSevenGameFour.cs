@@ -276,12 +276,12 @@ public class LevelSevenGameFour : MonoBehaviour
             }
         }
 
-        // Colliders are enabled by translated word through the right-side object for each picked
+        // Colliders are enabled by hiddenObjectName through the right-side object for each picked
         // index, whichever side had its picture hidden.
         for (int i = 0; i < numberOfObjects; i++)
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }
     }
 

@@ -288,12 +288,12 @@ public class LevelSevenGameOne : MonoBehaviour
             }
         }
        
-        // Only the right-hand copies are passed to EnableCollider, by translated word; since both
-        // sides share the same words, the left copy may be enabled along with it.
+        // Only the right-hand copies are passed to EnableCollider, by hiddenObjectName; since both
+        // sides share the same names, the left copy may be enabled along with it.
         for (int i = 0; i < numberOfObjects; i++)
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }
 
     }

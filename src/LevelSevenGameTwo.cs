@@ -304,12 +304,12 @@ public class LevelSevenGameTwo : MonoBehaviour
 
         
 
-        // Colliders are enabled through the controller by translated word, so translated words
+        // Colliders are enabled through the controller by hiddenObjectName, so hiddenObjectName values
         // need to be unique for the right objects to become tappable.
         for (int i = 0; i < numberOfObjects; i++)
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }  
     }
 

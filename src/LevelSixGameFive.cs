@@ -309,9 +309,9 @@ public class LevelSixGameFive : MonoBehaviour{
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
 
-            // Colliders are enabled by translated word, not by index, so the translated words must
+            // Colliders are enabled by hiddenObjectName, not by index, so the hiddenObjectName values must
             // be distinct for the right objects to become clickable.
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }
     }
 

@@ -282,9 +282,9 @@ public class LevelSixGameFour : MonoBehaviour
         for (int i = 0; i < numberOfObjects; i++)
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            // The controller enables colliders by translated word. Only the chosen pairs become
+            // The controller enables colliders by hiddenObjectName. Only the chosen pairs become
             // tappable; every other object stays disabled from StartGame.
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }
     }
 

@@ -285,12 +285,12 @@ public class LevelSixGameOne : MonoBehaviour {
 
 		}
 
-		// Colliders are enabled through the controller by the right-side translated word. Every
+		// Colliders are enabled through the controller by the right-side hiddenObjectName. Every
 		// collider was disabled in StartGame, so only these objects can be tapped.
 		for (int i = 0; i < numberOfObjects; i++) {
 			Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject>().translatedWord);
 			
-			gameController.EnableCollider(hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject>().translatedWord);
+			gameController.EnableCollider(hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject>().hiddenObjectName);
 		}
 	}
 

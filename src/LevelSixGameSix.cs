@@ -252,9 +252,9 @@ public class LevelSixGameSix : MonoBehaviour {
 
 		for (int i = 0; i < numberOfObjects; i++) {
 			Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-			// Colliders are looked up by translated word, so two objects that share a word would
+			// Colliders are looked up by hiddenObjectName, so two objects that share a name would
 			// both be enabled.
-			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 		}
 	}
 

@@ -309,9 +309,9 @@ public class LevelSixGameThree : MonoBehaviour
 		for(int i = 0; i < numberOfObjects; i ++)
 		{
 			Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-			// Colliders are enabled by translated word rather than by index, so the word must
+			// Colliders are enabled by hiddenObjectName rather than by index, so the name must
 			// match what EnableCollider looks up.
-			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 		}
     }
 	

@@ -337,10 +337,10 @@ public class LevelSixGameTwo : MonoBehaviour
         {
             Debug.Log("Object to find is: " + this.hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
 
-            // Enables the pair by translated word, taken from the right side. This relies on both
-            // sides carrying the same word at the same index.
+            // Enables the pair by hiddenObjectName, taken from the right side. This relies on both
+            // sides carrying the same name at the same index.
             this.gameController.EnableCollider(
-                this.hiddenObjectsInThisGame_right[this.randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+                this.hiddenObjectsInThisGame_right[this.randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }
 
     }

@@ -291,10 +291,10 @@ public class LevelTenGameFive : MonoBehaviour
         for (int i = 0; i < numberOfObjects; ++i)
         {
             print("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            // Left and right objects get the same translated words in Start, so the right-side
-            // word identifies the pair. The controller enables colliders by that word, after
+            // Left and right objects get the same hiddenObjectName in the scene, so the right-side
+            // name identifies the pair. The controller enables colliders by that name, after
             // StartGame has disabled them all.
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }//for i
     }//remove from screen
 

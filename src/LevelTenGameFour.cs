@@ -283,9 +283,9 @@ public class LevelTenGameFour : MonoBehaviour
 		for (int i = 0; i < numberOfObjects; i++)
 		{
 			Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-			// Enabling is done by translated word, which is the same on both sides, so one call
+			// Enabling is done by hiddenObjectName, which is the same on both sides, so one call
 			// covers the matching pair.
-			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 		}
 		#endregion
 

@@ -254,11 +254,11 @@ public class LevelTenGameOne : MonoBehaviour
 			}
 		}
 	
-		// Colliders are enabled by word, and both sides share the same words. So tapping either
+		// Colliders are enabled by name, and both sides share the same names. So tapping either
 		// copy of a chosen object counts.
 		for (int i=0; i<numberOfObjects; i++) {
 			Debug.Log ("Object to find is: " + hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject> ().translatedWord);
-			gameController.EnableCollider (hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject> ().translatedWord);
+			gameController.EnableCollider (hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject> ().hiddenObjectName);
 			
 		}
 

@@ -309,13 +309,13 @@ public class LevelTenGameSix : MonoBehaviour {
 			
 		}
 		
-		// Colliders are enabled by the right-side object's translatedWord. Both sides share the
-		// same words, so the lookup is the same whichever side was hidden.
+		// Colliders are enabled by the right-side object's hiddenObjectName. Both sides share the
+		// same names, so the lookup is the same whichever side was hidden.
 		for (int i = 0; i < numberOfObjects; i++) {
 			
 			Debug.Log ("Object to find is: " + hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject> ().translatedWord);
 			
-			gameController.EnableCollider (hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject> ().translatedWord);
+			gameController.EnableCollider (hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject> ().hiddenObjectName);
 			
 		}
 		

@@ -275,9 +275,9 @@ public class LevelTenGameThree : MonoBehaviour
             for (int i = 0; i < numberOfObjects; i++) //We enable collider and animation for randomly picked objects.
             {
                 Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-                // Colliders are enabled by translated word, looked up through the right-hand
-                // object, so both copies of a pair must share the same translatedWord.
-                gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+                // Colliders are enabled by hiddenObjectName, looked up through the right-hand
+                // object, so both copies of a pair must share the same hiddenObjectName.
+                gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
             }
     }
 

@@ -268,12 +268,12 @@ public class LevelTenGameTwo : MonoBehaviour
 				hiddenObjectsInThisGame_right[randomNumber[i]].transform.Find("AnimationHolder/Picture").gameObject.SetActive(false);
 			}
 		}
-		// Runs after all picks are made. Colliders are looked up by translated word, which is the
+		// Runs after all picks are made. Colliders are looked up by hiddenObjectName, which is the
 		// same on both sides, so this covers the left and right copies.
 		for (int i = 0; i < numberOfObjects; i++)
 		{
 			Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 		}
 	}
 

@@ -223,8 +223,8 @@ public class LevelThreeGameFive : MonoBehaviour
             gameController.items.item3text.text = gameController.hiddenObjectsDictionary[keys[2]];
             gameController.items.item4text.text = gameController.hiddenObjectsDictionary[keys[3]];
 
-            // This must run after the words are assigned, because EnableCollider looks objects up
-            // by translatedWord.
+            // This must run after the dictionary is filled, because EnableCollider does nothing
+            // while it is empty.
             RemoveFromScreen();
         }
     }
@@ -291,9 +291,9 @@ public class LevelThreeGameFive : MonoBehaviour
         for(var i = 0; i < numberOfObjects; i++)
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            // The word is read from the right object. Both sides were given the same
-            // translatedWord in StartGame, so this one word names the pair.
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            // The name is read from the right object. Both sides were given the same
+            // hiddenObjectName in the scene, so this one name stands for the pair.
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }
     }
 

@@ -234,8 +234,8 @@ public class LevelThreeGameFour : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// This must run after the translated words are filled in, because EnableCollider finds objects
-	/// by their translated word.
+	/// This must run after the dictionary is filled, because EnableCollider does nothing
+	/// while it is empty.
 	/// </summary>
 	public void RemoveFromScreen(){
 		
@@ -279,8 +279,8 @@ public class LevelThreeGameFour : MonoBehaviour {
 		//SHOW WHAT YOU NEED TO FIND
 		for (int i = 0; i < numberOfObjects; i++) {
 			Debug.Log ("Object to find is: " + hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject> ().translatedWord);
-			// Colliders are enabled by translated word taken from the right-hand object.
-			gameController.EnableCollider (hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject> ().translatedWord);
+			// Colliders are enabled by hiddenObjectName taken from the right-hand object.
+			gameController.EnableCollider (hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject> ().hiddenObjectName);
 		}
 		
 	}

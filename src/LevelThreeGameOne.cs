@@ -295,9 +295,9 @@ public class LevelThreeGameOne : MonoBehaviour
 				for (int i = 0; i < numberOfObjects; i++) 
 				{
 						Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-						// Colliders are enabled by translated word through the controller, so only
+						// Colliders are enabled by hiddenObjectName through the controller, so only
 						// the chosen objects become tappable after StartGame disables them all.
-						gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+						gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 				}
 		}
 

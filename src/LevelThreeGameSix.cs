@@ -288,12 +288,12 @@ public class LevelThreeGameSix : MonoBehaviour
 						}
 				}
 
-				// Runs only after all picks are done, enabling the colliders by translated word
+				// Runs only after all picks are done, enabling the colliders by hiddenObjectName
 				// for every hidden pair.
 				for (int i = 0; i < numberOfObjects; i++) 
 				{
 						Debug.Log ("Object to find is: " + hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject>().translatedWord);
-						gameController.EnableCollider (hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject>().translatedWord);
+						gameController.EnableCollider (hiddenObjectsInThisGame_right [randomNumber [i]].GetComponent<HiddenObject>().hiddenObjectName);
 				}
 		}
 

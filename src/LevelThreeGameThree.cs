@@ -260,9 +260,9 @@ public class LevelThreeGameThree : MonoBehaviour {
 		
 		for(int i = 0; i < numberOfObjects; i++) {
 			Debug.Log ("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-			// Colliders are enabled by translated word. Each left and right pair carries the same
-			// word, so the right object's word stands for the pair.
-			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+			// Colliders are enabled by hiddenObjectName. Each left and right pair carries the same
+			// name, so the right object's name stands for the pair.
+			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 		}
 	}
 	

@@ -294,9 +294,9 @@ public class LevelThreeGameTwo : MonoBehaviour
 		for (int i = 0; i < numberOfObjects; i++)
 		{
 			Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-			// Colliders are enabled only for the chosen objects, looked up by translated word, so
+			// Colliders are enabled only for the chosen objects, looked up by hiddenObjectName, so
 			// taps on any other object fall through as disabled and score nothing.
-			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 		}
 	}
 

@@ -290,12 +290,12 @@ public class LevelTwoGameFour : MonoBehaviour
             }
         }
 
-        // Colliders are enabled by translated word, so this relies on the words being distinct
+        // Colliders are enabled by hiddenObjectName, so this relies on the names being distinct
         // between objects.
         for (int i = 0; i < numberOfObjects; i++)
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
         }
     }
 

@@ -197,8 +197,8 @@ public class LevelTwoGameOne : MonoBehaviour {
 			gameController.items.item3text.text = gameController.hiddenObjectsDictionary[keys[2]];
 			gameController.items.item4text.text = gameController.hiddenObjectsDictionary[keys[3]];
 
-			// Must run after the dictionary exists, since EnableCollider looks objects up by their
-			// translated word.
+			// Must run after the dictionary exists, since EnableCollider does nothing while it is
+			// empty.
 			RemoveFromScreen();
 		}
 	}
@@ -259,10 +259,10 @@ public class LevelTwoGameOne : MonoBehaviour {
 				hiddenObjectsInThisGame_right [randomNumber[i]].transform.Find ("AnimationHolder/Picture").gameObject.SetActive (false);
 			}
 		}
-		// Enabling is done by translated word through the controller, after all picks are made.
+		// Enabling is done by hiddenObjectName through the controller, after all picks are made.
 		for(int i = 0; i < numberOfObjects;i++){
 			Debug.Log ("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject> ().translatedWord);
-			gameController.EnableCollider (hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject> ().translatedWord);
+			gameController.EnableCollider (hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject> ().hiddenObjectName);
 		}
 
 

@@ -266,12 +266,12 @@ public class LevelTwoGameSix : MonoBehaviour {
 		}
 
 
-		// Colliders are enabled by translated word only after all seven indices are fixed.
+		// Colliders are enabled by hiddenObjectName only after all seven indices are fixed.
 		// StartGame disabled every collider first, so only these seven objects can register a
 		// find.
 		for(int i=0;i<numberOfObjects;i++){
 			Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 		}
 	}
 	

@@ -262,9 +262,9 @@ public class LevelTwoGameThree : MonoBehaviour {
 		
 		for (int i = 0; i < numberOfObjects; i++){
 			Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-			// Colliders are switched on by translated word. Left and right copies carry the same
-			// word, so both sides become tappable and a tap on either one counts.
-			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+			// Colliders are switched on by hiddenObjectName. Left and right copies carry the same
+			// name, so both sides become tappable and a tap on either one counts.
+			gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 		}
 	}
 	

@@ -298,12 +298,12 @@ public class LevelTwoGameTwo : MonoBehaviour
 
         }
 
-        // Colliders are enabled by translated word rather than by index, so the left and right
-        // copies of each object are expected to share the same translatedWord, as Start assigns.
+        // Colliders are enabled by hiddenObjectName rather than by index, so the left and right
+        // copies of each object are expected to share the same hiddenObjectName, as the scene assigns.
         for (int i = 0; i < numberOfObjects; i++)
         {
             Debug.Log("Object to find is: " + hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
-            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().translatedWord);
+            gameController.EnableCollider(hiddenObjectsInThisGame_right[randomNumber[i]].GetComponent<HiddenObject>().hiddenObjectName);
 
         }
     }

@@ -117,7 +117,11 @@ namespace UnityEngine
         public static T[] FindObjectsOfTypeAll<T>() where T : Object { return FindObjectsOfTypeAll(typeof(T)).Cast<T>().ToArray(); }
         public static Object[] FindObjectsOfTypeAll(Type type)
         {
-            return GameObject.all.Where(g => !g.destroyed).SelectMany(g => type.IsInstanceOfType(g) ? new Object[] { g } : g.components.Where(type.IsInstanceOfType).Cast<Object>()).ToArray();
+            Object[] found = GameObject.all.Where(g => !g.destroyed).SelectMany(g => type.IsInstanceOfType(g) ? new Object[] { g } : g.components.Where(type.IsInstanceOfType).Cast<Object>()).ToArray();
+            // As in Unity, the array is of the type asked for, so callers may cast it.
+            Object[] typed = (Object[])Array.CreateInstance(type, found.Length);
+            Array.Copy(found, typed, found.Length);
+            return typed;
         }
         /// <summary>Reads Resources/&lt;path&gt;.* beside the program.</summary>
         public static T Load<T>(string path) where T : Object

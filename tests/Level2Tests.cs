@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class Level2Tests
@@ -17,6 +18,21 @@ public class Level2Tests
             Assert.Equal(6, PlayerPrefs.GetInt("levelTwoGameNumber"));
             Assert.Equal(120, PlayerPrefs.GetInt("coins"));
             Assert.Equal(210000, PlayerPrefs.GetInt("pointsInLevelTwo"));
+        }
+    }
+
+    /// <summary>Outside English the objects on the list still get their colliders back, and Thai fonts load in Awake.</summary>
+    [Fact]
+    public void GameIsWonInThaiByTappingTheListedObjects()
+    {
+        using (GameRun run = LevelPlay.Start(2, language: "_th"))
+        {
+            Assert.Equal("Thai", GameHost.FindAny("item1text").GetComponent<Text>().font.name.Substring(0, 4));
+            Assert.Equal(4, LevelPlay.ToFind().Length);
+            LevelPlay.FindAll(run);
+            run.Do("wait 3");
+            Assert.Equal("4 / 4", run.Text("scoreText"));
+            Assert.True(GameHost.FindAny("highScoreMenu").activeSelf);
         }
     }
 

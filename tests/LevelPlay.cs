@@ -19,14 +19,14 @@ public static class LevelPlay
         return (level <= 5 ? 0 : 1, slot + (timeAttack ? 1 : 0));
     }
 
-    /// <summary>Writes saved progress: tutorial done, every slot open up to this one, the game number.</summary>
-    public static string Prefs(int level, bool timeAttack, int gameNumber, int coins = 100)
+    /// <summary>Writes saved progress: tutorial done, the language, every slot open up to this one, the game number.</summary>
+    public static string Prefs(int level, bool timeAttack, int gameNumber, int coins = 100, string language = "_en")
     {
         (int world, int slot) = Slot(level, timeAttack);
         string path = Path.GetTempFileName();
         string[] slots = world == 0 ? WorldOneSlots : WorldTwoSlots;
         string name = slots[slot];
-        var lines = new System.Collections.Generic.List<string> { "int\tisTutorial\t1", "int\tcoins\t" + coins, "int\tworldTwoUnlocked\t1" };
+        var lines = new System.Collections.Generic.List<string> { "int\tisTutorial\t1", "int\tcoins\t" + coins, "int\tworldTwoUnlocked\t1", "string\tchoosenLanguage\t" + language };
         for (int i = 0; i < slot; i++) lines.Add("int\tstarsWonLevel" + slots[i] + "\t1");
         lines.Add("int\tlevel" + name.Replace("TA", "") + (timeAttack ? "TA" : "") + "GameNumber\t" + gameNumber);
         File.WriteAllLines(path, lines);
@@ -34,10 +34,10 @@ public static class LevelPlay
     }
 
     /// <summary>Starts the game, opens the level's world menu and presses the slot's play button; the game has started when it returns.</summary>
-    public static GameRun Start(int level, bool timeAttack = false, int gameNumber = 1, int coins = 100)
+    public static GameRun Start(int level, bool timeAttack = false, int gameNumber = 1, int coins = 100, string language = "_en")
     {
         (int world, int slot) = Slot(level, timeAttack);
-        GameRun run = new GameRun(Prefs(level, timeAttack, gameNumber, coins));
+        GameRun run = new GameRun(Prefs(level, timeAttack, gameNumber, coins, language));
         run.Do(world == 0 ? "click GameControllerMenu.LoadWorldOne 1" : "click GameControllerMenu.LoadWorldTwo 2",
                (world == 0 ? "click GameControllerMainMenu.PlayLevel " : "click GameControllerMainMenu2.PlayLevel ") + slot,
                "wait 2");
