@@ -1059,6 +1059,8 @@ public GameObject[] hiddenObjectsInThisGame;
 			}
 			//---- ^^^^ automatic game number in level (avto) ----
 
+			StopAllCoroutines ();
+
 			ResetCombo ();
 			DisableHint ();
 			SoundManager.Instance.BackgroundMusicStop ();
