@@ -1323,6 +1323,7 @@ public class GameControllerLevelFive : MonoBehaviour
             menuManager.ShowMenu(menus.videoForCoinsMenu);
 
             Variables.startGame = false;
+            StopAllCoroutines();
             Variables.pauseOn = true;
 
             if (GeneralSettings.currentLevel == 7)
