@@ -935,9 +935,9 @@ public class GameControllerLevelFour : MonoBehaviour {
 					hintChecker.transform.SetSiblingIndex (0);
 					hintObjectLeft.collider2D.enabled = false;
 
-					// hintOn is set false straight away, so DisableHintAfterSeconds never counts
-					// down for this hint and the next hint can be bought immediately.
-					hints.hintOn = false;
+					// hintOn is set true so DisableHintAfterSeconds counts down for this hint and
+					// no further hint can be bought until it ends.
+					hints.hintOn = true;
 					numberOfHiddenObjects += 1;
 					// A hint counts as a find in the score line, e.g. "3 / 5", but no points are
 					// added.
