@@ -1175,6 +1175,7 @@ public class GameControllerLevelSeven : MonoBehaviour
                 }
             }
 
+            StopAllCoroutines();
             ResetCombo();
             DisableHint();
 
