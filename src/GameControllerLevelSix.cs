@@ -1125,7 +1125,7 @@ public class GameControllerLevelSix : MonoBehaviour {
                     hint.transform.SetSiblingIndex(0);
                     hiddenObject.collider2D.enabled = false;
 
-                    hints.hintOn = false;
+                    hints.hintOn = true;
                     numberOfHiddenObjects++;
                     // The hint counts toward the progress shown, for example 3 / 5.
                     scoreText.text = numberOfHiddenObjects + " / " + numberOfObjects;
@@ -1195,10 +1195,11 @@ public class GameControllerLevelSix : MonoBehaviour {
             //Show Video For Money UI
             menuManager.ShowMenu(menus.videoForCoinsMenu);
 
-            // Play is paused the same way as PauseGame, but the timer coroutines are not stopped
-            // here. Their loops end on their next check of startGame.
+            // Play is paused the same way as PauseGame, and the timer coroutines are stopped
+            // here as well.
             Variables.startGame = false;
             Variables.pauseOn = true;
+            StopAllCoroutines();
             
             if (GeneralSettings.world2CurrentLevel == 0)
             {
