@@ -1038,6 +1038,7 @@ public class GameControllerLevelTen : MonoBehaviour {
             menuManager.ShowMenu(menus.videoForCoinsMenu);
             Variables.startGame = false;
             Variables.pauseOn = true;
+            StopAllCoroutines();
 
             if (GeneralSettings.world2CurrentLevel == 8) {
                 int i = GeneralSettings.world2GameNumberInLevel[8];
