@@ -1299,6 +1299,8 @@ public class GameControllerLevelThree : MonoBehaviour
 			
 			Variables.startGame = false;
 			Variables.pauseOn = true;
+
+			StopAllCoroutines();
 			
 			if (GeneralSettings.currentLevel == 3)
 			{
