@@ -1251,6 +1251,7 @@ public class GameControllerLevelTwo : MonoBehaviour {
                 }
             }
 
+            StopAllCoroutines();
             ResetCombo();
             DisableHint();
 
