@@ -731,15 +731,14 @@ MonoBehaviour
                 }
             }
         }
-        else if (GeneralSettings.pointsTutorial <= GeneralSettings.pointsForThirdStarInTutorial)
+        else
         {
             // This is the third band, based at 0.4. The tutorial has only three bands, so points
-            // above pointsForThirdStarInTutorial match no branch. In that case the bar does not
-            // move, and the next-star card is never scheduled from here.
-            newFillAmount =
+            // above pointsForThirdStarInTutorial fill the bar to the top of this band.
+            newFillAmount = Mathf.Min(
 				((float)GeneralSettings.pointsTutorial - (float)GeneralSettings.pointsForSecondStarInTutorial) /
 			((float)GeneralSettings.pointsForThirdStarInTutorial - (float)GeneralSettings.pointsForSecondStarInTutorial) * 0.2f +
-            0.4f;
+            0.4f, 0.6f);
             
             if (finishStars.fillAmount <= newFillAmount)
             {

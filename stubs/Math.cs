@@ -59,6 +59,7 @@ namespace UnityEngine
     {
         public static float Abs(float f) { return System.Math.Abs(f); }
         public static int Max(int a, int b) { return System.Math.Max(a, b); }
+        public static float Min(float a, float b) { return System.Math.Min(a, b); }
     }
 
     public class Random
