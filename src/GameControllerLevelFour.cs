@@ -990,6 +990,7 @@ public class GameControllerLevelFour : MonoBehaviour {
 			menuManager.ShowMenu (menus.videoForCoinsMenu);
 	    	Variables.startGame = false;
 	        Variables.pauseOn = true;
+			StopAllCoroutines ();
 
 			if (GeneralSettings.currentLevel == 5) {
 

@@ -1020,6 +1020,7 @@ public class GameControllerLevelNine : MonoBehaviour {
 			menuManager.ShowMenu (menus.videoForCoinsMenu);
 			Variables.startGame = false;
 			Variables.pauseOn = true;
+			StopAllCoroutines ();
 			if (GeneralSettings.world2CurrentLevel == 6) {
 				switch ((int)GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel]) {
 				case 1:

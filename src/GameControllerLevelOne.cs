@@ -468,9 +468,7 @@ public class GameControllerLevelOne : MonoBehaviour
 	{			
 		while(Variables.startGame == true)
 		{
-			// Each resume path starts a new Playtimer; the old one ends on its own once startGame
-			// turned false, but if startGame is set true again within the same second both can
-			// keep ticking.
+			// Each resume path starts a new Playtimer; PauseGame and BuyCoins stop the old one.
 			yield return new WaitForSeconds(1);
 			playTime++;
 			// The timer counts whole seconds only while startGame is true; for example playTime
@@ -1158,6 +1156,7 @@ public class GameControllerLevelOne : MonoBehaviour
 			// shown.
 			Variables.startGame = false;
 			Variables.pauseOn = true;
+			StopAllCoroutines();
 					
 			switch(GeneralSettings.gameNumberInLevel[0])
 			{
