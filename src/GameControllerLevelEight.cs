@@ -949,9 +949,9 @@ public GameObject[] hiddenObjectsInThisGame;
 					checkerR.transform.SetSiblingIndex (0);
 
 					objectLeft.collider2D.enabled = false;
-					// The hint marks the object as found at once, so hintOn stays false and the
-					// timed auto-hide in DisableHintAfterSeconds does not run.
-					hints.hintOn = false;
+					// hintOn is set true so DisableHintAfterSeconds counts down for this hint and
+					// no further hint can be bought until it ends.
+					hints.hintOn = true;
 
 					// A hinted object counts toward the score text like a tapped one, but adds no
 					// points and does not touch the dictionary or the list slots.

@@ -1255,9 +1255,9 @@ public class GameControllerLevelFive : MonoBehaviour
                     go.transform.SetSiblingIndex(0);
                     hide.collider2D.enabled = false;
 
-                    // hintOn is left false here, so DisableHintAfterSeconds does not run for
-                    // markers made by this method.
-                    hints.hintOn = false;
+                    // hintOn is set true so DisableHintAfterSeconds counts down for this hint and
+                    // no further hint can be bought until it ends.
+                    hints.hintOn = true;
                     numberOfHiddenObjects++;
                     scoreText.text = numberOfHiddenObjects + " / " + numberOfObjects;
                     break;

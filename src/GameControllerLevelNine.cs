@@ -957,9 +957,9 @@ public class GameControllerLevelNine : MonoBehaviour {
 
 					obj.collider2D.enabled = false;
 					
-					// hintOn is left false, so DisableHintAfterSeconds does not run its 1.5-second
-					// hide after a bought hint.
-					hints.hintOn = false;
+					// hintOn is set true so DisableHintAfterSeconds counts down for this hint and
+					// no further hint can be bought until it ends.
+					hints.hintOn = true;
 					numberOfHiddenObjects++;
 					scoreText.text = numberOfHiddenObjects + " / " + numberOfObjects;
 					break;

@@ -1074,9 +1074,9 @@ public class GameControllerLevelOne : MonoBehaviour
 					hintChecker.transform.SetSiblingIndex(0);
 					leftObj.collider2D.enabled = false;
 					
-					// hintOn stays false here, so DisableHintAfterSeconds never runs for this hint
-					// and the checker markers are not hidden by that timer.
-					this.hints.hintOn = false;
+					// hintOn is set true so DisableHintAfterSeconds counts down for this hint and
+					// no further hint can be bought until it ends.
+					this.hints.hintOn = true;
 					
 					this.numberOfHiddenObjects += 1;				
 					this.scoreText.text = this.numberOfHiddenObjects + " / " + this.numberOfObjects;

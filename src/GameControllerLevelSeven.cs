@@ -1071,10 +1071,9 @@ public class GameControllerLevelSeven : MonoBehaviour
                     hint.SetActive(true);
                     hint.transform.SetSiblingIndex(0);
                     checkerClone.collider2D.enabled = false;
-                    // This flag is set back to false right after a hint is placed, so the 1.5 s
-                    // auto-hide in Update never runs for it. Hint markers stay until DisableHint
-                    // or a wrong tap clears them.
-                    hints.hintOn = false;
+                    // hintOn is set true so DisableHintAfterSeconds counts down for this hint and
+                    // no further hint can be bought until it ends.
+                    hints.hintOn = true;
                     numberOfHiddenObjects++;
                     scoreText.text = numberOfHiddenObjects + " / " + numberOfObjects;
                     break;

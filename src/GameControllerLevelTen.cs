@@ -983,7 +983,7 @@ public class GameControllerLevelTen : MonoBehaviour {
 					
 					hiddenObject.collider2D.enabled = false;
 					
-					hints.hintOn = false;
+					hints.hintOn = true;
 					numberOfHiddenObjects++;
 					scoreText.text = numberOfHiddenObjects + " / " + numberOfObjects;
 					break;

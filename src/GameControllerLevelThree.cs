@@ -1232,10 +1232,9 @@ public class GameControllerLevelThree : MonoBehaviour
 
 					objLeft.collider2D.enabled = false;
 
-					// hintOn is set false here, right after being used, so DisableHintAfterSeconds
-					// does not count down for this reveal; the object is marked found directly and
-					// counted into the score text.
-					hints.hintOn = false;
+					// hintOn is set true so DisableHintAfterSeconds counts down for this hint and
+					// no further hint can be bought until it ends.
+					hints.hintOn = true;
 					numberOfHiddenObjects++;
 
 					scoreText.text = numberOfHiddenObjects + " / " + numberOfObjects;

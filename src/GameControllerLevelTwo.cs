@@ -1148,7 +1148,7 @@ public class GameControllerLevelTwo : MonoBehaviour {
                     obj.transform.SetSiblingIndex(0); //<==== Make the answer object visible first in the list of children of the canvas so it appares under the gameplay image name
                     child.collider2D.enabled = false;
 
-                    hints.hintOn = false;
+                    hints.hintOn = true;
 
                     // A hint counts as a find, so the score text advances the same as for a tap.
                     numberOfHiddenObjects += 1;
