@@ -62,13 +62,20 @@ public class Level1Tests
     [Fact]
     public void HintSpendsCoinsAndCountsOneObjectFound()
     {
-        using (GameRun run = LevelPlay.Start(1, coins: 60))
+        using (GameRun run = LevelPlay.Start(1, coins: 110))
         {
             run.Do("click GameControllerLevelOne.Hint");
-            Assert.Equal(10, PlayerPrefs.GetInt("coins"));
+            Assert.Equal(60, PlayerPrefs.GetInt("coins"));
             Assert.Equal("1 / 4", run.Text("scoreText"));
             Assert.Equal(3, LevelPlay.ToFind().Length);
             Assert.Equal(1, Checks("canvasLeft"));
+
+            // No second hint is bought while the first is shown.
+            run.Do("click GameControllerLevelOne.Hint");
+            Assert.Equal(60, PlayerPrefs.GetInt("coins"));
+            run.Do("wait 1.6", "click GameControllerLevelOne.Hint");
+            Assert.Equal(10, PlayerPrefs.GetInt("coins"));
+            Assert.Equal("2 / 4", run.Text("scoreText"));
         }
     }
 
@@ -77,12 +84,16 @@ public class Level1Tests
     {
         using (GameRun run = LevelPlay.Start(1, coins: 10))
         {
-            run.Do("click GameControllerLevelOne.Hint");
+            run.Do("wait 3", "click GameControllerLevelOne.Hint");
             Assert.True(GameHost.FindAny("videoForCoinsMenu").activeSelf);
             Assert.False(GameHost.FindAny("game1").activeSelf);
             run.Do("click GameControllerLevelOne.VideoForCoinsNo");
             Assert.True(GameHost.FindAny("game1").activeSelf);
             Assert.Equal(10, PlayerPrefs.GetInt("coins"));
+            // The clock that ran before the offer is stopped, so time runs once per second.
+            string resumedAt = run.Text("timeText");
+            run.Do("wait 10");
+            Assert.Equal(int.Parse(resumedAt.Substring(3)) + 10, int.Parse(run.Text("timeText").Substring(3)));
 
             run.Do("click GameControllerLevelOne.Hint", "click GameControllerLevelOne.VideoForCoinsYes");
             Assert.True(GameHost.FindAny("gamePlayMenu").activeSelf);

@@ -37,6 +37,18 @@ public class Level2Tests
     }
 
     [Fact]
+    public void TimeAttackClockRunsOnceASecondAfterTheVideoOffer()
+    {
+        using (GameRun run = LevelPlay.Start(2, timeAttack: true, coins: 10))
+        {
+            run.Do("wait 3", "click GameControllerLevelTwo.Hint", "click GameControllerLevelTwo.VideoForCoinsNo");
+            string resumedAt = run.Text("timeText");
+            run.Do("wait 10");
+            Assert.Equal(int.Parse(resumedAt.Substring(3)) - 10, int.Parse(run.Text("timeText").Substring(3)));
+        }
+    }
+
+    [Fact]
     public void TimeAttackEndsWhenItsClockRunsOut()
     {
         using (GameRun run = LevelPlay.Start(2, timeAttack: true))
