@@ -40,41 +40,41 @@ public class LevelOneGameFive : MonoBehaviour
         // Only the left camera is then nudged left by an amount that depends on the aspect ratio.
         // For example, with offset 1.0 and aspect 1.78, the left camera ends at x = 0.925 and the
         // right stays at 1.0.
-        float test = cameraLeft.transform.position.x;
+        float leftX = cameraLeft.transform.position.x;
 
         if (Camera.main.aspect > 1.7f)
         {
             Debug.Log("16:9");
-            test -= 0.075f;
+            leftX -= 0.075f;
         }
         else if (Camera.main.aspect > 1.6f)
         {
             Debug.Log("15:9");
       
-            test -= 0.06f;
+            leftX -= 0.06f;
         }
         else if (Camera.main.aspect >= 1.6f)
         {
             Debug.Log("16:10");
-            test -= 0.06f;
+            leftX -= 0.06f;
         }
         else if (Camera.main.aspect >= 1.5f)
         {
             Debug.Log("3:2");
-            test -= 0.058f;
+            leftX -= 0.058f;
         }
         else if (Camera.main.aspect > 1.3f)
         {
             Debug.Log("4:3");
-            test -= 0.058f;
+            leftX -= 0.058f;
         }
         else
         {
             Debug.Log("unknown aspect");
-            test -= 0.058f;
+            leftX -= 0.058f;
         }
 
-        Vector3 newPosition = new Vector3(test, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
+        Vector3 newPosition = new Vector3(leftX, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
         cameraLeft.transform.position = newPosition;
 
         // Indices 0 to 40 are addressed, so each array needs at least 41 elements.
@@ -225,7 +225,7 @@ public class LevelOneGameFive : MonoBehaviour
     }
     public void RemoveFromScreen()
     {
-        Vector3 screenTopLeft = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
+        Vector3 screenBottomLeft = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
         Vector3 screenBottomRight = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
 
         for (int i = 0; i < numberOfObjects; i++)
@@ -240,7 +240,7 @@ public class LevelOneGameFive : MonoBehaviour
 
 
             // this is done because images outside screen need to be picked again
-            while (!(hiddenObjectsInThisGame_left[rnd].transform.position.x > screenTopLeft.x + 0.2f && hiddenObjectsInThisGame_left[rnd].transform.position.x < screenBottomRight.x - 0.2f))
+            while (!(hiddenObjectsInThisGame_left[rnd].transform.position.x > screenBottomLeft.x + 0.2f && hiddenObjectsInThisGame_left[rnd].transform.position.x < screenBottomRight.x - 0.2f))
             {
                 rnd = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 
@@ -336,15 +336,15 @@ public class LevelOneGameFive : MonoBehaviour
                 clickedOn = gameController.RaycastFunct2D(Input.mousePosition);
                 // The same screen point is raycast twice, and the tap is handled only when both
                 // results match.
-                string test = gameController.RaycastFunct2D(Input.mousePosition);
+                string result = gameController.RaycastFunct2D(Input.mousePosition);
 
-                if (clickedOn.Equals(test))
+                if (clickedOn.Equals(result))
                 {
                     // A tap on empty background counts as a wrong answer. The flag tells the
                     // controller which side was tapped.
-                    if (test.Equals("BackgroundLeft") || test.Equals("BackgroundRight"))
+                    if (result.Equals("BackgroundLeft") || result.Equals("BackgroundRight"))
                     {
-                        if (test.Equals("BackgroundLeft"))
+                        if (result.Equals("BackgroundLeft"))
                             gameController.WrongAnswer(true);
                         else
                             gameController.WrongAnswer(false);
@@ -353,21 +353,21 @@ public class LevelOneGameFive : MonoBehaviour
                     {
                         // Taps on UI buttons, borders, side colliders or on nothing at all (empty
                         // name) are ignored. They neither score nor count as wrong.
-                        if (test.Equals("Buttons") || test.Equals("BuyCoins") || test.Equals("ButtonPause") || test.Equals("ButtonHint") || test.Equals("BorderLeft") || test.Equals("BorderRight") || test.Equals(string.Empty) || test.Equals("ColliderLeft") || test.Equals("ColliderRight"))
+                        if (result.Equals("Buttons") || result.Equals("BuyCoins") || result.Equals("ButtonPause") || result.Equals("ButtonHint") || result.Equals("BorderLeft") || result.Equals("BorderRight") || result.Equals(string.Empty) || result.Equals("ColliderLeft") || result.Equals("ColliderRight"))
                         {
                             // if left or right side was hit don't destroy object
                             return;
                         }
 
                         // find object by name
-                        GameObject myObject = GameObject.Find(test);// find which image was clicked
+                        GameObject myObject = GameObject.Find(result);// find which image was clicked
 
 						// Only the six chosen objects have their colliders enabled.
 						// SpawnCheckImage then disables both sides of a found pair, so tapping a
 						// found difference again scores nothing.
 						if (myObject.collider2D.enabled)
 						{
-							SetBingo(test, myObject);
+							SetBingo(result, myObject);
 							
 							gameController.numberOfHiddenObjects++;
 							// The hidden-object count is raised before the score text and before
@@ -375,8 +375,8 @@ public class LevelOneGameFive : MonoBehaviour
 							gameController.AddScore(pointsPerObject);
 							// update score in the top right corner
 
-							key = GameObject.Find(test).GetComponent<HiddenObject>().hiddenObjectName;// get name of property
-							value = GameObject.Find(test).GetComponent<HiddenObject>().translatedWord;// get property value
+							key = GameObject.Find(result).GetComponent<HiddenObject>().hiddenObjectName;// get name of property
+							value = GameObject.Find(result).GetComponent<HiddenObject>().translatedWord;// get property value
 							// The label shows found versus total, e.g. "3 / 6".
 							gameController.scoreText.text = gameController.numberOfHiddenObjects + " / " + numberOfObjects;
 
@@ -403,59 +403,59 @@ public class LevelOneGameFive : MonoBehaviour
     {
         GameObject checker1;
         // spawn check image!!
-        string test = item.name;
+        string itemName = item.name;
 
-        string matchingOneName;
-        string matchingTwoName;
+        string nameRight;
+        string nameLeft;
 
         char delimiter = '_';
 
         // Object names must follow "Object_<id>_<Side>". Index 2 must exist and be "Right" or
         // "Left" to find the twin on the other side.
-        string[] substring = test.Split(delimiter);
+        string[] substring = itemName.Split(delimiter);
 
-        // matchingOne is always the right-side object and matchingTwo the left-side one, whichever
+        // hiddenObjectRight is always the right-side object and hiddenObjectLeft the left-side one, whichever
         // side was tapped.
         if (substring[2] == "Right")
         {
-            matchingOneName = item.name;
-            matchingTwoName = "Object_" + substring[1] + "_Left";
+            nameRight = item.name;
+            nameLeft = "Object_" + substring[1] + "_Left";
         }
         else
         {
-            matchingOneName = "Object_" + substring[1] + "_Right";
-            matchingTwoName = item.name;
+            nameRight = "Object_" + substring[1] + "_Right";
+            nameLeft = item.name;
         }
 
-        GameObject matchingOne = GameObject.Find(matchingOneName);
-        GameObject matchingTwo = GameObject.Find(matchingTwoName);
+        GameObject hiddenObjectRight = GameObject.Find(nameRight);
+        GameObject hiddenObjectLeft = GameObject.Find(nameLeft);
 
         checker1 = Instantiate(checker) as GameObject;
         checker1.transform.SetParent(canvasRight.transform, false);
         checker1.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-        checker1.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(matchingOne.transform.position);
+        checker1.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(hiddenObjectRight.transform.position);
         checker1.SetActive(true);
         // Sibling index 0 draws the checkmark behind the other elements on the canvas.
         checker1.transform.SetSiblingIndex(0);
         // Both colliders of the pair are turned off so neither side can be counted a second time.
-        matchingTwo.collider2D.enabled = false;
+        hiddenObjectLeft.collider2D.enabled = false;
 
         checker1 = Instantiate(checker) as GameObject;
         checker1.transform.SetParent(canvasLeft.transform, false);
         checker1.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-        checker1.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(matchingTwo.transform.position);
+        checker1.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(hiddenObjectLeft.transform.position);
         checker1.SetActive(true);
         checker1.transform.SetSiblingIndex(0);
-        matchingOne.collider2D.enabled = false;
+        hiddenObjectRight.collider2D.enabled = false;
     }
 
     void SetBingo(string result, GameObject item)
     {
-		string test = item.name;
-		Debug.Log(test);
+		string itemName = item.name;
+		Debug.Log(itemName);
 		char delimiter = '_';
 
-		string[] substring = test.Split(delimiter);
+		string[] substring = itemName.Split(delimiter);
 
 		// SetBingo repeats the same name parsing, so the same naming rule applies. Names with
 		// neither side suffix leave the bingo on its current canvas.

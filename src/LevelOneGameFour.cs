@@ -433,25 +433,25 @@ public class LevelOneGameFour : MonoBehaviour
 
         string name = item.name;
 
-        string objectLeftString;
-        string objectRightString;
+        string nameRight;
+        string nameLeft;
         char delimiter = '_';
         string[] splitString = name.Split(delimiter);
         // After this branch, objectLeft always ends up as the left-side copy and objectRight as
         // the right-side copy, whichever side was tapped.
         if (splitString[2] == "Right")
         {
-            objectLeftString = item.name;
-            objectRightString = "Object_" + splitString[1] + "_Left";
+            nameRight = item.name;
+            nameLeft = "Object_" + splitString[1] + "_Left";
         }
         else
         {
-            objectLeftString = "Object_" + splitString[1] + "_Right";
-            objectRightString = item.name;
+            nameRight = "Object_" + splitString[1] + "_Right";
+            nameLeft = item.name;
         }
 
-        GameObject objectLeft = GameObject.Find(objectRightString);
-        GameObject objectRight = GameObject.Find(objectLeftString);
+        GameObject objectLeft = GameObject.Find(nameLeft);
+        GameObject objectRight = GameObject.Find(nameRight);
 
         //SPAWN DESNI
         checker2 = Instantiate(checker) as GameObject;

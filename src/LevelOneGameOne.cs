@@ -428,10 +428,10 @@ public class LevelOneGameOne : MonoBehaviour
 			opositeLeft = item.name;
 		}
 
-		// goRight holds the Left-named object and goLeft the Right-named one. Each checker is
+		// hiddenObjectLeft holds the Left-named object and hiddenObjectRight the Right-named one. Each checker is
 		// placed at the object of the matching canvas's own side.
-		var goRight = GameObject.Find (opositeLeft);
-		var goLeft = GameObject.Find (opositeRight);
+		var hiddenObjectLeft = GameObject.Find (opositeLeft);
+		var hiddenObjectRight = GameObject.Find (opositeRight);
 
 		//right
 		go = Instantiate (checker) as GameObject;
@@ -439,23 +439,23 @@ public class LevelOneGameOne : MonoBehaviour
 		go.transform.localScale = new Vector3 (0.8f, 0.8f, 0.8f);
 		// InverseTransformPoint turns the object's world position into canvas-local space so the
 		// check mark sits over it.
-		go.GetComponent<RectTransform> ().anchoredPosition = canvasRight.transform.InverseTransformPoint (goLeft.transform.position);
+		go.GetComponent<RectTransform> ().anchoredPosition = canvasRight.transform.InverseTransformPoint (hiddenObjectRight.transform.position);
 		go.SetActive (true);
 		// Moving the check mark to index 0 draws it behind the canvas's other children.
 		go.transform.SetSiblingIndex (0);
 
 		// Both copies are disabled so tapping either side again cannot score twice.
-		goRight.collider2D.enabled = false;
+		hiddenObjectLeft.collider2D.enabled = false;
 
 		//left
 		go = Instantiate (checker) as GameObject;
 		go.transform.SetParent (canvasLeft.transform, false);
 		go.transform.localScale = new Vector3 (0.8f, 0.8f, 0.8f);	
-		go.GetComponent<RectTransform> ().anchoredPosition = canvasLeft.transform.InverseTransformPoint (goRight.transform.position);
+		go.GetComponent<RectTransform> ().anchoredPosition = canvasLeft.transform.InverseTransformPoint (hiddenObjectLeft.transform.position);
 		go.SetActive (true);
 		go.transform.SetSiblingIndex (0);
 
-		goLeft.collider2D.enabled = false;
+		hiddenObjectRight.collider2D.enabled = false;
 	}
 
 	void SetBingo(string result, GameObject item)

@@ -14,7 +14,7 @@ public class LevelOneGameSix : MonoBehaviour
     public int numberOfObjects = 7;
 
     /// <summary>
-    /// Unused by the methods shown; the tap handler declares its own local test.
+    /// Unused by the methods shown; the tap handler declares its own local result.
     /// </summary>
     List<string> keys;
     string clickedOn;
@@ -242,8 +242,8 @@ public class LevelOneGameSix : MonoBehaviour
     {
         // The edges come from the left camera after its random shift, so the allowed range changes
         // every round.
-        Vector3 pos = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane)); // bottom left
-        Vector3 pos2 = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane)); // bottom right
+        Vector3 screenBoundsLeft = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane)); // bottom left
+        Vector3 screenBoundsRight = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane)); // bottom right
 
         for (int i = 0; i < numberOfObjects; i++)
         {
@@ -257,7 +257,7 @@ public class LevelOneGameSix : MonoBehaviour
 
             // Objects must lie more than 0.2 world units inside the left camera's left and right
             // edges. Otherwise the shifted camera could remove an item the player cannot see.
-            while (!(hiddenObjectsInThisGame_left[random].transform.position.x > pos.x + 0.2f && hiddenObjectsInThisGame_left[random].transform.position.x < pos2.x - 0.2f))
+            while (!(hiddenObjectsInThisGame_left[random].transform.position.x > screenBoundsLeft.x + 0.2f && hiddenObjectsInThisGame_left[random].transform.position.x < screenBoundsRight.x - 0.2f))
             {
                 random = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
                 // A reroll for position must again avoid indices already taken.
@@ -336,19 +336,19 @@ public class LevelOneGameSix : MonoBehaviour
             if (Input.GetMouseButtonDown(0))
             {
                 clickedOn = gameController.RaycastFunct2D(Input.mousePosition);
-                string test = gameController.RaycastFunct2D(Input.mousePosition);
+                string result = gameController.RaycastFunct2D(Input.mousePosition);
 
-                if (clickedOn.Equals(test))
+                if (clickedOn.Equals(result))
                 {
                     // A tap on empty scene background counts as a mistake. The bool tells the
                     // controller which side was tapped.
-                    if (test.Equals("BackgroundLeft") || test.Equals("BackgroundRight"))
+                    if (result.Equals("BackgroundLeft") || result.Equals("BackgroundRight"))
                     {
-                        if (test.Equals("BackgroundLeft")) gameController.WrongAnswer(true);
+                        if (result.Equals("BackgroundLeft")) gameController.WrongAnswer(true);
                         else gameController.WrongAnswer(false);
                     }
 
-                    else if (test.Equals("Buttons") || test.Equals("BuyCoins") || test.Equals("ButtonPause") || test.Equals("ButtonHint") || test.Equals("BorderLeft") || test.Equals("BorderRight") || test.Equals(string.Empty) || test.Equals("ColliderRight") || test.Equals("ColliderLeft"))
+                    else if (result.Equals("Buttons") || result.Equals("BuyCoins") || result.Equals("ButtonPause") || result.Equals("ButtonHint") || result.Equals("BorderLeft") || result.Equals("BorderRight") || result.Equals(string.Empty) || result.Equals("ColliderRight") || result.Equals("ColliderLeft"))
                     {
                         // UI buttons, borders, side colliders and an empty result, meaning nothing
                         // was hit, are ignored without any penalty.
@@ -357,18 +357,18 @@ public class LevelOneGameSix : MonoBehaviour
 
                     else
                     {
-                        GameObject item = GameObject.Find(test);
+                        GameObject item = GameObject.Find(result);
                         // Only objects with an enabled collider score. Items not chosen and items
                         // already found stay inert.
-                        if (GameObject.Find(test).collider2D.enabled)
+                        if (GameObject.Find(result).collider2D.enabled)
                         {
-                            SetBingo(test, item);
+                            SetBingo(result, item);
                             // The counter is raised before the score text and the win check read
                             // it.
                             gameController.numberOfHiddenObjects++;
                             gameController.AddScore(pointsPerObject);
-                            key = GameObject.Find(test).GetComponent<HiddenObject>().hiddenObjectName;
-                            value = GameObject.Find(test).GetComponent<HiddenObject>().translatedWord;
+                            key = GameObject.Find(result).GetComponent<HiddenObject>().hiddenObjectName;
+                            value = GameObject.Find(result).GetComponent<HiddenObject>().translatedWord;
 
                             gameController.scoreText.text = gameController.numberOfHiddenObjects + " / " + numberOfObjects;
 
@@ -418,28 +418,28 @@ public class LevelOneGameSix : MonoBehaviour
                 left = item.name;
             }
 
-            GameObject otherObject = GameObject.Find(left);
-            GameObject thisObject = GameObject.Find(right);
+            GameObject hiddenObjectLeft = GameObject.Find(left);
+            GameObject hiddenObjectRight = GameObject.Find(right);
 
             tempGO = Instantiate(checker) as GameObject;
             tempGO.transform.SetParent(canvasRight.transform, false);
             tempGO.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
             // The world position is converted into the canvas's local space so the mark sits over
             // the object on its own side.
-            tempGO.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(thisObject.transform.position);
+            tempGO.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(hiddenObjectRight.transform.position);
             tempGO.SetActive(true);
             // Sibling index 0 draws the mark behind the other children of the canvas.
             tempGO.transform.SetSiblingIndex(0);
-            otherObject.collider2D.enabled = false;
+            hiddenObjectLeft.collider2D.enabled = false;
 
             tempGO = Instantiate(checker) as GameObject;
             tempGO.transform.SetParent(canvasLeft.transform, false);
             tempGO.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-            tempGO.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(otherObject.transform.position);
+            tempGO.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(hiddenObjectLeft.transform.position);
             tempGO.SetActive(true);
             tempGO.transform.SetSiblingIndex(0);
             
-            thisObject.collider2D.enabled = false;
+            hiddenObjectRight.collider2D.enabled = false;
         }
 
     /// <summary>

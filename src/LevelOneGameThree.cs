@@ -415,8 +415,8 @@ public class LevelOneGameThree : MonoBehaviour
 			nameLeft = item.name;
 		}
 
-		GameObject a = GameObject.Find (nameLeft);
-		GameObject b = GameObject.Find (nameRight);
+		GameObject hiddenObjectLeft = GameObject.Find (nameLeft);
+		GameObject hiddenObjectRight = GameObject.Find (nameRight);
 
 		checker_temp = Instantiate (checker) as GameObject;
 		// Passing false keeps the prefab's local values so the anchored position set next is in
@@ -425,21 +425,21 @@ public class LevelOneGameThree : MonoBehaviour
 		checker_temp.transform.localScale = new Vector3 (0.8f, 0.8f, 0.8f);
 		// The world position of the object is converted into the canvas's local space to place the
 		// checkmark over it.
-		checker_temp.GetComponent<RectTransform> ().anchoredPosition = canvasRight.transform.InverseTransformPoint (b.transform.position);
+		checker_temp.GetComponent<RectTransform> ().anchoredPosition = canvasRight.transform.InverseTransformPoint (hiddenObjectRight.transform.position);
 		checker_temp.SetActive (true);
 		// Sibling index 0 draws the checkmark behind the canvas's other children.
 		checker_temp.transform.SetSiblingIndex (0);
 			
-		a.collider2D.enabled = false;
+		hiddenObjectLeft.collider2D.enabled = false;
 
 		checker_temp = Instantiate (checker) as GameObject;
 		checker_temp.transform.SetParent (canvasLeft.transform, false);
 		checker_temp.transform.localScale = new Vector3 (0.8f, 0.8f, 0.8f);
-		checker_temp.GetComponent<RectTransform> ().anchoredPosition = canvasLeft.transform.InverseTransformPoint (a.transform.position);
+		checker_temp.GetComponent<RectTransform> ().anchoredPosition = canvasLeft.transform.InverseTransformPoint (hiddenObjectLeft.transform.position);
 		checker_temp.SetActive (true);
 		checker_temp.transform.SetSiblingIndex (0);
 
-		b.collider2D.enabled = false;
+		hiddenObjectRight.collider2D.enabled = false;
 	}
 
 	private void SetBingo (string result, GameObject item)

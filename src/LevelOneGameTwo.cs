@@ -332,14 +332,14 @@ public class LevelOneGameTwo : MonoBehaviour
 			{
 				clickedOn = gameController.RaycastFunct2D(Input.mousePosition);
 
-				string test = gameController.RaycastFunct2D(Input.mousePosition);
+				string result = gameController.RaycastFunct2D(Input.mousePosition);
 				// Both raycasts use the same mouse position in the same frame, and the hit is only
 				// handled when they agree.
-				if(clickedOn.Equals(test))
+				if(clickedOn.Equals(result))
 				{
-					if(test.Equals("BackgroundLeft") || test.Equals("BackgroundRight"))
+					if(result.Equals("BackgroundLeft") || result.Equals("BackgroundRight"))
 					{
-						if(test.Equals("BackgroundLeft"))
+						if(result.Equals("BackgroundLeft"))
 						{
 							gameController.WrongAnswer(true);
 						}
@@ -348,9 +348,9 @@ public class LevelOneGameTwo : MonoBehaviour
 							gameController.WrongAnswer(false);
 						}
 					}
-					else if(   test.Equals("Buttons") || test.Equals("BuyCoins") || test.Equals("ButtonPause") || test.Equals("ButtonHint")
-						|| test.Equals("BorderLeft") || test.Equals("BorderRight") || test.Equals(string.Empty) 
-						|| test.Equals("ColliderLeft") || test.Equals("ColliderRight") || test.Equals("ColliderLeft") || test.Equals("ColliderRight"))
+					else if(   result.Equals("Buttons") || result.Equals("BuyCoins") || result.Equals("ButtonPause") || result.Equals("ButtonHint")
+						|| result.Equals("BorderLeft") || result.Equals("BorderRight") || result.Equals(string.Empty) 
+						|| result.Equals("ColliderLeft") || result.Equals("ColliderRight") || result.Equals("ColliderLeft") || result.Equals("ColliderRight"))
 					{
 						return;
 					}
@@ -358,7 +358,7 @@ public class LevelOneGameTwo : MonoBehaviour
 					{
 						// GameObject.Find needs the hit name to be a unique active object in the
 						// scene.
-						GameObject temp = GameObject.Find(test);
+						GameObject temp = GameObject.Find(result);
 						
 						// An enabled collider means this difference has not been found yet.
 						// SpawnCheckImage turns off the colliders on both sides, so a second click
@@ -366,11 +366,11 @@ public class LevelOneGameTwo : MonoBehaviour
 						if(temp.collider2D.enabled)
 						{
 							//bingos
-							SetBingo(test , temp);
+							SetBingo(result , temp);
 							gameController.numberOfHiddenObjects++;
 							gameController.AddScore(pointsPerObject);
-							key = GameObject.Find(test).GetComponent<HiddenObject>().hiddenObjectName;
-							value = GameObject.Find(test).GetComponent<HiddenObject>().translatedWord;
+							key = GameObject.Find(result).GetComponent<HiddenObject>().hiddenObjectName;
+							value = GameObject.Find(result).GetComponent<HiddenObject>().translatedWord;
 							gameController.scoreText.text = gameController.numberOfHiddenObjects  + " / " + numberOfObjects;
 							gameController.ChangeObjectInList(key , value);
 
@@ -391,13 +391,13 @@ public class LevelOneGameTwo : MonoBehaviour
 
 	public void SpawnCheckImage(GameObject item)
 	{
-		GameObject temperCheck;
-		string test = item.name;
+		GameObject checkImage;
+		string itemName = item.name;
 		string nameLeft, nameRight;
 		char delimiter = '_';
 		// Object names must follow Object_<id>_Left or Object_<id>_Right. A name with fewer than
 		// three parts throws here.
-		string[] substrings = test.Split(delimiter);
+		string[] substrings = itemName.Split(delimiter);
 		if(substrings[2] == "Right")
 		{
 			nameRight = item.name;
@@ -413,26 +413,26 @@ public class LevelOneGameTwo : MonoBehaviour
 		GameObject hiddenObjectRight = GameObject.Find(nameRight);
 		
 		//right
-		temperCheck = (GameObject)Instantiate(checker);
-		temperCheck.transform.SetParent(canvasRight.transform , false); 
-		temperCheck.transform.localScale = new Vector3(0.8f , 0.8f , 0.8f);
+		checkImage = (GameObject)Instantiate(checker);
+		checkImage.transform.SetParent(canvasRight.transform , false); 
+		checkImage.transform.localScale = new Vector3(0.8f , 0.8f , 0.8f);
 		// Converts the object's world position into the canvas's local space so the check mark
 		// lands over the object.
-		temperCheck.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(hiddenObjectRight.transform.position);
-		temperCheck.SetActive(true);
+		checkImage.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(hiddenObjectRight.transform.position);
+		checkImage.SetActive(true);
 		// Moves the mark to the first sibling slot, so it is drawn behind the other children of
 		// the canvas.
-		temperCheck.transform.SetSiblingIndex(0);
+		checkImage.transform.SetSiblingIndex(0);
 		
 		hiddenObjectLeft.collider2D.enabled = false;
 		
 		//left
-		temperCheck = (GameObject)Instantiate(checker);
-		temperCheck.transform.SetParent(canvasLeft.transform , false); 
-		temperCheck.transform.localScale = new Vector3(0.8f , 0.8f , 0.8f );
-		temperCheck.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(hiddenObjectLeft.transform.position);
-		temperCheck.SetActive(true);
-		temperCheck.transform.SetSiblingIndex(0);
+		checkImage = (GameObject)Instantiate(checker);
+		checkImage.transform.SetParent(canvasLeft.transform , false); 
+		checkImage.transform.localScale = new Vector3(0.8f , 0.8f , 0.8f );
+		checkImage.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(hiddenObjectLeft.transform.position);
+		checkImage.SetActive(true);
+		checkImage.transform.SetSiblingIndex(0);
 		
 		hiddenObjectRight.collider2D.enabled = false;
 	}
@@ -440,10 +440,10 @@ public class LevelOneGameTwo : MonoBehaviour
 
 	void SetBingo(string result , GameObject item)
 	{
-		string test = item.name;
-		Debug.Log(test);
+		string itemName = item.name;
+		Debug.Log(itemName);
 		char delimiter = '_';
-		string[] substrings = test.Split(delimiter);
+		string[] substrings = itemName.Split(delimiter);
 		
 		// A name ending in neither Left nor Right leaves the bingo on its current parent.
 		if(substrings[2] == "Right")

@@ -238,9 +238,9 @@ public class LevelTwoGameFive : MonoBehaviour
     public void RemoveFromScreen()
     {
         //get the edges of the screen for left and right... left will be overlayed over right so we don't need to make new "edges" for it
-        Vector3 edges = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
+        Vector3 screenBoundsLeft = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
         // Only the x values matter, so the y of 0 in the viewport point is irrelevant here.
-        Vector3 edges1 = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
+        Vector3 screenBoundsRight = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
 
         //Find exactly how many objects we need, and take random items from the list
         for (int i = 0; i < numberOfObjects; i++)
@@ -255,8 +255,8 @@ public class LevelTwoGameFive : MonoBehaviour
 
 
             //Check maybe the object is already positioned outside the screen so we do not remove it
-            while (!(hiddenObjectsInThisGame_left[randomRemove].transform.position.x > edges.x + 0.2f &&
-                hiddenObjectsInThisGame_left[randomRemove].transform.position.x < edges1.x - 0.2f))
+            while (!(hiddenObjectsInThisGame_left[randomRemove].transform.position.x > screenBoundsLeft.x + 0.2f &&
+                hiddenObjectsInThisGame_left[randomRemove].transform.position.x < screenBoundsRight.x - 0.2f))
             {
                 randomRemove = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
                 // A redraw here must also skip indices already chosen, so the same difference is
@@ -412,8 +412,8 @@ public class LevelTwoGameFive : MonoBehaviour
     {
         GameObject checkImage;
         string nameOfItem = item.name;
-        string rightObject;
-        string leftObject;
+        string nameRight;
+        string nameLeft;
 
         char splitChar = '_';
         // Object names must follow Object_<id>_<Left|Right>. Fewer than three parts makes split[2]
@@ -422,17 +422,17 @@ public class LevelTwoGameFive : MonoBehaviour
 
         if (split[2] == "Right")
         {
-            rightObject = item.name;
-            leftObject = "Object_" + split[1] + "_Left";
+            nameRight = item.name;
+            nameLeft = "Object_" + split[1] + "_Left";
         }
         else
         {
-            rightObject = "Object_" + split[1] + "_Right";
-            leftObject = item.name;
+            nameRight = "Object_" + split[1] + "_Right";
+            nameLeft = item.name;
         }
 
-        GameObject itemM = GameObject.Find(leftObject);
-        GameObject itemR = GameObject.Find(rightObject);
+        GameObject hiddenObjectLeft = GameObject.Find(nameLeft);
+        GameObject hiddenObjectRight = GameObject.Find(nameRight);
 
         checkImage = Instantiate(checker) as GameObject;
         // Passing false keeps the prefab's local layout instead of preserving its world position
@@ -441,22 +441,22 @@ public class LevelTwoGameFive : MonoBehaviour
         checkImage.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
         // Converts the world position into the canvas's local space so the mark lands over the
         // object.
-        checkImage.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(itemR.transform.position);
+        checkImage.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(hiddenObjectRight.transform.position);
         checkImage.SetActive(true);
         // Index 0 renders the mark before the canvas's other children, so it sits beneath them.
         checkImage.transform.SetSiblingIndex(0);
 
-        itemM.collider2D.enabled = false;
+        hiddenObjectLeft.collider2D.enabled = false;
             
             
         checkImage = Instantiate(checker) as GameObject;
         checkImage.transform.SetParent(canvasLeft.transform, false);
         checkImage.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-        checkImage.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(itemM.transform.position);
+        checkImage.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(hiddenObjectLeft.transform.position);
         checkImage.SetActive(true);
         checkImage.transform.SetSiblingIndex(0);
 
-        itemR.collider2D.enabled = false;
+        hiddenObjectRight.collider2D.enabled = false;
     }
 
     private void SetBingo(string result, GameObject item)

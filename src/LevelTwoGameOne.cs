@@ -371,23 +371,23 @@ public class LevelTwoGameOne : MonoBehaviour {
 	/// </summary>
 	public void SpawnCheckImage(GameObject item){
 		GameObject cloned;
-		string n = item.name;
+		string itemName = item.name;
 		
 		char[] delimiters = {'_'};
-		string[] split = n.Split(delimiters);
-		string won;
-		string wl;
+		string[] split = itemName.Split(delimiters);
+		string nameRight;
+		string nameLeft;
 		if(split[2]=="Right")
 		{
-			won = item.name;
-			wl = "Object_"+split[1]+"_Left";
+			nameRight = item.name;
+			nameLeft = "Object_"+split[1]+"_Left";
 		} else {
-			won = "Object_"+split[1]+"_Right";
-			wl = item.name;
+			nameRight = "Object_"+split[1]+"_Right";
+			nameLeft = item.name;
 		}
 		
-		GameObject a = GameObject.Find (wl);
-		GameObject b = GameObject.Find (won);
+		GameObject hiddenObjectLeft = GameObject.Find (nameLeft);
+		GameObject hiddenObjectRight = GameObject.Find (nameRight);
 
 
 		cloned = Instantiate (checker) as GameObject;
@@ -395,28 +395,28 @@ public class LevelTwoGameOne : MonoBehaviour {
 		// canvas space from each object's world position.
 		cloned.transform.SetParent (canvasRight.transform, false);
 		cloned.transform.localScale = new Vector3 (0.8f, 0.8f, 0.8f);
-		cloned.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(b.transform.position);
+		cloned.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(hiddenObjectRight.transform.position);
 		cloned.SetActive (true);
 		// Sibling index 0 draws the check mark behind the canvas's other children.
 		cloned.transform.SetSiblingIndex (0);
 		// Colliders on both sides are turned off so neither copy can be scored again.
-		a.collider2D.enabled=false;
+		hiddenObjectLeft.collider2D.enabled=false;
 
 		cloned = Instantiate (checker) as GameObject;
 		cloned.transform.SetParent (canvasLeft.transform, false);
 		cloned.transform.localScale = new Vector3 (0.8f, 0.8f, 0.8f);
-		cloned.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(a.transform.position);
+		cloned.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(hiddenObjectLeft.transform.position);
 		cloned.SetActive (true);
 		cloned.transform.SetSiblingIndex (0);
-		b.collider2D.enabled=false;
+		hiddenObjectRight.collider2D.enabled=false;
 	}
 	void SetBingo(string result,GameObject item)
 	{
 
-		string n = item.name;
-		Debug.Log (n);
+		string itemName = item.name;
+		Debug.Log (itemName);
 		char[] delimiters = {'_'};
-		string[] split = n.Split(delimiters);
+		string[] split = itemName.Split(delimiters);
 
 
 		// The bingo effect is moved onto the canvas of the side that was tapped; a name matching

@@ -78,8 +78,8 @@ public class LevelTwoGameSix : MonoBehaviour {
 			Debug.Log("unknown aspect");
 			positionCamLeft -= 0.058f;
 		}
-		Vector3 test = new Vector3(positionCamLeft, y, z);
-		cameraLeft.transform.position = test;
+		Vector3 newPosition = new Vector3(positionCamLeft, y, z);
+		cameraLeft.transform.position = newPosition;
 
 		// Both arrays must hold at least 42 entries in the same order, because index i on the left
 		// pairs with index i on the right. RemoveFromScreen relies on that pairing when it hides a
@@ -231,29 +231,29 @@ public class LevelTwoGameSix : MonoBehaviour {
 			// Draws a scene index in [0, Length) that is not already in randomNumber. randomNumber
 			// starts as seven zeros, so index 0 counts as taken from the first draw. With 42
 			// objects and 7 picks, the retry loops end quickly.
-			int buff = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+			int randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 
-			while(randomNumber.Contains(buff)){
-				buff = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+			while(randomNumber.Contains(randomIndex)){
+				randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 			}
 
 			// Rejects objects whose left-scene x lies within 0.2 world units of either viewport
 			// edge of the left camera. The camera was shifted by up to 2.5 units in Start, so the
 			// set of allowed objects changes each round. Every redraw also skips indices already
 			// picked.
-			while(hiddenObjectsInThisGame_left[buff].transform.position.x <= leftEdgeLeftCamera.x + 0.2f ||
-			      hiddenObjectsInThisGame_left[buff].transform.position.x >= rightEdgeLeftCamera.x - 0.2f){
+			while(hiddenObjectsInThisGame_left[randomIndex].transform.position.x <= leftEdgeLeftCamera.x + 0.2f ||
+			      hiddenObjectsInThisGame_left[randomIndex].transform.position.x >= rightEdgeLeftCamera.x - 0.2f){
 
-				buff = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+				randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 
-				while(randomNumber.Contains(buff)){
-					buff = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+				while(randomNumber.Contains(randomIndex)){
+					randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 				}
 
 				Debug.Log(" is outside screen");
 			}
 
-			randomNumber[i] = buff;
+			randomNumber[i] = randomIndex;
 			Debug.Log("i: " + i);
 			// RndRange(1, 3) yields 1 or 2 if the upper bound is exclusive, so this is a coin
 			// flip. It decides whether the picture is hidden in the left scene or the right scene,

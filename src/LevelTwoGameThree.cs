@@ -217,8 +217,8 @@ public class LevelTwoGameThree : MonoBehaviour {
 	
 	public void RemoveFromScreen(){
 
-		Vector3 screenTopLeftCorner = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
-		Vector3 screenTopRightCorner = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
+		Vector3 screenBottomLeftCorner = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
+		Vector3 screenBottomRightCorner = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
 
 		// Filled with -1 so that Contains does not treat the default 0 as an index that was
 		// already picked, which would keep object 0 from ever being chosen.
@@ -237,7 +237,7 @@ public class LevelTwoGameThree : MonoBehaviour {
 			// Redraws until the left object's x lies inside the left camera's view with 0.2 units
 			// to spare on each side, so every difference is on screen. This needs at least
 			// numberOfObjects such objects, or the drawing never stops.
-			while(!(hiddenObjectsInThisGame_left[tempRndRange].transform.position.x > screenTopLeftCorner.x+0.2f && hiddenObjectsInThisGame_left[tempRndRange].transform.position.x < screenTopRightCorner.x-0.2f)){
+			while(!(hiddenObjectsInThisGame_left[tempRndRange].transform.position.x > screenBottomLeftCorner.x+0.2f && hiddenObjectsInThisGame_left[tempRndRange].transform.position.x < screenBottomRightCorner.x-0.2f)){
 				tempRndRange = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 				// A redraw must also skip indices already taken, for the same reason as the first
 				// draw.
@@ -385,29 +385,29 @@ public class LevelTwoGameThree : MonoBehaviour {
 			leftName = item.name;
 		}
 
-		GameObject tempO1 = GameObject.Find(leftName);
-		GameObject tempO2 = GameObject.Find(rightName);
+		GameObject hiddenObjectLeft = GameObject.Find(leftName);
+		GameObject hiddenObjectRight = GameObject.Find(rightName);
 
 		// One check mark goes on each canvas at its own side's object position, changed from world
 		// space to canvas space.
 		tempGO = Instantiate(checker) as GameObject;
 		tempGO.transform.SetParent(canvasRight.transform, false);
 		tempGO.transform.localScale = new Vector3 (0.8f, 0.8f, 0.8f);
-		tempGO.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(tempO2.transform.position);
+		tempGO.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(hiddenObjectRight.transform.position);
 		tempGO.SetActive(true);
 		// Sibling index 0 draws the check mark behind the other children of the canvas.
 		tempGO.transform.SetSiblingIndex(0);
 		// The partner collider is switched off here. The tapped one is switched off further down,
 		// so neither side can be tapped again.
-		tempO1.collider2D.enabled = false;
+		hiddenObjectLeft.collider2D.enabled = false;
 
 		tempGO = Instantiate(checker) as GameObject;
 		tempGO.transform.SetParent(canvasLeft.transform, false);
 		tempGO.transform.localScale = new Vector3 (0.8f, 0.8f, 0.8f);
-		tempGO.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(tempO1.transform.position);
+		tempGO.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(hiddenObjectLeft.transform.position);
 		tempGO.SetActive(true);
 		tempGO.transform.SetSiblingIndex(0);
-		tempO2.collider2D.enabled = false;
+		hiddenObjectRight.collider2D.enabled = false;
 	}
 
 	void SetBingo(string result, GameObject item){

@@ -428,7 +428,7 @@ public class LevelTwoGameTwo : MonoBehaviour
     {
         GameObject checkImage;
         string foundItemName = item.name;
-        string temp, temp2;
+        string nameRight, nameLeft;
         char charToSplit = '_';
 
         // Object names must follow "Object_<id>_<Left|Right>"; a name with fewer than three parts
@@ -437,17 +437,17 @@ public class LevelTwoGameTwo : MonoBehaviour
 
         if (words[2] == "Right")
         {
-            temp = item.name;
-            temp2 = "Object_" + words[1] + "_Left";
+            nameRight = item.name;
+            nameLeft = "Object_" + words[1] + "_Left";
         }
         else
         {
-            temp = "Object_" + words[1] + "_Right";
-            temp2 = item.name;
+            nameRight = "Object_" + words[1] + "_Right";
+            nameLeft = item.name;
         }
 
-        GameObject foundToLeft = GameObject.Find(temp2);
-        GameObject foundToRight = GameObject.Find(temp);
+        GameObject foundToLeft = GameObject.Find(nameLeft);
+        GameObject foundToRight = GameObject.Find(nameRight);
 
         // One check marker is placed on each canvas at the matching object's position, converted
         // into the canvas's local space.

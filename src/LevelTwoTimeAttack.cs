@@ -254,7 +254,7 @@ public class LevelTwoTimeAttack : MonoBehaviour
 
     public void RemoveFromScreen()
     {
-        Vector3 positionUpperLeft = cameraLeft.ViewportToWorldPoint(new Vector3(0f, 0f, cameraLeft.nearClipPlane));
+        Vector3 positionDownLeft = cameraLeft.ViewportToWorldPoint(new Vector3(0f, 0f, cameraLeft.nearClipPlane));
 
         Vector3 positionDownRight = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0f, cameraLeft.nearClipPlane));
 
@@ -271,7 +271,7 @@ public class LevelTwoTimeAttack : MonoBehaviour
             // An object is accepted only if its left-scene x lies strictly inside the left
             // camera's bottom viewport edge, with a 0.2 world-unit margin on each side. This keeps
             // removed objects on screen after the random camera shift.
-            while (!(hiddenObjectsInThisGame_left[rand].transform.position.x > positionUpperLeft.x + 0.2f && hiddenObjectsInThisGame_left[rand].transform.position.x < positionDownRight.x - 0.2f))
+            while (!(hiddenObjectsInThisGame_left[rand].transform.position.x > positionDownLeft.x + 0.2f && hiddenObjectsInThisGame_left[rand].transform.position.x < positionDownRight.x - 0.2f))
             {
                 rand = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
                 while (randomNumber.Contains(rand))
@@ -462,7 +462,7 @@ public class LevelTwoTimeAttack : MonoBehaviour
         // parts are needed or words[2] throws. For example, "Object_12_Right" pairs with
         // "Object_12_Left".
         string result = item.name;
-        string newName, newName2;
+        string nameRight, nameLeft;
         char separator = '_';
         string[] words = result.Split(separator);
 
@@ -470,18 +470,18 @@ public class LevelTwoTimeAttack : MonoBehaviour
         // collider changes below always touch both scenes.
         if (words[2] == "Right")
         {
-            newName = item.name;
-            newName2 = "Object_" + words[1] + "_" + "Left";
+            nameRight = item.name;
+            nameLeft = "Object_" + words[1] + "_" + "Left";
         }
         else
         {
-            newName = "Object_" + words[1] + "_" + "Right";
-            newName2 = item.name;
+            nameRight = "Object_" + words[1] + "_" + "Right";
+            nameLeft = item.name;
         }
 
 
-        GameObject left = GameObject.Find(newName2);
-        GameObject right = GameObject.Find(newName);
+        GameObject left = GameObject.Find(nameLeft);
+        GameObject right = GameObject.Find(nameRight);
 
 
         objChecker = Instantiate(checker) as GameObject;
@@ -525,11 +525,11 @@ public class LevelTwoTimeAttack : MonoBehaviour
 
     void SetBingo(string result, GameObject item)
     {
-        string result2 = item.name;
-        UnityEngine.Debug.Log(result2);
+        string itemName = item.name;
+        UnityEngine.Debug.Log(itemName);
 
         char separator = '_';
-        string[] words = result2.Split(separator);
+        string[] words = itemName.Split(separator);
 
         // The bingo badge moves onto the canvas of the side that was tapped.
         if (words[2] == "Right")
