@@ -228,8 +228,8 @@ public class LevelFourGameFive : MonoBehaviour
     {
         // Both points sit at viewport y = 0, which is the bottom edge, not the top. Only their x
         // values are used, as the left and right limits of the left camera's view.
-        Vector3 screenBounds_2D_leftTopCorner = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
-        Vector3 screenBounds_2D_rightTopCorner = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
+        Vector3 screenLeftWorldPoint = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
+        Vector3 screenRightWorldPoint = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
 
         for (int i = 0; i < numberOfObjects; i++)
         {
@@ -247,7 +247,7 @@ public class LevelFourGameFive : MonoBehaviour
             // inside both horizontal edges of the left camera's view, so the missing picture is
             // never at or beyond the screen edge. A rejected candidate is redrawn under the same
             // no-repeat rule before the position test runs again.
-            while (!(hiddenObjectsInThisGame_left[r].transform.position.x > (screenBounds_2D_leftTopCorner.x + 0.2f) && hiddenObjectsInThisGame_left[r].transform.position.x < (screenBounds_2D_rightTopCorner.x - 0.2f)))
+            while (!(hiddenObjectsInThisGame_left[r].transform.position.x > (screenLeftWorldPoint.x + 0.2f) && hiddenObjectsInThisGame_left[r].transform.position.x < (screenRightWorldPoint.x - 0.2f)))
             {
                 r = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
                 while (randomNumber.Contains(r))
@@ -446,10 +446,10 @@ public class LevelFourGameFive : MonoBehaviour
 
     private void SetBingo(string result, GameObject item)
     {
-        string iString = item.name;
-        Debug.Log(iString);
+        string itemName = item.name;
+        Debug.Log(itemName);
         const char delimiter = '_';
-        string[] substrings = iString.Split(delimiter);
+        string[] substrings = itemName.Split(delimiter);
         // The bingo is moved under the canvas of the side that was tapped. A name with a side
         // other than Left or Right leaves the parent unchanged.
         if (substrings[2] == "Right")

@@ -463,26 +463,26 @@ public class LevelFourGameFour : MonoBehaviour {
 		//correct checkbox position
 		string checkName = item.name;
 		
-		string change, change1;
+		string nameRight, nameLeft;
 		char delimiter = '_';
 		string[] substrings = checkName.Split(delimiter);
 		// Names must follow "Object_<id>_<Side>". A name with fewer than three parts throws here.
 		if(substrings[2] == "Right")
 		{
-			// change always names the right-side object and change1 the left-side one, whichever
+			// nameRight always names the right-side object and nameLeft the left-side one, whichever
 			// side was tapped.
-			change = item.name;
-			change1 = "Object_" + substrings[1] + "_Left";
+			nameRight = item.name;
+			nameLeft = "Object_" + substrings[1] + "_Left";
 			
 		}
 		else
 		{
-			change = "Object_" + substrings[1] + "_Right";
-			change1 = item.name;
+			nameRight = "Object_" + substrings[1] + "_Right";
+			nameLeft = item.name;
 		}
 		
-		GameObject newGo1 = GameObject.Find(change1);
-		GameObject newGo = GameObject.Find(change);
+		GameObject itemLeft = GameObject.Find(nameLeft);
+		GameObject itemRight = GameObject.Find(nameRight);
 		
 		
 		go = Instantiate(checker) as GameObject;
@@ -490,22 +490,22 @@ public class LevelFourGameFour : MonoBehaviour {
 		// below mirrors this.
 		go.transform.SetParent(canvasRight.transform, false);
 		go.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-		go.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(newGo.transform.position);
+		go.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(itemRight.transform.position);
 		go.SetActive(true);
 		go.transform.SetSiblingIndex(0);
 
 		// Disabling both colliders prevents either copy from being counted a second time.
-		newGo1.collider2D.enabled = false;
+		itemLeft.collider2D.enabled = false;
 		
 		
 		go = Instantiate(checker) as GameObject;
 		go.transform.SetParent(canvasLeft.transform, false);
 		go.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-		go.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(newGo1.transform.position);
+		go.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(itemLeft.transform.position);
 		go.SetActive(true);
 		go.transform.SetSiblingIndex(0);
 		
-		newGo.collider2D.enabled = false;
+		itemRight.collider2D.enabled = false;
 	}
 
 	void SetBingo(string result, GameObject item)

@@ -39,35 +39,35 @@ public class LevelFourGameOne : MonoBehaviour {
         // The left camera alone is then nudged further left by an amount chosen from the screen
         // aspect. For example, with 16:9 (about 1.78) and a random x of 1.0, the left camera ends
         // at 0.925 while the right stays at 1.0.
-        float yx = cameraLeft.transform.position.x;
+        float cameraXposition = cameraLeft.transform.position.x;
 
         if (Camera.main.aspect > 1.7f) {
             //screen ratio 16:9
             Debug.Log("16:9");
-            yx -= 0.075f;
+            cameraXposition -= 0.075f;
         } else if (Camera.main.aspect > 1.6f) {
             //screen ratio 15:9
             Debug.Log("15:9");
-            yx -= 0.06f;
+            cameraXposition -= 0.06f;
         } else if (Camera.main.aspect >= 1.6f) {
             //screen ratio 16:10
             Debug.Log("16:10");
-            yx -= 0.06f;
+            cameraXposition -= 0.06f;
         } else if (Camera.main.aspect >= 1.5f) {
             //screen ratio 3:2
             Debug.Log("3:2");
-            yx -= 0.058f;
+            cameraXposition -= 0.058f;
         } else if (Camera.main.aspect > 1.3f) {
             //screen ratio 4:3
             Debug.Log("4:3");
-            yx -= 0.058f;
+            cameraXposition -= 0.058f;
         } else {
             // Aspects of 1.3 or less fall through to the same offset used for 3:2 and 4:3.
             Debug.Log("unknown aspect");
-            yx -= 0.058f;
+            cameraXposition -= 0.058f;
         }
-        Vector3 yy = new Vector3(yx, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
-        cameraLeft.transform.position = yy;
+        Vector3 cameraLeftPosition = new Vector3(cameraXposition, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
+        cameraLeft.transform.position = cameraLeftPosition;
         // The right and left arrays must hold at least 44 entries in this exact order. Index i on
         // each side must be the same item, because later code pairs the sides by index and by the
         // number in the object name.
@@ -376,7 +376,7 @@ public class LevelFourGameOne : MonoBehaviour {
         GameObject itemLeft = GameObject.Find(nameLeft);
         GameObject itemRight = GameObject.Find(nameRight);
 
-        kvacica = (GameObject)Instantiate(checker) as GameObject;
+        kvacica = Instantiate(checker) as GameObject;
         kvacica.transform.SetParent(canvasRight.transform, false);
         kvacica.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
         // The item's world position is turned into the canvas's local space so the tick sits over
@@ -390,7 +390,7 @@ public class LevelFourGameOne : MonoBehaviour {
         // side.
         itemLeft.collider2D.enabled = false;
 
-        kvacica = (GameObject)Instantiate(checker) as GameObject;
+        kvacica = Instantiate(checker) as GameObject;
         kvacica.transform.SetParent(canvasLeft.transform, false);
         kvacica.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
         kvacica.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(itemLeft.transform.position);

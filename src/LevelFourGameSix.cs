@@ -409,45 +409,45 @@ public class LevelFourGameSix : MonoBehaviour
     {
         GameObject checkObj;
         string name = item.name;
-        string objname, objname2;
+        string nameRight, nameLeft;
         char delimiter = '_';
 
         string[] split = name.Split(delimiter);
 
         if (split[2].Equals("Right"))
         {
-            objname = item.name;
-            objname2 = "Object_" + split[1] + "_Left";
+            nameRight = item.name;
+            nameLeft = "Object_" + split[1] + "_Left";
 
         }
         else
         {
-            objname = "Object_" + split[1] + "_Right";
-            objname2 = item.name;
+            nameRight = "Object_" + split[1] + "_Right";
+            nameLeft = item.name;
         }
 
-        GameObject tmpGO2 = GameObject.Find(objname2) as GameObject;
-        GameObject tmpGO1 = GameObject.Find(objname) as GameObject;
+        GameObject itemLeft = GameObject.Find(nameLeft);
+        GameObject itemRight = GameObject.Find(nameRight);
 
         checkObj = Instantiate(checker) as GameObject;
         checkObj.transform.SetParent(canvasRight.transform, false);
         checkObj.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
         // Each check mark goes onto the canvas of its own side. The mark on the right canvas sits
         // at the right object and the mark on the left canvas at the left one.
-        checkObj.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(tmpGO1.transform.position);
+        checkObj.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(itemRight.transform.position);
         checkObj.SetActive(true);
         // Sibling index 0 draws the check mark behind the other children of the canvas.
         checkObj.transform.SetSiblingIndex(0);
-        tmpGO2.collider2D.enabled = false;
+        itemLeft.collider2D.enabled = false;
 
 
         checkObj = Instantiate(checker) as GameObject;
         checkObj.transform.SetParent(canvasLeft.transform, false);
         checkObj.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-        checkObj.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(tmpGO2.transform.position);
+        checkObj.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(itemLeft.transform.position);
         checkObj.SetActive(true);
         checkObj.transform.SetSiblingIndex(0);
-        tmpGO1.collider2D.enabled = false;
+        itemRight.collider2D.enabled = false;
 
     }
     private void SetBingo(string result, GameObject item)

@@ -50,8 +50,8 @@ public class LevelFourGameTwo : MonoBehaviour
 		//right camera position
 		cameraRight.transform.position = new Vector3(randomCameraPosition, cameraRight.transform.position.y, cameraRight.transform.position.z);
 
-		//mictoff camera offset
-		float mictoffOffset = cameraLeft.transform.position.x;
+		//cameraXposition camera offset
+		float cameraXposition = cameraLeft.transform.position.x;
 		
 		// Checks run from widest to narrowest; a 16:9 screen is about 1.78, 16:10 exactly 1.6, 3:2
 		// exactly 1.5 and 4:3 about 1.33. Only the left camera is shifted, by 0.075, 0.06 or 0.058
@@ -60,41 +60,41 @@ public class LevelFourGameTwo : MonoBehaviour
 		{
 			Debug.Log("16:9");
 			//16:9 width
-			mictoffOffset -= 0.075f;
+			cameraXposition -= 0.075f;
 		}
 		else if(Camera.main.aspect > 1.6f)
 		{
 			Debug.Log("15:9");
 			//15:9 width
-			mictoffOffset -= 0.06f;
+			cameraXposition -= 0.06f;
 		}
 		else if(Camera.main.aspect >= 1.6f) //16:10 = 1.6
 		{
 			Debug.Log("16:10");
 			//16:10 width
-			mictoffOffset -= 0.06f;
+			cameraXposition -= 0.06f;
 		}
 		else if(Camera.main.aspect >= 1.5f) //3:2 = 1.5
 		{
 			Debug.Log("3:2");
 			//3:2
-			mictoffOffset -= 0.058f;
+			cameraXposition -= 0.058f;
 		}
 		else if(Camera.main.aspect > 1.3f)
 		{
 			Debug.Log("4:3");
 			//4:3
-			mictoffOffset -= 0.058f;
+			cameraXposition -= 0.058f;
 		}
 		else
 		{
 			Debug.Log("unknown aspect");
 			//4:3
-			mictoffOffset -= 0.058f;
+			cameraXposition -= 0.058f;
 		}
 		
-		Vector3 mictoff = new Vector3(mictoffOffset, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
-		cameraLeft.transform.position = mictoff;
+		Vector3 cameraLeftPosition = new Vector3(cameraXposition, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
+		cameraLeft.transform.position = cameraLeftPosition;
 
 
 
@@ -259,25 +259,25 @@ public class LevelFourGameTwo : MonoBehaviour
 		// sides; if fewer than numberOfObjects objects meet both rules these loops never end.
 		for(int i = 0; i < numberOfObjects; ++i)
 		{
-			int leftOrRight = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
-			while (randomNumber.Contains(leftOrRight))
+			int randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+			while (randomNumber.Contains(randomIndex))
 			{
-				leftOrRight = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+				randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 			}
 
 			//keep generating when position x of random object is not inside camera view
-			while ( ! (hiddenObjectsInThisGame_left[leftOrRight].transform.position.x > lowLeft.x+0.2f && hiddenObjectsInThisGame_left[leftOrRight].transform.position.x < lowRight.x-0.2f))
+			while ( ! (hiddenObjectsInThisGame_left[randomIndex].transform.position.x > lowLeft.x+0.2f && hiddenObjectsInThisGame_left[randomIndex].transform.position.x < lowRight.x-0.2f))
 			{		
-				leftOrRight = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
-				while (randomNumber.Contains(leftOrRight))
+				randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+				while (randomNumber.Contains(randomIndex))
 				{
-					leftOrRight = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+					randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 				}
 				Debug.Log(" is outside screen");
 			}
 	
 			//so it wont repeat itself generating the same random number
-			randomNumber[i] = leftOrRight;	
+			randomNumber[i] = randomIndex;	
 	
 			Debug.Log("i: "+i);
 			// RndRange(1, 3) is treated as a coin flip between 1 and 2, so roughly half the

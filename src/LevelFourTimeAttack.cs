@@ -62,39 +62,39 @@ public class LevelFourTimeAttack : MonoBehaviour
         // Only the left camera gets an extra nudge that depends on the aspect ratio. For example,
         // with a random x of 1.0 on a 16:9 screen, the left camera ends at 0.925 and the right
         // camera stays at 1.0.
-        float MIN_X = cameraLeft.transform.position.x;
+        float cameraXposition = cameraLeft.transform.position.x;
         // shifts the left camera a little depending on the screen aspect ratio
         if (Camera.main.aspect > 1.7f)
         {
             Debug.Log("16:9");
-            MIN_X -= 0.075f;
+            cameraXposition -= 0.075f;
         }
         else if (Camera.main.aspect > 1.6f)
         {
             Debug.Log("15:9");
-            MIN_X -= 0.06f;
+            cameraXposition -= 0.06f;
         }
         else if (Camera.main.aspect >= 1.6f)
         {
             Debug.Log("16:10");
-            MIN_X -= 0.06f;
+            cameraXposition -= 0.06f;
         }
         else if (Camera.main.aspect >= 1.5f)
         {
             Debug.Log("3:2");
-            MIN_X -= 0.058f;
+            cameraXposition -= 0.058f;
         }
         else if (Camera.main.aspect > 1.3f)
         {
             Debug.Log("4:3");
-            MIN_X -= 0.058f;
+            cameraXposition -= 0.058f;
         }
         else
         {
             Debug.Log("unknown aspect");
-            MIN_X -= 0.058f;
+            cameraXposition -= 0.058f;
         }
-        Vector3 pos = new Vector3(MIN_X, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
+        Vector3 pos = new Vector3(cameraXposition, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
         cameraLeft.transform.position = pos;
 
         //Set translated words in right list
@@ -248,37 +248,37 @@ public class LevelFourTimeAttack : MonoBehaviour
     // Remove objects from the screen
     public void RemoveFromScreen()
     {
-        Vector3 rT = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
-        Vector3 lB = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
+        Vector3 screenLeftWorldPoint = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
+        Vector3 screenRightWorldPoint = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
         for (int i = 0; i < numberOfObjects; i++)
         {
-            int j = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+            int randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 
             // Keeps the chosen indices distinct. There must be at least numberOfObjects different
             // indices that can pass both loops, or this search never ends.
-            while (randomNumber.Contains(j)) // Checking if the same random number has already been called
+            while (randomNumber.Contains(randomIndex)) // Checking if the same random number has already been called
             {
-                j = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length); // Getting new random
+                randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length); // Getting new random
             }
 
-            // rT is the left edge of the left camera's view (viewport x 0) and lB is its right
+            // screenLeftWorldPoint is the left edge of the left camera's view (viewport x 0) and screenRightWorldPoint is its right
             // edge (viewport x 1). A 0.2-unit margin on each side keeps hidden objects away from
             // the screen edge, so the player can always see the object that stays on the other
             // side.
-            while (hiddenObjectsInThisGame_left[j].transform.position.x <= rT.x + 0.2f || hiddenObjectsInThisGame_left[j].transform.position.x >= lB.x - 0.2f)// Checking if the object is outside the visible area
+            while (hiddenObjectsInThisGame_left[randomIndex].transform.position.x <= screenLeftWorldPoint.x + 0.2f || hiddenObjectsInThisGame_left[randomIndex].transform.position.x >= screenRightWorldPoint.x - 0.2f)// Checking if the object is outside the visible area
             {
-                j = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length); // Getting new random
+                randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length); // Getting new random
 
                 // A fresh pick from the visibility loop has to pass the distinctness check again,
                 // because that loop draws a new index without it.
-                while (randomNumber.Contains(j)) // Checking if the same random number has already been called
+                while (randomNumber.Contains(randomIndex)) // Checking if the same random number has already been called
                 {
-                    j = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length); // Getting new random
+                    randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length); // Getting new random
                 }
                 Debug.Log(" is outside screen"); // If is outside this area, it is not visible for the player
             }
 
-            randomNumber[i] = j;	 // Array with random numbers so the random number will not be called in next loop iteration
+            randomNumber[i] = randomIndex;	 // Array with random numbers so the random number will not be called in next loop iteration
             Debug.Log("i: " + i);
 
             // Picks which side loses the picture at random. Only the picture child is switched
@@ -426,24 +426,24 @@ public class LevelFourTimeAttack : MonoBehaviour
     {
         GameObject tmp;
         string objectName = item.name;
-        string foundObjectName;
-        string otherObjectName;
+        string rightObjectName;
+        string leftObjectName;
 
         char[] delimiterChars = { '_' };
         string[] nameParts = objectName.Split(delimiterChars);
         if (nameParts[2] == "Right")
         {
-            foundObjectName = item.name;
-            otherObjectName = "Object_" + nameParts[1] + "_Left";
+            rightObjectName = item.name;
+            leftObjectName = "Object_" + nameParts[1] + "_Left";
         }
         else
         {
-            foundObjectName = "Object_" + nameParts[1] + "_Right";
-            otherObjectName = item.name;
+            rightObjectName = "Object_" + nameParts[1] + "_Right";
+            leftObjectName = item.name;
 
         }
-        GameObject otherObject = GameObject.Find(otherObjectName);
-        GameObject foundObject = GameObject.Find(foundObjectName);
+        GameObject leftObject = GameObject.Find(leftObjectName);
+        GameObject rightObject = GameObject.Find(rightObjectName);
 
         // spawn the check image on the right side
         tmp = Instantiate(checker) as GameObject;
@@ -451,23 +451,23 @@ public class LevelFourTimeAttack : MonoBehaviour
         tmp.transform.localScale = new Vector3(0.8f,0.8f, 0.8f);
         // InverseTransformPoint turns the world position into the canvas's local space, and that
         // local position is used as the anchored position.
-        tmp.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(foundObject.transform.position);
+        tmp.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(rightObject.transform.position);
         tmp.SetActive(true);
         // Sibling index 0 draws the check mark behind the other children of the canvas.
         tmp.transform.SetSiblingIndex(0);
         //disable the collider
-        otherObject.collider2D.enabled = false;
+        leftObject.collider2D.enabled = false;
 
 
         // spawn the image on the left side
         tmp = Instantiate(checker) as GameObject;
         tmp.transform.SetParent(canvasLeft.transform, false);
         tmp.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-        tmp.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(otherObject.transform.position);
+        tmp.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(leftObject.transform.position);
         tmp.SetActive(true);
         tmp.transform.SetSiblingIndex(0);
         //disable the collider
-        foundObject.collider2D.enabled = false;
+        rightObject.collider2D.enabled = false;
     }
 
     /// <summary>

@@ -53,42 +53,42 @@ public class LevelThreeGameFive : MonoBehaviour
                                             cameraRight.transform.position.z);
         // Only the left camera then receives the aspect-dependent offset. For example, a random x
         // of 1.0 at aspect 1.78 leaves the right camera at 1.0 and puts the left one at 0.925.
-        var y = cameraLeft.transform.position.x;
+        var cameraXposition = cameraLeft.transform.position.x;
 
         //every aspect ratio has its desirable position that shows the best
         if (Camera.main.aspect > 1.7f)
         {
             Debug.Log("16:9");
-            y -= 0.075f;
+            cameraXposition -= 0.075f;
         }
         else if (Camera.main.aspect > 1.6f)
         {
             Debug.Log("15:9");
-            y -= 0.06f;
+            cameraXposition -= 0.06f;
         }
         else if (Camera.main.aspect >= 1.6f)
         {
             Debug.Log("16:10");
-            y -= 0.06f;
+            cameraXposition -= 0.06f;
         }
         else if (Camera.main.aspect >= 1.5f)
         {
             Debug.Log("3:2");
-            y -= 0.058f;
+            cameraXposition -= 0.058f;
         }
         else if (Camera.main.aspect > 1.3f)
         {
             Debug.Log("4:3");
-            y -= 0.058f;
+            cameraXposition -= 0.058f;
         }
         else
         {
             Debug.Log("unknown aspect");
-            y -= 0.058f;
+            cameraXposition -= 0.058f;
         }
 
         //assign new camera position
-        var cameraPosition = new Vector3(y, cameraLeft.transform.position.y,
+        var cameraPosition = new Vector3(cameraXposition, cameraLeft.transform.position.y,
                                             cameraLeft.transform.position.z);
         cameraLeft.transform.position = cameraPosition;
 
@@ -247,34 +247,34 @@ public class LevelThreeGameFive : MonoBehaviour
         // Viewport x 0 and 1 at the near clip plane give the world x of the left camera's left and
         // right edges. Only objects lying between these edges, inset by 0.2, are chosen, so every
         // difference can be seen.
-        var leftHelpTheChildrenA = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
-        var rightHelpTheChildrenA = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
+        var screenLeftWorldPoint = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
+        var screenRightWorldPoint = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
 
         for(var i = 0; i < numberOfObjects; i++)
         {
-            var a = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+            var randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
             // The indices already stored are skipped, so one object is not chosen twice in the
             // same round.
-            while(randomNumber.Contains(a))
+            while(randomNumber.Contains(randomIndex))
             {
-                a = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+                randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
             }
             // This loop runs until a candidate lies inside the inset edges. The scene therefore
             // needs at least numberOfObjects unused objects inside the visible band, or the loop
             // never ends.
-            while(!(hiddenObjectsInThisGame_left[a].transform.position.x > (leftHelpTheChildrenA.x + 0.2f)) || !(hiddenObjectsInThisGame_left[a].transform.position.x < (rightHelpTheChildrenA.x - 0.2f)))
+            while(!(hiddenObjectsInThisGame_left[randomIndex].transform.position.x > (screenLeftWorldPoint.x + 0.2f)) || !(hiddenObjectsInThisGame_left[randomIndex].transform.position.x < (screenRightWorldPoint.x - 0.2f)))
             {
-                a = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
-                while(randomNumber.Contains(a))
+                randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+                while(randomNumber.Contains(randomIndex))
                 {
-                    a = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+                    randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
                 }
                 Debug.Log(" is outside screen");
             }
 
             // The chosen indices are kept so the second loop can enable the same objects.
             // randomNumber has 6 slots, so numberOfObjects must not exceed 6.
-            randomNumber[i] = a;
+            randomNumber[i] = randomIndex;
             Debug.Log("i: " + i);
             // The random value decides which scene loses the picture. Hiding only the child
             // "AnimationHolder/Picture" leaves the object and its collider in place on both sides.
@@ -400,10 +400,10 @@ public class LevelThreeGameFive : MonoBehaviour
     //checker on both sides
     public void SpawnCheckImage(GameObject item)
     {
-        GameObject checker;
-        var s = item.name;
+        GameObject newChecker;
+        var itemName = item.name;
         string left, right;
-        var words = s.Split('_');
+        var words = itemName.Split('_');
         if (words[2] == "Right")
         {
             right = item.name;
@@ -416,23 +416,23 @@ public class LevelThreeGameFive : MonoBehaviour
         }
         var leftCheckerImageplacement = GameObject.Find(left);
         var rightCheckerImageplacement = GameObject.Find(right);
-        checker = Instantiate(this.checker) as GameObject;
+        newChecker = Instantiate(this.checker) as GameObject;
         // SetParent with worldPositionStays false keeps the prefab's local layout. The anchored
         // position is then set from the world position of the object, converted into the canvas's
         // local space.
-        checker.transform.SetParent(canvasRight.transform, false); //spawn it in right canvas
-        checker.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-        checker.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(rightCheckerImageplacement.transform.position);
-        checker.SetActive(true);
+        newChecker.transform.SetParent(canvasRight.transform, false); //spawn it in right canvas
+        newChecker.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+        newChecker.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(rightCheckerImageplacement.transform.position);
+        newChecker.SetActive(true);
         // Sibling index 0 draws the check mark behind the canvas's other children.
-        checker.transform.SetSiblingIndex(0);
+        newChecker.transform.SetSiblingIndex(0);
         leftCheckerImageplacement.collider2D.enabled = false;
-        checker = Instantiate(this.checker) as GameObject;
-        checker.transform.SetParent(canvasLeft.transform, false); //left canvas
-        checker.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-        checker.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(leftCheckerImageplacement.transform.position);
-        checker.SetActive(true);
-        checker.transform.SetSiblingIndex(0);
+        newChecker = Instantiate(this.checker) as GameObject;
+        newChecker.transform.SetParent(canvasLeft.transform, false); //left canvas
+        newChecker.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+        newChecker.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(leftCheckerImageplacement.transform.position);
+        newChecker.SetActive(true);
+        newChecker.transform.SetSiblingIndex(0);
         rightCheckerImageplacement.collider2D.enabled = false;
     }
 
@@ -441,9 +441,9 @@ public class LevelThreeGameFive : MonoBehaviour
     /// </summary>
     private void SetBingo(string result, GameObject item)
     {
-        var v = item.name;
-        Debug.Log(v);
-        var words = v.Split('_');
+        var itemName = item.name;
+        Debug.Log(itemName);
+        var words = itemName.Split('_');
         if (words[2] == "Right")
         {
             gameController.bingos.bingo.transform.SetParent(canvasRight.transform);

@@ -61,30 +61,30 @@ public class LevelThreeGameFour : MonoBehaviour {
 		                                    cameraRight.transform.position.z);
 
 		//CORECT POSITION DEPENDING ON DEVICE 
-		float test = cameraLeft.transform.position.x;
+		float cameraXposition = cameraLeft.transform.position.x;
 		// The aspect checks run widest first and the first match wins. A 16:9 screen (about 1.78)
 		// shifts left by 0.075; a 4:3 screen (about 1.33) shifts by 0.058.
 		if (Camera.main.aspect > 1.7f) {
 			Debug.Log ("16:9");
-			test -= 0.075f;
+			cameraXposition -= 0.075f;
 		} else if (Camera.main.aspect > 1.6f) {
 			Debug.Log ("15:9");
-			test -= 0.06f;
+			cameraXposition -= 0.06f;
 		} else if (Camera.main.aspect >= 1.6f) {
 			Debug.Log ("16:10");
-			test -= 0.06f;
+			cameraXposition -= 0.06f;
 		} else if (Camera.main.aspect >= 1.5f) {
 			Debug.Log ("3:2");
-			test -= 0.058f;
+			cameraXposition -= 0.058f;
 		} else if (Camera.main.aspect > 1.3f) {
 			Debug.Log ("4:3");
-			test -= 0.058f;
+			cameraXposition -= 0.058f;
 		} else {
 			Debug.Log ("unknown aspect");
-			test -= 0.058f;
+			cameraXposition -= 0.058f;
 		}
 		
-		Vector3 move = new Vector3 (test, cameraLeft.transform.position.y, 
+		Vector3 move = new Vector3 (cameraXposition, cameraLeft.transform.position.y, 
 		                            cameraLeft.transform.position.z);
 		// Only the left camera gets the device correction, so after this the two cameras differ in
 		// x by the subtracted amount.
@@ -397,24 +397,24 @@ public class LevelThreeGameFour : MonoBehaviour {
 	public void SpawnCheckImage(GameObject item){
 		
 		string objectName = item.name;
-		string objectOneName;
-		string objectTwoName;
+		string rightObjectName;
+		string leftObjectName;
 		char split = '_';
 		// Object names must follow "Object_<id>_<Side>", with Side being Left or Right; a name
 		// with fewer than three parts throws here.
 		var s = objectName.Split (split);
 		if (s [2] == "Right") {
-			objectOneName = item.name;
-			objectTwoName = "Object_" + s [1] + "_Left";
+			rightObjectName = item.name;
+			leftObjectName = "Object_" + s [1] + "_Left";
 		} else {
-			objectOneName = "Object_" + s [1] + "_Right";
-			objectTwoName = item.name;
+			rightObjectName = "Object_" + s [1] + "_Right";
+			leftObjectName = item.name;
 		}
 		
 		
 		// The partner is found by name, so both halves of a pair must share the same id.
-		GameObject objectLeft = GameObject.Find (objectTwoName); 
-		GameObject objectRight = GameObject.Find (objectOneName); 
+		GameObject objectLeft = GameObject.Find (leftObjectName); 
+		GameObject objectRight = GameObject.Find (rightObjectName); 
 		
 		GameObject check; 
 		

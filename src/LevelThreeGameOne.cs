@@ -241,7 +241,7 @@ public class LevelThreeGameOne : MonoBehaviour
 		{
 				//ustalenie widocznego pulasu gry
 				Vector3 bottomLeft = cameraLeft.ViewportToWorldPoint (new Vector3 (0, 0, cameraLeft.nearClipPlane));
-				Vector3 topRight = cameraLeft.ViewportToWorldPoint (new Vector3 (1, 0, cameraLeft.nearClipPlane));
+				Vector3 bottomRight = cameraLeft.ViewportToWorldPoint (new Vector3 (1, 0, cameraLeft.nearClipPlane));
 
 				Debug.Log ("removing from screen");
 
@@ -267,7 +267,7 @@ public class LevelThreeGameOne : MonoBehaviour
 						// redrawn until it fits. If fewer than numberOfObjects unused objects
 						// satisfy this, the loop never ends.
 						while (!(hiddenObjectsInThisGame_left [rnd].transform.position.x > bottomLeft.x + 0.2f
-						&& hiddenObjectsInThisGame_left [rnd].transform.position.x < topRight.x - 0.2f))
+						&& hiddenObjectsInThisGame_left [rnd].transform.position.x < bottomRight.x - 0.2f))
 						{  
 								rnd = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 								while (randomNumber.Contains (rnd)) 

@@ -217,26 +217,26 @@ public class LevelThreeGameThree : MonoBehaviour {
 
 		for(int i = 0; i < numberOfObjects; i++) {
 			
-			int randomNumberInFirstFunction = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+			int randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 			
 			// The pick needs at least numberOfObjects entries in the array. randomNumber starts as
 			// five zeros, so any index already stored, zeros included, is rejected and rolled
 			// again.
-			while(randomNumber.Contains(randomNumberInFirstFunction) == true) { //new random number if there is one already
-				randomNumberInFirstFunction = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+			while(randomNumber.Contains(randomIndex) == true) { //new random number if there is one already
+				randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 			}
 			
 			// Re-roll until the left object lies more than 0.2 world units inside both edges of
 			// the left camera. Both cameras share the same x position, so the left bounds also
 			// serve for the right twin. The loop only ends if enough unused candidates sit inside
 			// the view.
-			while(!(hiddenObjectsInThisGame_left[randomNumberInFirstFunction].transform.position.x > leftWorldPosition.x + 0.200f
-			        && hiddenObjectsInThisGame_left[randomNumberInFirstFunction].transform.position.x < rightWorldPosition.x - 0.200f)) {
+			while(!(hiddenObjectsInThisGame_left[randomIndex].transform.position.x > leftWorldPosition.x + 0.200f
+			        && hiddenObjectsInThisGame_left[randomIndex].transform.position.x < rightWorldPosition.x - 0.200f)) {
 				
-				randomNumberInFirstFunction = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+				randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 				
-				while(randomNumber.Contains(randomNumberInFirstFunction) == true) { //new random number if there is one already
-					randomNumberInFirstFunction = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+				while(randomNumber.Contains(randomIndex) == true) { //new random number if there is one already
+					randomIndex = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 				}
 				
 				Debug.Log(" is outside screen");	
@@ -245,7 +245,7 @@ public class LevelThreeGameThree : MonoBehaviour {
 			// One index serves both arrays, so the left and right objects at that index form a
 			// pair. randomNumber has exactly five slots, so numberOfObjects must not be more than
 			// 5.
-			randomNumber[i] = randomNumberInFirstFunction; //the same random number (not smaller) for view element left and right
+			randomNumber[i] = randomIndex; //the same random number (not smaller) for view element left and right
 			
 			Debug.Log ("i: " + i);
 			
@@ -367,7 +367,7 @@ public class LevelThreeGameThree : MonoBehaviour {
 	/// </summary>
 	public void SpawnCheckImage(GameObject item) {
 
-		GameObject otherChecker;
+		GameObject newChecker;
 		string name = item.name;
 		string itemToSetLeft = string.Empty;
 		string itemToSetRight = string.Empty;
@@ -386,26 +386,26 @@ public class LevelThreeGameThree : MonoBehaviour {
 		GameObject leftItem = GameObject.Find(itemToSetLeft);
 		GameObject rightItem = GameObject.Find(itemToSetRight);
 		
-		otherChecker = Instantiate(checker) as GameObject;
-		otherChecker.transform.SetParent(canvasRight.transform, false);
-		otherChecker.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);			
+		newChecker = Instantiate(checker) as GameObject;
+		newChecker.transform.SetParent(canvasRight.transform, false);
+		newChecker.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);			
 		// The world position is converted into canvas space so the check mark sits over the
 		// object.
-		otherChecker.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(rightItem.transform.position);
-		otherChecker.SetActive(true);
+		newChecker.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(rightItem.transform.position);
+		newChecker.SetActive(true);
 		// Sibling index 0 draws the check mark first, behind the other children of the canvas.
-		otherChecker.transform.SetSiblingIndex(0);
+		newChecker.transform.SetSiblingIndex(0);
 		
 		// Both colliders of the pair are disabled. Tapping either side again then cannot count the
 		// same difference twice.
 		leftItem.collider2D.enabled = false;
 
-		otherChecker = Instantiate(checker) as GameObject;
-		otherChecker.transform.SetParent(canvasLeft.transform, false);
-		otherChecker.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);			
-		otherChecker.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(leftItem.transform.position);
-		otherChecker.SetActive(true);
-		otherChecker.transform.SetSiblingIndex(0);
+		newChecker = Instantiate(checker) as GameObject;
+		newChecker.transform.SetParent(canvasLeft.transform, false);
+		newChecker.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);			
+		newChecker.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(leftItem.transform.position);
+		newChecker.SetActive(true);
+		newChecker.transform.SetSiblingIndex(0);
 		
 		rightItem.collider2D.enabled = false;
 

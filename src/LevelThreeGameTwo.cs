@@ -245,8 +245,8 @@ public class LevelThreeGameTwo : MonoBehaviour
 	{
 		// The viewport's bottom-left and bottom-right corners at the near plane give the left
 		// camera's visible x range used by the on-screen filter below.
-		Vector3 p2 = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
-		Vector3 p1 = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
+		Vector3 screenLeftWorldPoint = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
+		Vector3 screenRightWorldPoint = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
 
 		
 		for (int i = 0; i < numberOfObjects; i++)
@@ -263,7 +263,7 @@ public class LevelThreeGameTwo : MonoBehaviour
 			// An object is only accepted if its x lies at least 0.2 world units inside the left
 			// camera's visible width, so no difference is hidden off screen; every reroll also
 			// re-runs the duplicate check against earlier picks.
-			while (!(hiddenObjectsInThisGame_left[rndNumber].transform.position.x > p2.x + 0.2f && hiddenObjectsInThisGame_left[rndNumber].transform.position.x < p1.x - 0.2f))
+			while (!(hiddenObjectsInThisGame_left[rndNumber].transform.position.x > screenLeftWorldPoint.x + 0.2f && hiddenObjectsInThisGame_left[rndNumber].transform.position.x < screenRightWorldPoint.x - 0.2f))
 			{
 				rndNumber = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 

@@ -255,8 +255,8 @@ public class LevelThreeTimeAttack : MonoBehaviour
     {
         // Both points are bottom viewport corners of the left camera. Only their x values are
         // used, as the visible horizontal range.
-        Vector3 ulc = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
-        Vector3 urc = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
+        Vector3 screenLeftWorldPoint = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
+        Vector3 screenRightWorldPoint = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
 
         for (int i = 0; i < numberOfObjects; i++)
         {
@@ -273,7 +273,7 @@ public class LevelThreeTimeAttack : MonoBehaviour
             // Also rejects objects within 0.2 world units of the left or right edge of the view.
             // At least numberOfObjects objects must sit inside that band, otherwise this loop
             // never exits.
-            while (!(hiddenObjectsInThisGame_left[rndObject].transform.position.x > (ulc.x + 0.2f) && hiddenObjectsInThisGame_left[rndObject].transform.position.x < (urc.x - 0.2f)))
+            while (!(hiddenObjectsInThisGame_left[rndObject].transform.position.x > (screenLeftWorldPoint.x + 0.2f) && hiddenObjectsInThisGame_left[rndObject].transform.position.x < (screenRightWorldPoint.x - 0.2f)))
             {
                 rndObject = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
                 while (randomNumber.Contains(rndObject))
