@@ -247,9 +247,9 @@ public class LevelFiveGameFive : MonoBehaviour {
 	{
 		// Left edge of the left camera's view at its near plane, used as the lower x bound when
 		// choosing objects.
-		Vector3 global_vct_l = cameraLeft.ViewportToWorldPoint (new Vector3(0,0,cameraLeft.nearClipPlane));
+		Vector3 screenLeftWorldPoint = cameraLeft.ViewportToWorldPoint (new Vector3(0,0,cameraLeft.nearClipPlane));
 		// Right edge of the same view, used as the upper x bound.
-		Vector3 global_vct1_l = cameraLeft.ViewportToWorldPoint (new Vector3(1,0,cameraLeft.nearClipPlane));
+		Vector3 screenRightWorldPoint = cameraLeft.ViewportToWorldPoint (new Vector3(1,0,cameraLeft.nearClipPlane));
 
 		//Left
 
@@ -273,7 +273,7 @@ public class LevelFiveGameFive : MonoBehaviour {
 						// inside both side edges of the left camera's view. The loop has no cap,
 						// so if fewer than numberOfObjects objects lie inside the view it never
 						// ends.
-						while (!(hiddenObjectsInThisGame_left [num].transform.position.x > (global_vct_l.x + 0.2f) && hiddenObjectsInThisGame_left [num].transform.position.x < (global_vct1_l.x - 0.2f))) 
+						while (!(hiddenObjectsInThisGame_left [num].transform.position.x > (screenLeftWorldPoint.x + 0.2f) && hiddenObjectsInThisGame_left [num].transform.position.x < (screenRightWorldPoint.x - 0.2f))) 
 						{
 								num = Randomness.RndRange (0, hiddenObjectsInThisGame_left.Length);
 						
@@ -462,15 +462,15 @@ public class LevelFiveGameFive : MonoBehaviour {
 
 	public void SpawnCheckImage(GameObject item)
 	{
-		GameObject o;
-		string s = item.name;
+		GameObject check;
+		string objectName = item.name;
 
 		string currentObject;
 		string nextObject;
 		char delimiter = '_';
 		// Names must have the form "Object_<id>_Left" or "Object_<id>_Right". With fewer than
 		// three parts, indexing [2] throws.
-		string[] splittedText = s.Split(delimiter);
+		string[] splittedText = objectName.Split(delimiter);
 
 		// currentObject is always the right-side object and nextObject the left one, whichever
 		// side was tapped.
@@ -493,42 +493,42 @@ public class LevelFiveGameFive : MonoBehaviour {
 
 
 		//Spawn object on one side
-		o = Instantiate (checker) as GameObject;
+		check = Instantiate (checker) as GameObject;
 		// The check on the right canvas goes at the right object's position, turned into the
 		// canvas's local space.
-		o.transform.SetParent(canvasRight.transform, false);
-		o.transform.localScale = new Vector3 (0.8f, 0.8f, 0.8f);
-		o.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(currentGameObject.transform.position);
-		o.SetActive (true);
+		check.transform.SetParent(canvasRight.transform, false);
+		check.transform.localScale = new Vector3 (0.8f, 0.8f, 0.8f);
+		check.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(currentGameObject.transform.position);
+		check.SetActive (true);
 		// Sibling index 0 draws the check behind everything else on the canvas.
-		o.transform.SetSiblingIndex (0);
+		check.transform.SetSiblingIndex (0);
 
 		// Both colliders of the pair are turned off, so the other side can't be tapped for a
 		// second find.
 		nextGameObject.collider2D.enabled = false;
 
 		//Spawn object on other
-		o = Instantiate	(checker) as GameObject;
-		o.transform.SetParent(canvasLeft.transform,false);
-		o.transform.localScale = new Vector3 (0.8f,0.8f,0.8f);
+		check = Instantiate	(checker) as GameObject;
+		check.transform.SetParent(canvasLeft.transform,false);
+		check.transform.localScale = new Vector3 (0.8f,0.8f,0.8f);
 
 
 
-		o.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(nextGameObject.transform.position);
+		check.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(nextGameObject.transform.position);
 
 
-		o.SetActive (true);
-		o.transform.SetSiblingIndex (0);
+		check.SetActive (true);
+		check.transform.SetSiblingIndex (0);
 
 		currentGameObject.collider2D.enabled = false;
 	}
 
 	void SetBingo(string result, GameObject item)
 	{
-		string ss = item.name;
-		Debug.Log (ss);
+		string objectName = item.name;
+		Debug.Log (objectName);
 				char delimiter = '_';
-				string[] splittedText = ss.Split(delimiter);
+				string[] splittedText = objectName.Split(delimiter);
 
 						// The bingo marker is moved onto the canvas of the side that was tapped. A
 						// name with any other third part leaves its parent as it was.

@@ -244,35 +244,35 @@ public class LevelFiveGameFour : MonoBehaviour {
 	public void RemoveFromScreen()
 	{				
 			Vector3 cameraLeftViewportZero =   cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
-			Vector3 cameraLeftViewportThree = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
+			Vector3 cameraLeftViewportOne = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
 		
 			for(int i = 0; i < numberOfObjects; i++)
 			{
-				int randomOneOf74 = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+				int rnd = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 				// randomNumber starts as all zeros, so index 0 counts as taken from the first pick
 				// on and can never be chosen in this round.
-				while (randomNumber.Contains(randomOneOf74)) {
-										randomOneOf74 = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);				
+				while (randomNumber.Contains(rnd)) {
+										rnd = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);				
 								}
 
 				// The candidate must lie more than 0.2 world units inside both horizontal edges of
 				// the left camera's view, measured at its near plane; this loop spins until one
 				// does, so if fewer than numberOfObjects unused objects lie in that band it never
 				// ends.
-				while (!(hiddenObjectsInThisGame_left [randomOneOf74].transform.position.x > cameraLeftViewportZero.x + 0.2F 
-						&& hiddenObjectsInThisGame_left [randomOneOf74].transform.position.x < cameraLeftViewportThree.x - 0.2F))
+				while (!(hiddenObjectsInThisGame_left [rnd].transform.position.x > cameraLeftViewportZero.x + 0.2F 
+						&& hiddenObjectsInThisGame_left [rnd].transform.position.x < cameraLeftViewportOne.x - 0.2F))
 				{
-					randomOneOf74 = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);	
+					rnd = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);	
 					
 					// A redraw to get back on screen can land on an index already picked, so
 					// uniqueness is checked again here; the outer while then rechecks the position
 					// of the new draw.
-					while (randomNumber.Contains(randomOneOf74)) {
-											randomOneOf74 = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);				
+					while (randomNumber.Contains(rnd)) {
+											rnd = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);				
 									}
 					Debug.Log(" is outside screen");
 				}
-				randomNumber[i] = randomOneOf74;
+				randomNumber[i] = rnd;
 
 				Debug.Log("i: " + i);
 			
@@ -422,18 +422,18 @@ public class LevelFiveGameFour : MonoBehaviour {
 	/// </summary>
 	public void SpawnCheckImage(GameObject item)
 	{
-		GameObject itemToFind;
+		GameObject check;
 		string name = item.name;
 		char delimiter = '_';
-		string[] oArray = name.Split (delimiter);
+		string[] substrings = name.Split (delimiter);
 
 		string rightItem;
 		string leftItem;
-		if (oArray [2] == "Right") {
+		if (substrings [2] == "Right") {
 			rightItem = item.name;
-			leftItem = "Object_" + oArray[1] + "_Left";		
+			leftItem = "Object_" + substrings[1] + "_Left";		
 		} else {
-			rightItem = "Object_" + oArray[1] + "_Right";	
+			rightItem = "Object_" + substrings[1] + "_Right";	
 			leftItem = item.name;		
 		} 
 
@@ -442,26 +442,26 @@ public class LevelFiveGameFour : MonoBehaviour {
 
 						// A check mark is placed on each canvas at its object's position and moved
 						// to sibling index 0, so it draws behind the canvas's other children.
-						itemToFind = Instantiate (checker) as GameObject;			
-						itemToFind.transform.SetParent (canvasRight.transform, false);
-						itemToFind.transform.localScale = new Vector3 (0.8F, 0.8F, 0.8F);
+						check = Instantiate (checker) as GameObject;			
+						check.transform.SetParent (canvasRight.transform, false);
+						check.transform.localScale = new Vector3 (0.8F, 0.8F, 0.8F);
 		
-						itemToFind.GetComponent<RectTransform> ().anchoredPosition = canvasRight.transform.InverseTransformPoint (rightItemGo.transform.position);
+						check.GetComponent<RectTransform> ().anchoredPosition = canvasRight.transform.InverseTransformPoint (rightItemGo.transform.position);
 		
-						itemToFind.SetActive (true);
-						itemToFind.transform.SetSiblingIndex (0);
+						check.SetActive (true);
+						check.transform.SetSiblingIndex (0);
 						// The colliders on both sides are disabled, so a find can't be scored
 						// twice through the twin object.
 						leftItemGo.collider2D.enabled = false;
 
-						itemToFind = Instantiate (checker) as GameObject;			
-						itemToFind.transform.SetParent (canvasLeft.transform, false);
-						itemToFind.transform.localScale = new Vector3 (0.8F, 0.8F, 0.8F);
+						check = Instantiate (checker) as GameObject;			
+						check.transform.SetParent (canvasLeft.transform, false);
+						check.transform.localScale = new Vector3 (0.8F, 0.8F, 0.8F);
 		
-						itemToFind.GetComponent<RectTransform> ().anchoredPosition = canvasLeft.transform.InverseTransformPoint (leftItemGo.transform.position);
+						check.GetComponent<RectTransform> ().anchoredPosition = canvasLeft.transform.InverseTransformPoint (leftItemGo.transform.position);
 		
-						itemToFind.SetActive (true);
-						itemToFind.transform.SetSiblingIndex (0);
+						check.SetActive (true);
+						check.transform.SetSiblingIndex (0);
 						rightItemGo.collider2D.enabled = false;
 
 	}
@@ -473,11 +473,11 @@ public class LevelFiveGameFour : MonoBehaviour {
 		char delimiter = '_';
 		// The third part of the name decides which canvas the shared bingo effect moves to; any
 		// other value leaves it on its current parent.
-		string[] songArray = name.Split (delimiter);
+		string[] substrings = name.Split (delimiter);
 
-		if (songArray [2] == "Right") {
+		if (substrings [2] == "Right") {
 				gameController.bingos.bingo.transform.SetParent (canvasRight.transform);
-		} else if (songArray [2] == "Left") {
+		} else if (substrings [2] == "Left") {
 			gameController.bingos.bingo.transform.SetParent (canvasLeft.transform);
 		
 		}

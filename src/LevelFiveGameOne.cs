@@ -260,9 +260,9 @@ public class LevelFiveGameOne : MonoBehaviour
 
 	public void RemoveFromScreen()
 	{
-		Vector3 tempPosLeft		= cameraLeft.ViewportToWorldPoint(
+		Vector3 screenLeftWorldPoint		= cameraLeft.ViewportToWorldPoint(
 			new Vector3(0.0f, 0.0f, cameraLeft.nearClipPlane));
-		Vector3 temp2PosLeft	= cameraLeft.ViewportToWorldPoint(
+		Vector3 screenRightWorldPoint	= cameraLeft.ViewportToWorldPoint(
 			new Vector3(1.0f, 0.0f, cameraLeft.nearClipPlane));
 
 		Debug.Log("removing from screen");
@@ -281,8 +281,8 @@ public class LevelFiveGameOne : MonoBehaviour
 			// The chosen left object must lie more than 0.2 world units inside the left camera's
 			// horizontal edges; a new index is drawn until it does, so the loop never ends if
 			// fewer than numberOfObjects objects lie inside.
-			while(!(hiddenObjectsInThisGame_left[rnd].transform.position.x > tempPosLeft.x + 0.2f 
-			        && hiddenObjectsInThisGame_left[rnd].transform.position.x < temp2PosLeft.x - 0.2f))
+			while(!(hiddenObjectsInThisGame_left[rnd].transform.position.x > screenLeftWorldPoint.x + 0.2f 
+			        && hiddenObjectsInThisGame_left[rnd].transform.position.x < screenRightWorldPoint.x - 0.2f))
 			{
 				rnd 	= Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 

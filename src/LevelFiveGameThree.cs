@@ -238,7 +238,7 @@ public class LevelFiveGameThree : MonoBehaviour {
         // Both corners use viewport y = 0, so only their x values matter: they bound the left
         // camera's visible width at the near clip plane.
         Vector3 leftBotCorner = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
-        Vector3 rightTopCorner = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
+        Vector3 rightBotCorner = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
         for (int i = 0; i < numberOfObjects; i++)
         {
             int random2 = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
@@ -252,7 +252,7 @@ public class LevelFiveGameThree : MonoBehaviour {
             // A candidate that is off screen is replaced by another unused index, and the new one
             // is checked against the screen bounds again before it is accepted.
             while (!(hiddenObjectsInThisGame_left[random2].transform.position.x > (leftBotCorner.x + 0.2f)) ||
-                !(hiddenObjectsInThisGame_left[random2].transform.position.x < (rightTopCorner.x - 0.2f)))
+                !(hiddenObjectsInThisGame_left[random2].transform.position.x < (rightBotCorner.x - 0.2f)))
             {
                 random2 = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
                 while (randomNumber.Contains(random2))
@@ -402,11 +402,11 @@ public class LevelFiveGameThree : MonoBehaviour {
     public void SpawnCheckImage(GameObject item)
     {
         GameObject cloned;
-        string item1 = item.name;
+        string itemName = item.name;
         string rightSide;
         string leftSide;
         char delimiter = '_';
-        string[] substrings = item1.Split(delimiter);
+        string[] substrings = itemName.Split(delimiter);
         if (substrings[2] == "Right")
         {
             rightSide = item.name;
@@ -417,39 +417,38 @@ public class LevelFiveGameThree : MonoBehaviour {
             rightSide = "Object_" + substrings[1] + "_Right";
             leftSide = item.name;
         }
-        // The variable names are swapped relative to their contents: item1right holds the left
-        // object and item1left holds the right object. Each check mark goes on the canvas that
-        // matches its object's side.
-        GameObject item1right = GameObject.Find(leftSide);
-        GameObject item1left = GameObject.Find(rightSide);
+        // itemLeft holds the left object and itemRight the right one. Each check mark goes on the
+        // canvas that matches its object's side.
+        GameObject itemLeft = GameObject.Find(leftSide);
+        GameObject itemRight = GameObject.Find(rightSide);
 
         cloned = Instantiate(checker) as GameObject;
         cloned.transform.SetParent(canvasRight.transform, false);
         cloned.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
         // The world position is converted into the canvas's local space, so the check mark lines
         // up over the object.
-        cloned.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(item1left.transform.position);
+        cloned.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(itemRight.transform.position);
         cloned.SetActive(true);
         // Sibling index 0 draws the check mark behind the other children of the canvas.
         cloned.transform.SetSiblingIndex(0);
-        item1right.collider2D.enabled = false;
+        itemLeft.collider2D.enabled = false;
 
         cloned = Instantiate(checker) as GameObject;
         cloned.transform.SetParent(canvasLeft.transform, false);
         cloned.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-        cloned.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(item1right.transform.position);
+        cloned.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(itemLeft.transform.position);
         cloned.SetActive(true);
         cloned.transform.SetSiblingIndex(0);
-        item1left.collider2D.enabled = false;
+        itemRight.collider2D.enabled = false;
 
     }
 
     void SetBingo(string result, GameObject item)
     {
-        string item2 = item.name;
-        Debug.Log(item2);
+        string itemName = item.name;
+        Debug.Log(itemName);
         char delimiter = '_';
-        string[] substrings = item2.Split(delimiter);
+        string[] substrings = itemName.Split(delimiter);
         if (substrings[2] == "Right")
         {
             gameController.bingos.bingo.transform.SetParent(canvasRight.transform);

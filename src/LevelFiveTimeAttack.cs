@@ -236,8 +236,8 @@ public class LevelFiveTimeAttack : MonoBehaviour
 
     public void RemoveFromScreen()
     {
-        Vector3 zox = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
-        Vector3 zax = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
+        Vector3 screenLeftWorldPoint = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
+        Vector3 screenRightWorldPoint = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
       
         for (int i = 0; i < numberOfObjects; i++)
         {
@@ -252,7 +252,7 @@ public class LevelFiveTimeAttack : MonoBehaviour
             // edges of the left camera's view, so a removed item is never half off-screen. Each
             // re-roll also skips indices already chosen, which keeps the seven picks distinct. The
             // loop ends only if at least numberOfObjects unused objects lie inside that band.
-            while(!(hiddenObjectsInThisGame_left[rand].transform.position.x > zox.x+0.2f) || !(hiddenObjectsInThisGame_left[rand].transform.position.x < zax.x-0.2f))
+            while(!(hiddenObjectsInThisGame_left[rand].transform.position.x > screenLeftWorldPoint.x+0.2f) || !(hiddenObjectsInThisGame_left[rand].transform.position.x < screenRightWorldPoint.x-0.2f))
             {
                 rand = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length); 
                 while (randomNumber.Contains(rand))
@@ -419,27 +419,26 @@ public class LevelFiveTimeAttack : MonoBehaviour
     {
         GameObject check;
         string name = item.name;
-        string checkNameL;
-        string checkNameR;
+        string rightObjectName;
+        string leftObjectName;
 
         char delimiter = '_';
         string[] nameParts = name.Split(delimiter);
         if (nameParts[2] == "Right")
         {
-            checkNameL = item.name;
-            checkNameR = "Object_" + nameParts[1] + "_Left";
+            rightObjectName = item.name;
+            leftObjectName = "Object_" + nameParts[1] + "_Left";
         }
         else
         {
-            checkNameL = "Object_" + nameParts[1] + "_Right";
-            checkNameR = item.name;
+            rightObjectName = "Object_" + nameParts[1] + "_Right";
+            leftObjectName = item.name;
         }
 
-        // The variable names are crossed: itemL holds the Left object and itemR the Right one.
-        // Each checkmark is placed from the object on the opposite side, and the collider of the
-        // object named by each variable is then disabled.
-        GameObject itemL = GameObject.Find(checkNameR);
-        GameObject itemR = GameObject.Find(checkNameL);
+        // itemL holds the Left object and itemR the Right one. Each checkmark is placed over the
+        // object on its canvas's side, and the collider of each object is then disabled.
+        GameObject itemL = GameObject.Find(leftObjectName);
+        GameObject itemR = GameObject.Find(rightObjectName);
 
         check = Instantiate(checker) as GameObject;
         check.transform.SetParent(canvasRight.transform, false);

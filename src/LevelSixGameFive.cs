@@ -458,10 +458,10 @@ public class LevelSixGameFive : MonoBehaviour{
             nextItemToDisabeCollider = item.name;
         }
 
-        // inactive always refers to the Left twin and active to the Right twin, whichever side was
+        // leftObject always refers to the Left twin and rightObject to the Right twin, whichever side was
         // tapped. Both must be active objects, or Find returns null.
-        GameObject inactive = GameObject.Find(nextItemToDisabeCollider);
-        GameObject active = GameObject.Find(current);
+        GameObject leftObject = GameObject.Find(nextItemToDisabeCollider);
+        GameObject rightObject = GameObject.Find(current);
 
         check = Instantiate(checker) as GameObject;
 
@@ -469,20 +469,20 @@ public class LevelSixGameFive : MonoBehaviour{
         check.transform.localScale = new Vector3(0.80f, 0.80f, 0.80f);
         // The marker is positioned in the canvas's local space from the object's world position,
         // so it sits on the matching object.
-        check.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(active.transform.position);
+        check.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(rightObject.transform.position);
         check.SetActive(true);
         // Sibling index 0 draws the marker behind the other children of the canvas.
         check.transform.SetSiblingIndex(0);
-        inactive.collider2D.enabled = false;
+        leftObject.collider2D.enabled = false;
 
         check = Instantiate(checker) as GameObject;
 
         check.transform.SetParent(canvasLeft.transform, false);
         check.transform.localScale = new Vector3(0.80f, 0.80f, 0.80f);
-        check.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(inactive.transform.position);
+        check.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(leftObject.transform.position);
         check.SetActive(true);
         check.transform.SetSiblingIndex(0);
-        active.collider2D.enabled = false;
+        rightObject.collider2D.enabled = false;
 
     }
 

@@ -414,28 +414,28 @@ public class LevelSixGameFour : MonoBehaviour
     {
         GameObject checkerUIImage;
 
-        string wrongAnswerString = item.name;
-        string senderName, receiverName;
+        string itemName = item.name;
+        string rightObjectName, leftObjectName;
         char delimeter = '_';
-        string[] substrings = wrongAnswerString.Split(delimeter);
+        string[] substrings = itemName.Split(delimeter);
 
         // Object names must have the form Object_<id>_<Side>. Split on '_' puts the side at index
         // 2 and the id at index 1. A name with fewer than three parts throws here.
         if (substrings[2] == "Right")
         {
-            senderName = item.name;
+            rightObjectName = item.name;
             // Build the partner's name from the shared id, so both copies of a pair must use the
             // same id.
-            receiverName = "Object_" + substrings[1] + "_Left";
+            leftObjectName = "Object_" + substrings[1] + "_Left";
         }
         else
         {
-            senderName = "Object_" + substrings[1] + "_Right";
-            receiverName = item.name;
+            rightObjectName = "Object_" + substrings[1] + "_Right";
+            leftObjectName = item.name;
         }
 
-        GameObject go1 = GameObject.Find(receiverName);
-        GameObject go2 = GameObject.Find(senderName);
+        GameObject leftObject = GameObject.Find(leftObjectName);
+        GameObject rightObject = GameObject.Find(rightObjectName);
 
         checkerUIImage = Instantiate(checker) as GameObject;
         // Passing false keeps the prefab's local values rather than its world pose. The scale and
@@ -443,23 +443,23 @@ public class LevelSixGameFour : MonoBehaviour
         checkerUIImage.transform.SetParent(canvasRight.transform, false);
         checkerUIImage.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
         checkerUIImage.GetComponent<RectTransform>().anchoredPosition =
-            canvasRight.transform.InverseTransformPoint(go2.transform.position);
+            canvasRight.transform.InverseTransformPoint(rightObject.transform.position);
         checkerUIImage.SetActive(true);
         // Index 0 puts the tick first among the canvas children, so it draws behind the rest of
         // that canvas.
         checkerUIImage.transform.SetSiblingIndex(0);
         // Disable both colliders after a find. The check at line 339 then fails for either copy,
         // so a pair is scored only once.
-        go1.collider2D.enabled = false;
+        leftObject.collider2D.enabled = false;
 
         checkerUIImage = Instantiate(checker) as GameObject;
         checkerUIImage.transform.SetParent(canvasLeft.transform, false);
         checkerUIImage.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
         checkerUIImage.GetComponent<RectTransform>().anchoredPosition =
-            canvasLeft.transform.InverseTransformPoint(go1.transform.position);
+            canvasLeft.transform.InverseTransformPoint(leftObject.transform.position);
         checkerUIImage.SetActive(true);
         checkerUIImage.transform.SetSiblingIndex(0);
-        go2.collider2D.enabled = false;
+        rightObject.collider2D.enabled = false;
     }
 
     void SetBingo(string result, GameObject item)

@@ -317,11 +317,11 @@ public class LevelSixGameSix : MonoBehaviour {
 							return;
 						}
 						Debug.Log ("object: ");
-						GameObject gameObject = GameObject.Find (rayResult);
+						GameObject item = GameObject.Find (rayResult);
 						// Once a pair is found its colliders are turned off, so tapping it again
 						// scores nothing.
-						if (gameObject.GetComponent<Collider2D> ().enabled) {
-							SetBingo (rayResult, gameObject);
+						if (item.GetComponent<Collider2D> ().enabled) {
+							SetBingo (rayResult, item);
 							gameController.numberOfHiddenObjects++;
 							gameController.scoreText.text = gameController.numberOfHiddenObjects + " / " + numberOfObjects;
 							gameController.AddScore (pointsPerObject);
@@ -333,7 +333,7 @@ public class LevelSixGameSix : MonoBehaviour {
 							gameController.FillCombo ();
 							gameController.ResetWrongAnswers ();
 							gameController.DisableHint ();
-							SpawnCheckImage (gameObject);
+							SpawnCheckImage (item);
 						}
 					}
 				}
@@ -353,35 +353,35 @@ public class LevelSixGameSix : MonoBehaviour {
 		GameObject check;
 
 		string itemName = item.name;
-		string findValueForName, findValueForName1;
+		string rightObjectName, leftObjectName;
 		char delimiter = '_';
 			string[] split = itemName.Split (delimiter);
 			if (split [2] == "Right") {
-				findValueForName = item.name;
-				findValueForName1 = "Object_" + split [1] + "_Left";
+				rightObjectName = item.name;
+				leftObjectName = "Object_" + split [1] + "_Left";
 			} else {
-				findValueForName = "Object_" + split [1] + "_Right";
-				findValueForName1 = item.name;
+				rightObjectName = "Object_" + split [1] + "_Right";
+				leftObjectName = item.name;
 			}
-		GameObject valueFind1 = GameObject.Find (findValueForName1);
-		GameObject valueFind = GameObject.Find (findValueForName);
+		GameObject leftObject = GameObject.Find (leftObjectName);
+		GameObject rightObject = GameObject.Find (rightObjectName);
 
 		check = Instantiate (checker) as GameObject;
 		check.transform.SetParent (canvasRight.transform, false);
 		check.transform.localScale = new Vector3 (0.8f, 0.8f, 0.8f);
-		check.GetComponent<RectTransform> ().anchoredPosition = canvasRight.transform.InverseTransformPoint (valueFind.transform.position);
+		check.GetComponent<RectTransform> ().anchoredPosition = canvasRight.transform.InverseTransformPoint (rightObject.transform.position);
 		check.SetActive (true);
 		// Sibling index 0 draws the check behind the other canvas children.
 		check.transform.SetSiblingIndex (0);
-		valueFind1.GetComponent<Collider2D> ().enabled = false;
+		leftObject.GetComponent<Collider2D> ().enabled = false;
 
 		check = Instantiate (checker) as GameObject;
 		check.transform.SetParent (canvasLeft.transform, false);
 		check.transform.localScale = new Vector3 (0.8f, 0.8f, 0.8f);
-		check.GetComponent<RectTransform> ().anchoredPosition = canvasLeft.transform.InverseTransformPoint (valueFind1.transform.position);
+		check.GetComponent<RectTransform> ().anchoredPosition = canvasLeft.transform.InverseTransformPoint (leftObject.transform.position);
 		check.SetActive (true);
 		check.transform.SetSiblingIndex (0);
-		valueFind.GetComponent<Collider2D> ().enabled = false;
+		rightObject.GetComponent<Collider2D> ().enabled = false;
 
 	}
 

@@ -258,8 +258,8 @@ public class LevelSixGameThree : MonoBehaviour
 	{
 		// These are the world-space bottom-left and bottom-right corners of the left camera's
 		// view. Only their x values are used, as the horizontal screen edges.
-		Vector3 tempCam = cameraLeft.ViewportToWorldPoint(new Vector3(0,0, cameraLeft.nearClipPlane));
-		Vector3 tempCam1 = cameraLeft.ViewportToWorldPoint(new Vector3(1,0, cameraLeft.nearClipPlane));
+		Vector3 screenLeftWorldPoint = cameraLeft.ViewportToWorldPoint(new Vector3(0,0, cameraLeft.nearClipPlane));
+		Vector3 screenRightWorldPoint = cameraLeft.ViewportToWorldPoint(new Vector3(1,0, cameraLeft.nearClipPlane));
 		
 		// randomNumber has room for 5 entries, so numberOfObjects must not exceed 5.
 		for(int i = 0 ; i < numberOfObjects; i ++)
@@ -276,8 +276,8 @@ public class LevelSixGameThree : MonoBehaviour
 			// Redraws until the object lies more than 0.2 units inside both horizontal edges of
 			// the left view. Enough unused objects must fall inside that band, or this loop keeps
 			// drawing.
-			while(!(hiddenObjectsInThisGame_left[temp].transform.position.x > tempCam.x + 0.2f) 
-			|| !(hiddenObjectsInThisGame_left[temp].transform.position.x < tempCam1.x - 0.2f))
+			while(!(hiddenObjectsInThisGame_left[temp].transform.position.x > screenLeftWorldPoint.x + 0.2f) 
+			|| !(hiddenObjectsInThisGame_left[temp].transform.position.x < screenRightWorldPoint.x - 0.2f))
 			{
 				temp = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 				// The uniqueness check is repeated, so a redraw made for position cannot reuse an
@@ -469,8 +469,8 @@ public class LevelSixGameThree : MonoBehaviour
 		// The name must have the form "Object_<id>_Left" or "Object_<id>_Right". names[2] needs at
 		// least three parts, and the partner's name is built from names[1].
 		string tempName = item.name;
-		string ltrName;
-		string rtlName;
+		string rightObjectName;
+		string leftObjectName;
 		
 		char delimiter = '_';
         string[] names = tempName.Split(delimiter);
@@ -478,18 +478,18 @@ public class LevelSixGameThree : MonoBehaviour
 		// Any third part other than "Right" is treated as the left object.
 		if(names[2] == "Right")
 		{
-			ltrName = item.name;
-			rtlName = "Object_" + names[1] + "_Left";
+			rightObjectName = item.name;
+			leftObjectName = "Object_" + names[1] + "_Left";
 		}
 		else
 		{
-			ltrName = "Object_" + names[1] + "_Right";
-			rtlName = item.name;
+			rightObjectName = "Object_" + names[1] + "_Right";
+			leftObjectName = item.name;
 		}
 		
-		GameObject itemLeft = GameObject.Find(rtlName);
+		GameObject itemLeft = GameObject.Find(leftObjectName);
 		
-		GameObject itemRight = GameObject.Find(ltrName);
+		GameObject itemRight = GameObject.Find(rightObjectName);
         
 		//	creating and spawing the checker on the right side
 		checkerItem = Instantiate(checker) as GameObject;

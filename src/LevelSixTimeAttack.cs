@@ -372,12 +372,12 @@ public class LevelSixTimeAttack : MonoBehaviour {
 						}
 						
 						Debug.Log("object: ");
-						GameObject check = GameObject.Find (result);
+						GameObject item = GameObject.Find (result);
 
 						// The collider is turned off once an object is found, and SpawnCheckImage
 						// turns off both sides. This keeps a repeat tap from scoring twice.
-						if(check.collider2D.enabled) {
-							SetBingo(result, check);
+						if(item.collider2D.enabled) {
+							SetBingo(result, item);
 							gameControllerTA.numberOfHiddenObjects++;
 							gameControllerTA.scoreText.text = gameControllerTA.numberOfHiddenObjects + " / " + numberOfObjects;
 							gameControllerTA.AddScore(pointsPerObject);
@@ -389,7 +389,7 @@ public class LevelSixTimeAttack : MonoBehaviour {
 							gameControllerTA.FillCombo ();
 							gameControllerTA.ResetWrongAnswers();
 							gameControllerTA.DisableHint ();
-							SpawnCheckImage(check);
+							SpawnCheckImage(item);
 
 						}
 
@@ -418,16 +418,16 @@ public class LevelSixTimeAttack : MonoBehaviour {
 		string itemLeft, itemRight;
 		char underscore = '_';
 
-		string[] test = name.Split(underscore);
+		string[] substrings = name.Split(underscore);
 		
-		if (test [2] == "Right") {
+		if (substrings [2] == "Right") {
 			
 			itemRight = item.name;
-			itemLeft = "Object_" + test [1] + "_Left";
+			itemLeft = "Object_" + substrings [1] + "_Left";
 
 		} else {
 			
-			itemRight = "Object_" + test [1] + "_Right";
+			itemRight = "Object_" + substrings [1] + "_Right";
 			itemLeft = item.name;
 		}
 
@@ -465,13 +465,13 @@ public class LevelSixTimeAttack : MonoBehaviour {
 		Debug.Log (name);
 		char underscore = '_';
 
-		string[] test = name.Split(underscore);
+		string[] substrings = name.Split(underscore);
 
-		if (test [2] == "Right") {
+		if (substrings [2] == "Right") {
 
 			gameControllerTA.bingos.bingo.transform.SetParent (canvasRight.transform);
 
-		} else if (test [2] == "Left") {
+		} else if (substrings [2] == "Left") {
 
 			gameControllerTA.bingos.bingo.transform.SetParent (canvasLeft.transform);
 
