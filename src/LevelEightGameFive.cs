@@ -62,44 +62,44 @@ public class LevelEightGameFive : MonoBehaviour
 
         // The left camera alone is nudged by an amount that depends on the aspect ratio. For
         // example, a random x of 1.0 on a 16:9 screen gives a final left x of 0.925.
-        var valueHolder = cameraLeft.transform.position.x;
+        var cameraX = cameraLeft.transform.position.x;
 
         // The first branch that matches wins. An aspect of exactly 1.6 fails the "> 1.6" test and
         // is caught by the ">= 1.6" branch.
         if (Camera.main.aspect > 1.7f)
         {
             Debug.Log("16:9");
-            valueHolder += -0.075f;
+            cameraX += -0.075f;
         }
         else if (Camera.main.aspect > 1.6f)
         {
             Debug.Log("15:9");
-            valueHolder += -0.06f;
+            cameraX += -0.06f;
         }
         else if (Camera.main.aspect >= 1.6f)
         {
             Debug.Log("16:10");
-            valueHolder += -0.06f;
+            cameraX += -0.06f;
         }
         else if (Camera.main.aspect >= 1.5f)
         {
             Debug.Log("3:2");
-            valueHolder += -0.058f;
+            cameraX += -0.058f;
         }
         else if (Camera.main.aspect > 1.3f)
         {
             Debug.Log("4:3");
-            valueHolder += -0.058f;
+            cameraX += -0.058f;
         }
         else
         {
             Debug.Log("unknown aspect");
-            valueHolder += -0.058f;
+            cameraX += -0.058f;
         }
 
         // Only the x of the left camera changes here, and y and z are kept.
-        Vector3 newTransform = new Vector3(valueHolder, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
-        cameraLeft.transform.position = newTransform;
+        Vector3 newPosition = new Vector3(cameraX, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
+        cameraLeft.transform.position = newPosition;
 
         // Setting translated words on all hidden objects
         hiddenObjectsInThisGame_left[0].GetComponent<HiddenObject>().translatedWord = LanguageManager.guitar;
@@ -466,11 +466,11 @@ public class LevelEightGameFive : MonoBehaviour
 	}
 
     public void SpawnCheckImage(GameObject item) {
-        GameObject newColllider;
+        GameObject checkMarkImage;
 
         string selectedItem = (item).name;
-        string findMirroredObjects;
-        string findThisObject;
+        string leftName;
+        string rightName;
 
         char seperator = '_';
 
@@ -481,39 +481,39 @@ public class LevelEightGameFive : MonoBehaviour
         // Any suffix other than "Right" is treated as the left object.
         if (seperatedItem[2] == "Right")
         {
-            findThisObject = (item).name;
-            findMirroredObjects = "Object_" + seperatedItem[1] + "_Left"; // item == (cameraLeft)
+            rightName = (item).name;
+            leftName = "Object_" + seperatedItem[1] + "_Left"; // item == (cameraLeft)
         }
         else
         {
-            findThisObject = "Object_" + seperatedItem[1] + "_Right";
-            findMirroredObjects = (item).name; // item == (cameraRight)
+            rightName = "Object_" + seperatedItem[1] + "_Right";
+            leftName = (item).name; // item == (cameraRight)
         }
 
-        GameObject findThatObject = GameObject.Find(findMirroredObjects);
-        GameObject findThisObject1 = GameObject.Find(findThisObject); // findThisObj = (cameraRight)
+        GameObject itemLeft = GameObject.Find(leftName);
+        GameObject itemRight = GameObject.Find(rightName); // itemRight = (cameraRight)
 
-        newColllider = Instantiate(checker) as GameObject;
-        newColllider.transform.SetParent(canvasRight.transform, false);
-        newColllider.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+        checkMarkImage = Instantiate(checker) as GameObject;
+        checkMarkImage.transform.SetParent(canvasRight.transform, false);
+        checkMarkImage.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
         // The world position is converted into the canvas's local space, so the check mark sits
         // over the object on the right-hand scene.
-        newColllider.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(findThisObject1.transform.position);
-        newColllider.SetActive(true);
+        checkMarkImage.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(itemRight.transform.position);
+        checkMarkImage.SetActive(true);
         // Sibling index 0 draws the check mark behind the other children of the canvas.
-        newColllider.transform.SetSiblingIndex(0);
+        checkMarkImage.transform.SetSiblingIndex(0);
 
-        findThatObject.collider2D.enabled = false;
+        itemLeft.collider2D.enabled = false;
         
-        newColllider = Instantiate(checker) as GameObject;
-        newColllider.transform.SetParent(canvasLeft.transform, false);
-        newColllider.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+        checkMarkImage = Instantiate(checker) as GameObject;
+        checkMarkImage.transform.SetParent(canvasLeft.transform, false);
+        checkMarkImage.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
         // The same placement is done for the mirrored object on the left-hand canvas.
-        newColllider.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(findThatObject.transform.position);
-        newColllider.SetActive(true);
-        newColllider.transform.SetSiblingIndex(0);
+        checkMarkImage.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(itemLeft.transform.position);
+        checkMarkImage.SetActive(true);
+        checkMarkImage.transform.SetSiblingIndex(0);
 
-        findThisObject1.collider2D.enabled = false;
+        itemRight.collider2D.enabled = false;
     }
 
     private void SetBingo(string result, GameObject item)

@@ -391,52 +391,52 @@ public class LevelEightGameFour : MonoBehaviour
 	{
 		string itemName = item.name;
 		
-		string sameObject_left;
-		string sameObject_right;
+		string rightName;
+		string leftName;
 
 		char[] delimiters = {'_'};
 		// Object names must have the form Object_<id>_Left or Object_<id>_Right. parts[2] needs at
 		// least three '_'-separated parts.
 		string[] parts = itemName.Split(delimiters);
 
-		// After this branch, sameObject_right always names the "_Left" object and sameObject_left
+		// After this branch, leftName always names the "_Left" object and rightName
 		// always names the "_Right" one, whichever side was tapped.
 		if(parts[2] == "Right")
 		{
-			sameObject_left = item.name;
-			sameObject_right = "Object_" + parts[1] + "_Left";
+			rightName = item.name;
+			leftName = "Object_" + parts[1] + "_Left";
 		}
 		else
 		{
-			sameObject_left = "Object_" + parts[1] + "_Right";
-			sameObject_right = item.name;
+			rightName = "Object_" + parts[1] + "_Right";
+			leftName = item.name;
 		}
 
 		// So leftObject is always the "_Left" copy and rightObject is always the "_Right" copy.
-		GameObject leftObject = GameObject.Find(sameObject_right);
-		GameObject rightObject = GameObject.Find(sameObject_left);
-
-		GameObject checkerLeftClone;
-		checkerLeftClone = Instantiate(checker) as GameObject;
-		checkerLeftClone.transform.SetParent(canvasRight.transform, false);
-		checkerLeftClone.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-		// The world position is converted into the canvas's local space so the check mark sits
-		// over the matching object.
-		checkerLeftClone.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(rightObject.transform.position);
-		checkerLeftClone.SetActive(true);
-		// Index 0 draws the check mark before the canvas's other children, so it appears behind
-		// them.
-		checkerLeftClone.transform.SetSiblingIndex(0);
-		// Disabling both copies keeps the pair from being scored a second time.
-		leftObject.collider2D.enabled = false;
+		GameObject leftObject = GameObject.Find(leftName);
+		GameObject rightObject = GameObject.Find(rightName);
 
 		GameObject checkerRightClone;
 		checkerRightClone = Instantiate(checker) as GameObject;
-		checkerRightClone.transform.SetParent(canvasLeft.transform, false);
+		checkerRightClone.transform.SetParent(canvasRight.transform, false);
 		checkerRightClone.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-		checkerRightClone.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(leftObject.transform.position);
+		// The world position is converted into the canvas's local space so the check mark sits
+		// over the matching object.
+		checkerRightClone.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(rightObject.transform.position);
 		checkerRightClone.SetActive(true);
+		// Index 0 draws the check mark before the canvas's other children, so it appears behind
+		// them.
 		checkerRightClone.transform.SetSiblingIndex(0);
+		// Disabling both copies keeps the pair from being scored a second time.
+		leftObject.collider2D.enabled = false;
+
+		GameObject checkerLeftClone;
+		checkerLeftClone = Instantiate(checker) as GameObject;
+		checkerLeftClone.transform.SetParent(canvasLeft.transform, false);
+		checkerLeftClone.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+		checkerLeftClone.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(leftObject.transform.position);
+		checkerLeftClone.SetActive(true);
+		checkerLeftClone.transform.SetSiblingIndex(0);
 		rightObject.collider2D.enabled = false;
 	}
 

@@ -88,8 +88,8 @@ public class LevelEightGameOne : MonoBehaviour
 		}
 
 		
-		Vector3 set = new Vector3(setCameraLeftXPosition, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
-		cameraLeft.transform.position = set;
+		Vector3 newPosition = new Vector3(setCameraLeftXPosition, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
+		cameraLeft.transform.position = newPosition;
 	
 		//LEVEL EIGHT
 		//Setting up objects in this level
@@ -355,17 +355,17 @@ public class LevelEightGameOne : MonoBehaviour
 				// tap is handled once, as a miss or as a hit.
 				clickedOn = gameController.RaycastFunct2D(Input.mousePosition);
 
-				string tempass = gameController.RaycastFunct2D(Input.mousePosition);
+				string result = gameController.RaycastFunct2D(Input.mousePosition);
 
 				//presecanje
-				if(clickedOn.Equals(tempass))
+				if(clickedOn.Equals(result))
 				{
 					//nevalidan slucaj, sprecavanje desavanja dvostrukog wrong answer-a na presecnom objektu
-					if (tempass.Equals("BackgroundLeft") || tempass.Equals("BackgroundRight"))
+					if (result.Equals("BackgroundLeft") || result.Equals("BackgroundRight"))
 					{
 						// A tap on a picture background counts as a miss for that side: true for
 						// left, false for right.
-						if (tempass.Equals("BackgroundLeft"))
+						if (result.Equals("BackgroundLeft"))
 						{
 							gameController.WrongAnswer(true);
 						}
@@ -379,21 +379,21 @@ public class LevelEightGameOne : MonoBehaviour
 						// Taps on UI buttons, on empty space or on the side colliders neither
 						// score nor count as a miss. This return also skips ComboByTime for that
 						// frame.
-						if (tempass.Equals("Buttons") || tempass.Equals("BuyCoins") || tempass.Equals("ButtonPause") || tempass.Equals("ButtonHint") || tempass.Equals(string.Empty) 
-							|| tempass.Equals("ColliderLeft") || tempass.Equals("ColliderRight")) 
+						if (result.Equals("Buttons") || result.Equals("BuyCoins") || result.Equals("ButtonPause") || result.Equals("ButtonHint") || result.Equals(string.Empty) 
+							|| result.Equals("ColliderLeft") || result.Equals("ColliderRight")) 
 						{
 							return;
 						}
 
 						// The object is looked up by name, so each hidden object's name must be
 						// unique in the scene.
-						GameObject fuckingObject = GameObject.Find(tempass);
+						GameObject item = GameObject.Find(result);
 						// Only an enabled collider means an unfound hidden object. After a hit,
 						// SpawnCheckImage turns off both colliders of the pair, so the same
 						// difference can't be scored twice.
-						if (fuckingObject.collider2D.enabled) 
+						if (item.collider2D.enabled) 
 						{
-							SetBingo(tempass, fuckingObject);
+							SetBingo(result, item);
 							gameController.numberOfHiddenObjects += 1;
 							// For example, after the second find this shows "2 / 4".
 							gameController.scoreText.text = gameController.numberOfHiddenObjects + " / " + numberOfObjects;
@@ -403,8 +403,8 @@ public class LevelEightGameOne : MonoBehaviour
 
 							// key and value both take hiddenObjectName, not the translated word
 							// used as the dictionary key.
-							key = GameObject.Find(tempass).GetComponent<HiddenObject>().hiddenObjectName;
-							value = GameObject.Find(tempass).GetComponent<HiddenObject>().hiddenObjectName;
+							key = GameObject.Find(result).GetComponent<HiddenObject>().hiddenObjectName;
+							value = GameObject.Find(result).GetComponent<HiddenObject>().hiddenObjectName;
 							
 							gameController.ChangeObjectInList(key, value);	
 							//combo points
@@ -413,7 +413,7 @@ public class LevelEightGameOne : MonoBehaviour
 							gameController.ResetWrongAnswers();
 							gameController.DisableHint();
 
-							SpawnCheckImage(fuckingObject);
+							SpawnCheckImage(item);
 						}
 					}
 				}
@@ -427,8 +427,8 @@ public class LevelEightGameOne : MonoBehaviour
 	{
 		GameObject spawned;
 		string itemName = item.name;
-		string result0;
-		string result1;
+		string rightName;
+		string leftName;
 
 		char separator = '_';
 		// Names must follow "Object_<id>_Left" or "Object_<id>_Right". tokens[1] links the pair,
@@ -437,19 +437,19 @@ public class LevelEightGameOne : MonoBehaviour
 
 		if (tokens[2] == "Right") 
 		{
-			result0 = item.name;
-			result1 = "Object_" + tokens[1] + "_Left";
+			rightName = item.name;
+			leftName = "Object_" + tokens[1] + "_Left";
 		} 
 		else 
 		{
-			result0 = "Object_" + tokens[1] + "_Right";
-			result1 = item.name;
+			rightName = "Object_" + tokens[1] + "_Right";
+			leftName = item.name;
 		}
 
-		// result1 always names the left object and result0 the right one, whichever side was
+		// leftName always names the left object and rightName the right one, whichever side was
 		// tapped.
-		GameObject left = GameObject.Find (result1);
-		GameObject right = GameObject.Find (result0);
+		GameObject left = GameObject.Find (leftName);
+		GameObject right = GameObject.Find (rightName);
 
 		spawned = Instantiate (checker) as GameObject;
 		spawned.transform.SetParent (canvasRight.transform, false);
@@ -476,11 +476,11 @@ public class LevelEightGameOne : MonoBehaviour
 	private void SetBingo(string result, GameObject item)
 	{
 		//Parent
-		string tokenToFind = item.name;
-		Debug.Log (tokenToFind);
+		string itemName = item.name;
+		Debug.Log (itemName);
 
 		char separator = '_';
-		string[] tokens = tokenToFind.Split(separator);
+		string[] tokens = itemName.Split(separator);
 
 		// The bingo moves to the canvas of the tapped side. A name ending in neither "Right" nor
 		// "Left" leaves it where it was.

@@ -42,42 +42,42 @@ public class LevelEightGameSix : MonoBehaviour {
         
         //camera, both positions, so that objects won't be shifted in two cameras, so player can click right but pictures would be found on left and vice versa 
         //adjust the left camera position for different screen aspects
-        float test = cameraLeft.transform.position.x;
+        float cameraX = cameraLeft.transform.position.x;
         // Applies a small per-aspect nudge to the left camera only. For example, a random x of 1.0
         // on a 1.78 screen puts the left camera at 0.925 and the right camera at 1.0. Wider
         // screens are checked first because the first matching branch wins.
         if (Camera.main.aspect > 1.7f)
         {
             Debug.Log("16:9");
-            test -= 0.075f;
+            cameraX -= 0.075f;
         }
         else if (Camera.main.aspect > 1.6f)
         {
             Debug.Log("15:9");
-            test -= 0.06f;
+            cameraX -= 0.06f;
         }
         else if (Camera.main.aspect >= 1.6f)
         {
             Debug.Log("16:10");
-            test -= 0.06f;
+            cameraX -= 0.06f;
         }
         else if (Camera.main.aspect >= 1.5f)
         {
             Debug.Log("3:2");
-            test -= 0.058f;
+            cameraX -= 0.058f;
         }
         else if (Camera.main.aspect > 1.3f)
         {
             Debug.Log("4:3");
-            test -= 0.058f;
+            cameraX -= 0.058f;
         }
         else
         {
             Debug.Log("unknown aspect");
-            test -= 0.058f;
+            cameraX -= 0.058f;
         }
-        Vector3 vector = new Vector3(test, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
-        cameraLeft.transform.position = vector;
+        Vector3 newPosition = new Vector3(cameraX, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
+        cameraLeft.transform.position = newPosition;
 
         #region Translate
         hiddenObjectsInThisGame_left[0].GetComponent<HiddenObject>().translatedWord = LanguageManager.guitar;
@@ -365,12 +365,12 @@ public class LevelEightGameSix : MonoBehaviour {
                     else
                     {
                         Debug.Log("object: ");
-                        GameObject gameObject = GameObject.Find(result);
+                        GameObject item = GameObject.Find(result);
                         // Only objects whose collider is still enabled score. SpawnCheckImage
                         // disables both copies, so the same difference cannot be counted twice.
-                        if (gameObject.GetComponent<Collider2D>().enabled)
+                        if (item.GetComponent<Collider2D>().enabled)
                         {
-                            SetBingo(result, gameObject);
+                            SetBingo(result, item);
                             gameController.numberOfHiddenObjects++;
                             gameController.scoreText.text = gameController.numberOfHiddenObjects + " / " + numberOfObjects;
                             gameController.AddScore(pointsPerObject);
@@ -384,7 +384,7 @@ public class LevelEightGameSix : MonoBehaviour {
                             // PauseGameOnFiveWrongAnswers checks.
                             gameController.ResetWrongAnswers();
                             gameController.DisableHint();
-                            SpawnCheckImage(gameObject);
+                            SpawnCheckImage(item);
                         }
                     }
                 }

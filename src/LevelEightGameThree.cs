@@ -24,7 +24,7 @@ public class LevelEightGameThree : MonoBehaviour
 
 	value = string.Empty,
 	
-	test = string.Empty;
+	leftName = string.Empty;
 	
 	int pointsPerObject;
 
@@ -246,8 +246,8 @@ public class LevelEightGameThree : MonoBehaviour
 		// Both points use viewport y = 0 (the bottom edge); only their x values are used below.
 		// They are taken after Start has moved the left camera, so they reflect its final
 		// position.
-		Vector3 topLeft = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
-		Vector3 topRight = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
+		Vector3 bottomLeft = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
+		Vector3 bottomRight = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
 
 		for (int i = 0; i < numberOfObjects; i++)
 		{
@@ -259,7 +259,7 @@ public class LevelEightGameThree : MonoBehaviour
 			// Rerolls until the object's x lies strictly inside the left camera's horizontal view,
 			// with a 0.2 world-unit margin on each side. Each reroll also redraws past any index
 			// already stored in randomNumber.
-			while (!(hiddenObjectsInThisGame_left[indexToSelect].transform.position.x > topLeft.x+0.2f) || !(hiddenObjectsInThisGame_left[indexToSelect].transform.position.x < topRight.x-0.2f))
+			while (!(hiddenObjectsInThisGame_left[indexToSelect].transform.position.x > bottomLeft.x+0.2f) || !(hiddenObjectsInThisGame_left[indexToSelect].transform.position.x < bottomRight.x-0.2f))
 			{
 				indexToSelect = Randomness.RndRange (0, hiddenObjectsInThisGame_left.Length);	// create new randInt
 				while (randomNumber.Contains (indexToSelect))										// if it alreay exist, select new randInt (!!!could get stuck!!)
@@ -423,56 +423,55 @@ public class LevelEightGameThree : MonoBehaviour
 	{
 		GameObject checkerRef;
 
-		string playerTileName = item.name;
+		string itemName = item.name;
 		char delimiter = '_';
 		// Object names must have the form "Object_<id>_<Side>" with Side "Left" or "Right". A name
 		// with fewer than three parts throws on substrings[2].
-		string[] substrings = playerTileName.Split(delimiter);
-		string foundObject;
+		string[] substrings = itemName.Split(delimiter);
+		string rightName;
 
-		// Whichever side was tapped, test ends up holding the left name and foundObject the right
-		// name. For "Object_7_Left", foundObject is "Object_7_Right" and test is "Object_7_Left".
+		// Whichever side was tapped, leftName ends up holding the left name and rightName the right
+		// name. For "Object_7_Left", rightName is "Object_7_Right" and leftName is "Object_7_Left".
 		if (substrings [2] == "Right")
 		{
-			foundObject = item.name;
-			test = "Object_" + substrings [1] + "_Left";
+			rightName = item.name;
+			leftName = "Object_" + substrings [1] + "_Left";
 		}
 		else
 		{
-			foundObject = "Object_" + substrings [1] + "_Right";
-			test = item.name;
+			rightName = "Object_" + substrings [1] + "_Right";
+			leftName = item.name;
 		}
 
-		GameObject objectToDisable = GameObject.Find(test);
-		GameObject objectToEnable = GameObject.Find(foundObject);
+		GameObject itemLeft = GameObject.Find(leftName);
+		GameObject itemRight = GameObject.Find(rightName);
 
 		// RIGHT SIDE
-		checkerRef = (GameObject)Instantiate (checker) as GameObject;
+		checkerRef = Instantiate (checker) as GameObject;
 		checkerRef.transform.SetParent (canvasRight.transform, false);
 		checkerRef.transform.localScale = new Vector3 (0.8f, 0.8f, 0.8f);
 		// Converts the object's world position into the canvas's local space, so the check mark
 		// sits over the object.
-		checkerRef.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(objectToEnable.transform.position);
+		checkerRef.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(itemRight.transform.position);
 		checkerRef.SetActive (true);
 		// Sibling index 0 draws the check mark behind the canvas's other children.
 		checkerRef.transform.SetSiblingIndex (0);
-		objectToDisable.collider2D.enabled = false;
+		itemLeft.collider2D.enabled = false;
 
 		// LEFT SIDE
-		checkerRef = (GameObject)Instantiate (checker) as GameObject;
+		checkerRef = Instantiate (checker) as GameObject;
 		checkerRef.transform.SetParent (canvasLeft.transform, false);
 		checkerRef.transform.localScale = new Vector3 (0.8f, 0.8f, 0.8f);
-		checkerRef.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(objectToDisable.transform.position);
+		checkerRef.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(itemLeft.transform.position);
 		checkerRef.SetActive (true);
 		checkerRef.transform.SetSiblingIndex (0);
 
-		objectToEnable.collider2D.enabled = false;
+		itemRight.collider2D.enabled = false;
 	}
 
 	void SetBingo (string result, GameObject item)
 	{
-		GameObject item_ = item;
-		string textToPrint = item_.name;
+		string textToPrint = item.name;
 		Debug.Log (textToPrint);
 
 		char delimiter = '_';
@@ -497,7 +496,7 @@ public class LevelEightGameThree : MonoBehaviour
 		}
 		gameController.bingos.bingoAnimator.Play(gameController.bingos.bingoStateHash);
 
-		gameController.bingos.bingo.transform.position = item_.transform.position;
+		gameController.bingos.bingo.transform.position = item.transform.position;
 
 		// Only the first true flag is shown. If several combo flags are set at once, the lowest
 		// multiplier wins.

@@ -59,46 +59,46 @@ public class LevelEightGameTwo : MonoBehaviour
 		// The left camera alone is shifted by a small aspect-based amount after the shared offset.
 		// For example, at an aspect of 1.78, x = 1.0 becomes 0.925. The branches are tested in
 		// order, so wider ratios must come first.
-		float fix = cameraLeft.transform.position.x;
+		float cameraX = cameraLeft.transform.position.x;
 		
 		// 16:9
 		if(Camera.main.aspect > 1.7f)
 		{
 			Debug.Log("16:9");
-			fix -= 0.075f;
+			cameraX -= 0.075f;
 		}
 		// 15:9
 		else if(Camera.main.aspect > 1.6f)
 		{
 			Debug.Log("15:9");
-			fix -= 0.06f;
+			cameraX -= 0.06f;
 		}
 		// 16:10
 		else if(Camera.main.aspect >= 1.6f)
 		{
 			Debug.Log("16:10");
-			fix -= 0.06f;
+			cameraX -= 0.06f;
 		}
 		// 3:2
 		else if(Camera.main.aspect >= 1.5f)
 		{
 			Debug.Log("3:2");
-			fix -= 0.058f;
+			cameraX -= 0.058f;
 		}
 		// 4:3
 		else if(Camera.main.aspect > 1.3f)
 		{
 			Debug.Log("4:3");
-			fix -= 0.058f;
+			cameraX -= 0.058f;
 		}
 		// unknown aspect
 		else
 		{
 			Debug.Log("unknown aspect");
-			fix -= 0.058f;
+			cameraX -= 0.058f;
 		}
 
-		cameraLeft.transform.position = new Vector3(fix,cameraLeft.transform.position.y,cameraLeft.transform.position.z);
+		cameraLeft.transform.position = new Vector3(cameraX,cameraLeft.transform.position.y,cameraLeft.transform.position.z);
 			
 		// The index-to-word order must match the scene order of both arrays, which must hold at
 		// least 44 entries each. The left array's names and words later become the dictionary used
@@ -463,30 +463,30 @@ public class LevelEightGameTwo : MonoBehaviour
 			leftCheckName = item.name;
 		}
 		
-		GameObject checkerInstanceLeft = GameObject.Find(leftCheckName);
-		GameObject checkerInstanceRight = GameObject.Find(rightCheckName);
+		GameObject itemLeft = GameObject.Find(leftCheckName);
+		GameObject itemRight = GameObject.Find(rightCheckName);
 		
 		// A check mark is placed on each canvas at its own object's position. Sibling index 0
 		// draws it behind the canvas's other children.
 		checkerInstance = Instantiate(checker) as GameObject;
 		checkerInstance.transform.SetParent(canvasRight.transform,false);
 		checkerInstance.transform.localScale = new Vector3(0.8f,0.8f,0.8f);
-		checkerInstance.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(checkerInstanceRight.transform.position);
+		checkerInstance.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(itemRight.transform.position);
 		checkerInstance.SetActive(true);
 		checkerInstance.transform.SetSiblingIndex(0);
 			
 		// Turning off both colliders of the pair stops a second tap, on either side, from scoring
 		// the same difference again.
-		checkerInstanceLeft.collider2D.enabled = false;
+		itemLeft.collider2D.enabled = false;
 		
 		checkerInstance = Instantiate(checker) as GameObject;
 		checkerInstance.transform.SetParent(canvasLeft.transform,false);
 		checkerInstance.transform.localScale = new Vector3(0.8f,0.8f,0.8f);
-		checkerInstance.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(checkerInstanceLeft.transform.position);
+		checkerInstance.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(itemLeft.transform.position);
 		checkerInstance.SetActive(true);
 		checkerInstance.transform.SetSiblingIndex(0);
 
-		checkerInstanceRight.collider2D.enabled = false;
+		itemRight.collider2D.enabled = false;
 		
 		
 	}

@@ -41,43 +41,43 @@ public class LevelEightTimeAttack : MonoBehaviour {
 		randomCameraPosition = Random.Range(-2.5f, 2.5f);
 		cameraLeft.transform.position = new Vector3(randomCameraPosition, cameraLeft.transform.position.y, cameraLeft.transform.position.z); 
 		cameraRight.transform.position = new Vector3(randomCameraPosition, cameraRight.transform.position.y, cameraRight.transform.position.z); 
-		// zpos is the x coordinate. Only the left camera gets the aspect nudge below. For example,
+		// cameraX is the x coordinate. Only the left camera gets the aspect nudge below. For example,
 		// a 1920x1080 screen has aspect 1.78, which takes the first branch, so x drops by 0.075.
-		float zpos = cameraLeft.transform.position.x;
+		float cameraX = cameraLeft.transform.position.x;
 
 		// Branches are tested from widest to narrowest, and the first match wins. Anything at 1.3
 		// or below falls to the last branch.
 		if(Camera.main.aspect > 1.7f)
 		{
 			 Debug.Log("16:9");
-			 zpos -= 0.075f; 
+			 cameraX -= 0.075f; 
 		}
 		else if(Camera.main.aspect > 1.6f)
 		{
 			 Debug.Log("15:9");
-			 zpos -= 0.06f; 
+			 cameraX -= 0.06f; 
 		}
 		else if(Camera.main.aspect >= 1.6f)
 		{
 			 Debug.Log("16:10");
-			 zpos -= 0.06f; 
+			 cameraX -= 0.06f; 
 		}
 		else if(Camera.main.aspect >= 1.5f)
 		{
 			 Debug.Log("3:2");
-			zpos -= 0.058f; 
+			cameraX -= 0.058f; 
 		}
 		else if(Camera.main.aspect > 1.3f)
 		{
 			 Debug.Log("4:3");
-			 zpos -= 0.058f; 
+			 cameraX -= 0.058f; 
 		}
 		else
 		{
 			Debug.Log("unknown aspect");
-			zpos -= 0.058f; 
+			cameraX -= 0.058f; 
 		}
-		Vector3 pos2 = new Vector3(zpos,cameraLeft.transform.position.y, cameraLeft.transform.position.z);
+		Vector3 pos2 = new Vector3(cameraX,cameraLeft.transform.position.y, cameraLeft.transform.position.z);
 		cameraLeft.transform.position = pos2;
 
 

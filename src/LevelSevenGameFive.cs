@@ -261,9 +261,9 @@ public class LevelSevenGameFive : MonoBehaviour
 	public void RemoveFromScreen()
     {
     	//Left Camera
-		Vector3 screenMax_left = cameraLeft.ViewportToWorldPoint(new Vector3(0,0, cameraLeft.nearClipPlane));
-		// Viewport x 0 is the left edge and x 1 the right edge, despite the Max/Min names.
-		Vector3 screenMin_left = cameraLeft.ViewportToWorldPoint(new Vector3(1,0, cameraLeft.nearClipPlane));
+		Vector3 screenLeftWorldPoint = cameraLeft.ViewportToWorldPoint(new Vector3(0,0, cameraLeft.nearClipPlane));
+		// Viewport x 0 is the left edge and x 1 the right edge.
+		Vector3 screenRightWorldPoint = cameraLeft.ViewportToWorldPoint(new Vector3(1,0, cameraLeft.nearClipPlane));
 		
 		for(int i = 0; i < numberOfObjects; i++)
 		{
@@ -277,7 +277,7 @@ public class LevelSevenGameFive : MonoBehaviour
 			
 			// Keeps redrawing until the object sits more than 0.2 world units inside both the left
 			// and right edges. Each redraw is again checked against earlier picks.
-			while(!(hiddenObjectsInThisGame_left[number].transform.position.x > screenMax_left.x + 0.2f) || !(hiddenObjectsInThisGame_left[number].transform.position.x < screenMin_left.x - 0.2f))
+			while(!(hiddenObjectsInThisGame_left[number].transform.position.x > screenLeftWorldPoint.x + 0.2f) || !(hiddenObjectsInThisGame_left[number].transform.position.x < screenRightWorldPoint.x - 0.2f))
 			{
 				number = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 			
@@ -398,13 +398,13 @@ public class LevelSevenGameFive : MonoBehaviour
 					else
 					{
 						Debug.Log("object: ");
-						GameObject outcome = GameObject.Find(result);
+						GameObject foundObject = GameObject.Find(result);
 
 						// Only enabled colliders score. SpawnCheckImage disables both of the pair,
 						// so a found object cannot score twice.
-						if(outcome.collider2D.enabled)
+						if(foundObject.collider2D.enabled)
 						{
-							SetBingo(result, outcome);
+							SetBingo(result, foundObject);
 							gameController.numberOfHiddenObjects++;
 							gameController.scoreText.text = gameController.numberOfHiddenObjects + " / " + numberOfObjects;
 							gameController.AddScore(pointsPerObject);
@@ -419,7 +419,7 @@ public class LevelSevenGameFive : MonoBehaviour
 							gameController.ResetWrongAnswers();
 							gameController.DisableHint();
 
-							SpawnCheckImage(outcome);
+							SpawnCheckImage(foundObject);
 						}
 					}
 				}
@@ -436,26 +436,26 @@ public class LevelSevenGameFive : MonoBehaviour
 	/// </summary>
 	public void SpawnCheckImage(GameObject item)
     {
-    	string outcome = item.name;
-    	string partA;
-    	string partB;
+    	string itemName = item.name;
+    	string rightName;
+    	string leftName;
 	    char delimiter = '_';
-	    string[] split = outcome.Split(delimiter);
+	    string[] split = itemName.Split(delimiter);
 	    
-    	// partA is always the Right object and partB the Left one, whichever side was tapped.
+    	// rightName is always the Right object and leftName the Left one, whichever side was tapped.
     	if(split[2] == "Right")
     	{
-    		partA = item.name;
-    		partB = "Object_" + split[1] + "_Left";
+    		rightName = item.name;
+    		leftName = "Object_" + split[1] + "_Left";
     	}
     	else
     	{
-    		partA = "Object_" + split[1] + "_Right";
-    		partB = item.name;
+    		rightName = "Object_" + split[1] + "_Right";
+    		leftName = item.name;
     	}
 
-    	GameObject findObjectOne = GameObject.Find(partB);
-    	GameObject findObjectTwo = GameObject.Find(partA);
+    	GameObject itemLeft = GameObject.Find(leftName);
+    	GameObject itemRight = GameObject.Find(rightName);
 
 		GameObject spawnedObject;
 
@@ -466,21 +466,21 @@ public class LevelSevenGameFive : MonoBehaviour
 		spawnedObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
 		// InverseTransformPoint turns the object's world position into the canvas's local space
 		// for the anchored position.
-		spawnedObject.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(findObjectTwo.transform.position);
+		spawnedObject.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(itemRight.transform.position);
 		spawnedObject.SetActive(true);
 		// Index 0 draws the check mark behind the canvas's other children.
 		spawnedObject.transform.SetSiblingIndex(0);
 
- 		findObjectOne.collider2D.enabled = false;
+ 		itemLeft.collider2D.enabled = false;
 
 		spawnedObject = Instantiate(checker) as GameObject;
 		spawnedObject.transform.SetParent(canvasLeft.transform, false);
 		spawnedObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-		spawnedObject.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(findObjectOne.transform.position);
+		spawnedObject.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(itemLeft.transform.position);
 		spawnedObject.SetActive(true);
 		spawnedObject.transform.SetSiblingIndex(0);
 
- 		findObjectTwo.collider2D.enabled = false;
+ 		itemRight.collider2D.enabled = false;
     }
     
 
@@ -490,12 +490,12 @@ public class LevelSevenGameFive : MonoBehaviour
     /// </summary>
     private void SetBingo(string result, GameObject item)
 	{
-        string point;
+        string itemName;
 	    char delimiter = '_';
 	    string[] split = item.name.Split(delimiter);
 	    
-        point = item.name;
-        Debug.Log(point);
+        itemName = item.name;
+        Debug.Log(itemName);
 
 	    if(split[2] == "Right")
         {

@@ -42,7 +42,7 @@ public class LevelSevenGameFour : MonoBehaviour
         cameraLeft.transform.position = new Vector3(randomCameraPosition, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
         cameraRight.transform.position = new Vector3(randomCameraPosition, cameraRight.transform.position.y, cameraRight.transform.position.z);
 
-        float randomAspect = cameraLeft.transform.position.x;
+        float cameraX = cameraLeft.transform.position.x;
 
         // Branches are tested top-down, so the first match wins. Aspect 1.8 takes the first
         // branch. Exactly 1.6 fails both "> 1.6" tests and lands in the ">= 1.6" branch. For
@@ -50,35 +50,35 @@ public class LevelSevenGameFour : MonoBehaviour
         if (Camera.main.aspect > 1.7f)
         {
             Debug.Log("16:9");
-            randomAspect = randomAspect - 0.075f;
+            cameraX = cameraX - 0.075f;
         }
         else if (Camera.main.aspect > 1.6f)
         {
             Debug.Log("15:9");
-            randomAspect = randomAspect - 0.06f;
+            cameraX = cameraX - 0.06f;
         }
         else if (Camera.main.aspect >= 1.6f)
         {
             Debug.Log("16:10");
-            randomAspect = randomAspect - 0.06f;
+            cameraX = cameraX - 0.06f;
         }
         else if (Camera.main.aspect >= 1.5f)
         {
             Debug.Log("3:2");
-            randomAspect = randomAspect - 0.058f;
+            cameraX = cameraX - 0.058f;
         }
         else if (Camera.main.aspect > 1.3f)
         {
             Debug.Log("4:3");
-            randomAspect = randomAspect - 0.058f;
+            cameraX = cameraX - 0.058f;
         }
         else
         {
             Debug.Log("unknown aspect");
-            randomAspect = randomAspect - 0.058f;
+            cameraX = cameraX - 0.058f;
         }
 
-        Vector3 newPosition = new Vector3(randomAspect, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
+        Vector3 newPosition = new Vector3(cameraX, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
         cameraLeft.transform.position = newPosition;
 
         // Right
@@ -231,8 +231,8 @@ public class LevelSevenGameFour : MonoBehaviour
     {
         // These are the world-space left and right edges of the left camera's view. They are used
         // to pick only objects that are visible on screen.
-        Vector3 bounds = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
-        Vector3 bounds1 = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
+        Vector3 screenLeftWorldPoint = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
+        Vector3 screenRightWorldPoint = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
 
         // randomNumber holds six slots, so numberOfObjects must not exceed 6.
         for (int i = 0; i < numberOfObjects; i++)
@@ -249,7 +249,7 @@ public class LevelSevenGameFour : MonoBehaviour
             // Rerolls until the left object lies at least 0.2 world units inside both screen
             // edges. Each new roll is again checked for duplicates. The loop only ends once such
             // an object exists among the unpicked ones.
-            while (!(hiddenObjectsInThisGame_left[rand].transform.position.x > bounds.x + 0.2f && hiddenObjectsInThisGame_left[rand].transform.position.x < bounds1.x - 0.2f))
+            while (!(hiddenObjectsInThisGame_left[rand].transform.position.x > screenLeftWorldPoint.x + 0.2f && hiddenObjectsInThisGame_left[rand].transform.position.x < screenRightWorldPoint.x - 0.2f))
             {
                 rand = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
                 

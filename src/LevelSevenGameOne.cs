@@ -408,7 +408,7 @@ public class LevelSevenGameOne : MonoBehaviour
     {
         string foundObjectName = item.name;
        
-        string foundName;
+        string rightName;
         string leftName;
         char splitChar = '_';
 
@@ -418,16 +418,16 @@ public class LevelSevenGameOne : MonoBehaviour
         // shared id.
         if (splittedName[2] == "Right")
         {
-            foundName = item.name;
+            rightName = item.name;
             leftName = "Object_" + splittedName[1] + "_Left";
         }
         else
         {
-            foundName = "Object_" + splittedName[1] + "_Right";
+            rightName = "Object_" + splittedName[1] + "_Right";
             leftName = item.name;
         }
         GameObject itemLeft = GameObject.Find(leftName);
-        GameObject itemRight = GameObject.Find(foundName);
+        GameObject itemRight = GameObject.Find(rightName);
 
         GameObject checkMarkImage;
 

@@ -48,45 +48,45 @@ public class LevelSevenGameSix : MonoBehaviour
 		cameraLeft.transform.position = new Vector3(randomCameraPosition, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
 		cameraRight.transform.position = new Vector3(randomCameraPosition, cameraRight.transform.position.y, cameraRight.transform.position.z);
 
-		float correction;
+		float cameraX;
 
 		// Only the left camera gets this aspect correction. For example, an offset of 1.0 on a
 		// 16:9 screen puts the left camera at 0.925 and the right one at 1.0.
-		correction = cameraLeft.transform.position.x;
+		cameraX = cameraLeft.transform.position.x;
 		if(Camera.main.aspect > 1.7f) // 16:9
 		{
 			Debug.Log("16:9");
-			correction = correction - 0.075f;
+			cameraX = cameraX - 0.075f;
 		}
 		else if(Camera.main.aspect > 1.6f) // 15:9
 		{
 			Debug.Log("15:9");
-			correction = correction - 0.06f;
+			cameraX = cameraX - 0.06f;
 		}
 		else if(Camera.main.aspect >= 1.6f) // 16:10
 		{
 			Debug.Log("16:10");
-			correction = correction - 0.06f;
+			cameraX = cameraX - 0.06f;
 		}
 		else if(Camera.main.aspect >= 1.5f) // 3:2
 		{
 			Debug.Log("3:2");
-			correction = correction - 0.058f;
+			cameraX = cameraX - 0.058f;
 		}
 		else if(Camera.main.aspect > 1.3f) // 4:3
 		{
 			Debug.Log("4:3");
-			correction = correction - 0.058f;
+			cameraX = cameraX - 0.058f;
 		}
 		else
 		{
 			Debug.Log("unknown aspect");
-			correction = correction - 0.058f;
+			cameraX = cameraX - 0.058f;
 		}
 
 
-		Vector3 fix = new Vector3(correction, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
-		cameraLeft.transform.position = fix;
+		Vector3 newPosition = new Vector3(cameraX, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
+		cameraLeft.transform.position = newPosition;
 
 
 
@@ -425,24 +425,24 @@ public class LevelSevenGameSix : MonoBehaviour
 		GameObject checkerItem;
 
 		string ident = item.name;
-		string target1, target2;
+		string rightName, leftName;
 
 		var parts = ident.Split('_');
 		// A name with fewer than three parts separated by underscores throws here.
 		if(parts[2] == "Right")
 		{
-			target1 = item.name;
-			target2 = "Object_" + parts[1] + "_Left";
+			rightName = item.name;
+			leftName = "Object_" + parts[1] + "_Left";
 		}
 		else
 		{
-			target1 = "Object_" + parts[1] + "_Right";
-			target2 = item.name;
+			rightName = "Object_" + parts[1] + "_Right";
+			leftName = item.name;
 		}
 
 
-		GameObject item1 = GameObject.Find(target2);
-		GameObject item2 = GameObject.Find(target1);
+		GameObject itemLeft = GameObject.Find(leftName);
+		GameObject itemRight = GameObject.Find(rightName);
 
 
 
@@ -454,10 +454,10 @@ public class LevelSevenGameSix : MonoBehaviour
 		checkerItem.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
 		// The world position is converted into canvas-local space so the mark lines up with the
 		// object.
-		checkerItem.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(item2.transform.position);
+		checkerItem.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(itemRight.transform.position);
 		checkerItem.SetActive(true);
 		checkerItem.transform.SetSiblingIndex(0);
-		item1.collider2D.enabled = false;
+		itemLeft.collider2D.enabled = false;
 
 
 
@@ -465,10 +465,10 @@ public class LevelSevenGameSix : MonoBehaviour
 		checkerItem = Instantiate(checker) as GameObject;  
 		checkerItem.transform.SetParent(canvasLeft.transform, false);
 		checkerItem.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-		checkerItem.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(item1.transform.position);
+		checkerItem.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(itemLeft.transform.position);
 		checkerItem.SetActive(true);
 		checkerItem.transform.SetSiblingIndex(0);
-		item2.collider2D.enabled = false;
+		itemRight.collider2D.enabled = false;
 
 	}
 

@@ -207,8 +207,8 @@ public class LevelSevenGameThree : MonoBehaviour
 	
 	public void RemoveFromScreen()
 	{
-	Vector3 topLeft = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
-	Vector3 topRight = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
+	Vector3 bottomLeft = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
+	Vector3 bottomRight = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
 		
 		for (int i = 0; i < numberOfObjects; i++)
                 {
@@ -218,8 +218,8 @@ public class LevelSevenGameThree : MonoBehaviour
                         randomNumberValue = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
                     }
 
-                    while (!(hiddenObjectsInThisGame_left[randomNumberValue].transform.position.x > topLeft.x + 0.2f &&
-                           hiddenObjectsInThisGame_left[randomNumberValue].transform.position.x < topRight.x - 0.2f))
+                    while (!(hiddenObjectsInThisGame_left[randomNumberValue].transform.position.x > bottomLeft.x + 0.2f &&
+                           hiddenObjectsInThisGame_left[randomNumberValue].transform.position.x < bottomRight.x - 0.2f))
                     {
                         randomNumberValue = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
                         while (randomNumber.Contains(randomNumberValue))

@@ -256,7 +256,7 @@ public class LevelSevenGameTwo : MonoBehaviour
 
     public void RemoveFromScreen()
     {
-        Vector3 upperLeft = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
+        Vector3 lowerLeft = cameraLeft.ViewportToWorldPoint(new Vector3(0, 0, cameraLeft.nearClipPlane));
         Vector3 lowerRight = cameraLeft.ViewportToWorldPoint(new Vector3(1, 0, cameraLeft.nearClipPlane));
 
         // Picks numberOfObjects distinct indexes into randomNumber, which holds only 5 entries.
@@ -274,7 +274,7 @@ public class LevelSevenGameTwo : MonoBehaviour
             // Keeps only objects whose left-side x lies at least 0.2 world units inside the left
             // camera's view. The camera was shifted randomly in Start, so the set of valid objects
             // changes each round.
-            while (!(hiddenObjectsInThisGame_left[rand].transform.position.x > upperLeft.x + 0.2f && hiddenObjectsInThisGame_left[rand].transform.position.x < lowerRight.x - 0.2f))
+            while (!(hiddenObjectsInThisGame_left[rand].transform.position.x > lowerLeft.x + 0.2f && hiddenObjectsInThisGame_left[rand].transform.position.x < lowerRight.x - 0.2f))
             {
                 rand = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
                 // A re-pick for visibility must still avoid indexes already taken.
@@ -437,12 +437,12 @@ public class LevelSevenGameTwo : MonoBehaviour
 
     public void SpawnCheckImage(GameObject item)
     {
-        GameObject textor;
+        GameObject checkMarkImage;
 
         //String parse item ime
         string itemName = item.name;
-        string left;
-        string right;
+        string rightName;
+        string leftName;
 
         // Object names must follow the form Object_<id>_Left or Object_<id>_Right. words[2] throws
         // for a name with fewer than three parts, and the partner object is found by swapping the
@@ -450,43 +450,43 @@ public class LevelSevenGameTwo : MonoBehaviour
         string[] words = itemName.Split('_');
         if (words[2] == "Right")
         {
-            left = item.name;
-            right = "Object_" + words[1] + "_Left";
+            rightName = item.name;
+            leftName = "Object_" + words[1] + "_Left";
         }
         else
         {
-            left = "Object_" + words[1] + "_Right";
-            right = item.name;
+            rightName = "Object_" + words[1] + "_Right";
+            leftName = item.name;
         }
 
         // After the swap above, itemLeft always holds the left-side object and itemRight the
         // right-side one, whichever side was tapped.
-        GameObject itemLeft = GameObject.Find(right);
-        GameObject itemRight = GameObject.Find(left);
+        GameObject itemLeft = GameObject.Find(leftName);
+        GameObject itemRight = GameObject.Find(rightName);
 
         //Left
-        textor = Instantiate(checker) as GameObject;
-        textor.transform.SetParent(canvasRight.transform, false);
-        textor.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+        checkMarkImage = Instantiate(checker) as GameObject;
+        checkMarkImage.transform.SetParent(canvasRight.transform, false);
+        checkMarkImage.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
         // The object's world position is converted into the canvas's local space so the check mark
         // sits over the object.
-        textor.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(itemRight.transform.position);
+        checkMarkImage.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(itemRight.transform.position);
 
-        textor.SetActive(true);
+        checkMarkImage.SetActive(true);
         // Sibling index 0 draws the check behind other elements on the canvas, such as the bingo
         // popup.
-        textor.transform.SetSiblingIndex(0);
+        checkMarkImage.transform.SetSiblingIndex(0);
 
         itemLeft.collider2D.enabled = false;
 
         //Right
-        textor = Instantiate(checker) as GameObject;
-        textor.transform.SetParent(canvasLeft.transform, false);
-        textor.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-        textor.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(itemLeft.transform.position);
+        checkMarkImage = Instantiate(checker) as GameObject;
+        checkMarkImage.transform.SetParent(canvasLeft.transform, false);
+        checkMarkImage.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+        checkMarkImage.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(itemLeft.transform.position);
 
-        textor.SetActive(true);
-        textor.transform.SetSiblingIndex(0);
+        checkMarkImage.SetActive(true);
+        checkMarkImage.transform.SetSiblingIndex(0);
 
         itemRight.collider2D.enabled = false;
     }

@@ -409,8 +409,8 @@ public class LevelSevenTimeAttack : MonoBehaviour
 		GameObject checkerClone;
 
 		string original = item.name;
-		string key;
-		string value;
+		string rightName;
+		string leftName;
 		
 		char splitter = '_';
 		string[] split = original.Split(splitter);
@@ -420,17 +420,17 @@ public class LevelSevenTimeAttack : MonoBehaviour
 		// other than "Right" is treated as the left one.
 		if(split[2] == "Right")
 		{
-			key = item.name;
-			value = "Object_" + split[1] + "_Left";
+			rightName = item.name;
+			leftName = "Object_" + split[1] + "_Left";
 		}
 		else
 		{
-			key = "Object_" + split[1] + "_Right";
-			value = item.name;
+			rightName = "Object_" + split[1] + "_Right";
+			leftName = item.name;
 		}
 		
-		GameObject itemLeft = GameObject.Find(value);
-		GameObject itemRight = GameObject.Find(key);
+		GameObject itemLeft = GameObject.Find(leftName);
+		GameObject itemRight = GameObject.Find(rightName);
 
 		checkerClone = Instantiate (checker) as GameObject;
 		checkerClone.transform.SetParent (canvasRight.transform, false);
