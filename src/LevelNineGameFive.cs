@@ -488,12 +488,12 @@ public class LevelNineGameFive : MonoBehaviour
 
     private void SetBingo(string result, GameObject item)
     {
-        string whichBingo = item.name;
+        string itemName = item.name;
 
-        Debug.Log(whichBingo);
+        Debug.Log(itemName);
 
         char splitter = '_';
-        string[] splitName = whichBingo.Split(splitter);
+        string[] splitName = itemName.Split(splitter);
 
         // The bingo effect is moved onto the canvas of the side that was clicked. Other suffixes
         // leave its parent unchanged.

@@ -437,19 +437,19 @@ public class LevelNineGameFour : MonoBehaviour
         string itemLeftSide;
         string itemRightSide;
 
-        char newChar = '_';
+        char splitter = '_';
 
-        string[] test = itemsName.Split(newChar);
+        string[] nameParts = itemsName.Split(splitter);
 
         // Finds the twin on the other side so that both get a check mark.
-        if (test[2] == "Right")
+        if (nameParts[2] == "Right")
         {
             itemRightSide = item.name;
-            itemLeftSide = "Object_" + test[1] + "_Left";
+            itemLeftSide = "Object_" + nameParts[1] + "_Left";
         }
         else
         {
-            itemRightSide = "Object_" + test[1] + "_Right";
+            itemRightSide = "Object_" + nameParts[1] + "_Right";
             itemLeftSide = item.name;
         }
 
@@ -482,17 +482,17 @@ public class LevelNineGameFour : MonoBehaviour
         string itemsName = item.name;
         Debug.Log(itemsName);
 
-        char newChar = '_';
+        char splitter = '_';
 
-        string[] test = itemsName.Split(newChar);
+        string[] nameParts = itemsName.Split(splitter);
 
         // The bingo effect moves to the canvas of the side that was tapped. A name whose third
         // part is neither Left nor Right leaves its parent unchanged.
-        if (test[2] == "Right")
+        if (nameParts[2] == "Right")
         {
             gameController.bingos.bingo.transform.SetParent(canvasRight.transform);
         }
-        else if (test[2] == "Left")
+        else if (nameParts[2] == "Left")
         {
             gameController.bingos.bingo.transform.SetParent(canvasLeft.transform);
         }

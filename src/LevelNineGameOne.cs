@@ -495,11 +495,11 @@ public class LevelNineGameOne : MonoBehaviour {
 	/// </summary>
 	void SetBingo(string result, GameObject item)
 	{
-		string side = item.name;
-		Debug.Log (side);
+		string itemName = item.name;
+		Debug.Log (itemName);
 		
 		char splitter = '_';
-		string[] objectName = side.Split (splitter);
+		string[] objectName = itemName.Split (splitter);
 		
 		if (objectName [2] == "Right") 
 		{

@@ -52,41 +52,41 @@ public class LevelNineGameSix : MonoBehaviour {
         // Only the left camera gets this extra aspect-based shift. For example, with
         // randomCameraPosition 1.0 on a 16:9 screen, the left camera ends at x 0.925 and the right
         // stays at 1.0.
-        float addPlus = cameraLeft.transform.position.x;
+        float cameraX = cameraLeft.transform.position.x;
 
         if (Camera.main.aspect > 1.7f)
         {
             Debug.Log("16:9");
-            addPlus -= 0.075f;
+            cameraX -= 0.075f;
         }
         else if (Camera.main.aspect > 1.6f)
         {
             Debug.Log("15:9");
-            addPlus -= 0.06f;
+            cameraX -= 0.06f;
         }
         else if (Camera.main.aspect >= 1.6f)
         {
             Debug.Log("16:10");
-            addPlus -= 0.06f;
+            cameraX -= 0.06f;
         }
         else if (Camera.main.aspect >= 1.5f)
         {
             Debug.Log("3:2");
-            addPlus -= 0.058f;
+            cameraX -= 0.058f;
         }
         else if (Camera.main.aspect > 1.3f)
         {
             Debug.Log("4:3");
-            addPlus -= 0.058f;
+            cameraX -= 0.058f;
         }
         else
         {
             Debug.Log("unknown aspect");
-            addPlus -= 0.058f;
+            cameraX -= 0.058f;
         }
 
-        Vector3 addPlusVector = new Vector3(addPlus, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
-        cameraLeft.transform.position = addPlusVector;
+        Vector3 newCameraPosition = new Vector3(cameraX, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
+        cameraLeft.transform.position = newCameraPosition;
 
         //fill Hidden objects in to the list
         hiddenObjectsInThisGame_left[0].GetComponent<HiddenObject>().translatedWord = LanguageManager.pillow;
@@ -416,7 +416,7 @@ public class LevelNineGameSix : MonoBehaviour {
     
     public  void SpawnCheckImage(GameObject item)
     {
-        GameObject g;
+        GameObject checkerObject;
 
         string itemName = item.name;
         string rightName, leftName;
@@ -425,18 +425,18 @@ public class LevelNineGameSix : MonoBehaviour {
         char splitter = '_';
         // Expects names of the form Object_<id>_Left or Object_<id>_Right. A name with fewer than
         // three parts throws here.
-        string[] n = itemName.Split(splitter);
+        string[] nameParts = itemName.Split(splitter);
 
         // Any third part other than "Right" is treated as the left copy, and the right name is
         // rebuilt from the shared id.
-        if (n[2] == "Right")
+        if (nameParts[2] == "Right")
         {
             rightName = item.name;
-            leftName = "Object_" + n[1] + "_Left";
+            leftName = "Object_" + nameParts[1] + "_Left";
         }
         else
         {
-            rightName = "Object_" + n[1] + "_Right";
+            rightName = "Object_" + nameParts[1] + "_Right";
             leftName = item.name;
         }
 
@@ -446,22 +446,22 @@ public class LevelNineGameSix : MonoBehaviour {
 
         // One check mark is placed on each canvas, converted from the object's world position into
         // canvas-local coordinates.
-        g = Instantiate(checker) as GameObject;
-        g.transform.SetParent(canvasRight.transform, false);
-        g.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-        g.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(itemRight.transform.position);
-        g.gameObject.SetActive(true);
+        checkerObject = Instantiate(checker) as GameObject;
+        checkerObject.transform.SetParent(canvasRight.transform, false);
+        checkerObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+        checkerObject.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(itemRight.transform.position);
+        checkerObject.gameObject.SetActive(true);
         // Moving the mark to the first sibling draws it behind the canvas's other children.
-        g.transform.SetSiblingIndex(0);
+        checkerObject.transform.SetSiblingIndex(0);
         itemLeft.collider2D.enabled = false;
 
 
-        g = Instantiate(checker) as GameObject;
-        g.transform.SetParent(canvasLeft.transform, false);
-        g.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-        g.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(itemLeft.transform.position);
-        g.gameObject.SetActive(true);
-        g.transform.SetSiblingIndex(0);
+        checkerObject = Instantiate(checker) as GameObject;
+        checkerObject.transform.SetParent(canvasLeft.transform, false);
+        checkerObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+        checkerObject.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(itemLeft.transform.position);
+        checkerObject.gameObject.SetActive(true);
+        checkerObject.transform.SetSiblingIndex(0);
 
 
         itemRight.collider2D.enabled = false;
@@ -474,16 +474,16 @@ public class LevelNineGameSix : MonoBehaviour {
         Debug.Log(itemName);
 
         char splitter = '_';
-        string[] n = itemName.Split(splitter);
+        string[] nameParts = itemName.Split(splitter);
 
         // The bingo effect is reparented to the canvas on the tapped side so it shows over that
         // scene.
-        if (n[2] == "Right")
+        if (nameParts[2] == "Right")
         {
             gameController.bingos.bingo.transform.SetParent(canvasRight.transform);
         }
 
-        else if (n[2] == "Left")
+        else if (nameParts[2] == "Left")
         {
             gameController.bingos.bingo.transform.SetParent(canvasLeft.transform);
         }

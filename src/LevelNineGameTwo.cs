@@ -379,7 +379,7 @@ public class LevelNineGameTwo : MonoBehaviour
     public void SpawnCheckImage(GameObject item)
     {
         string thisObject = item.name;
-        string objectIReal, objectToResize1, objectToResize2;
+        string rightName, leftName;
 
         char delim = '_';
         // Names must look like Object_<n>_<Left|Right>. For example, "Object_7_Left" splits into
@@ -389,47 +389,47 @@ public class LevelNineGameTwo : MonoBehaviour
 
         if (words[2] == "Right")
         {
-            objectIReal = item.name;
-            objectToResize1 = "Object_" + words[1] + "_Left";
+            rightName = item.name;
+            leftName = "Object_" + words[1] + "_Left";
         }
         else
         {
-            objectIReal = "Object_" + words[1] + "_Right";
-            objectToResize1 = item.name;
+            rightName = "Object_" + words[1] + "_Right";
+            leftName = item.name;
         }
 
-        GameObject objectToTurnOff = GameObject.Find(objectToResize1);
-        GameObject objectToResize = GameObject.Find(objectIReal);
+        GameObject leftObject = GameObject.Find(leftName);
+        GameObject rightObject = GameObject.Find(rightName);
 
         // One check mark goes on each canvas at the world position of its object, converted into
         // that canvas's local space.
-        GameObject checkCopie = Instantiate(checker) as GameObject;
-        checkCopie.transform.SetParent(canvasRight.transform, false);
-        checkCopie.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-        checkCopie.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(objectToResize.transform.position);
-        checkCopie.SetActive(true);
+        GameObject checkerObject = Instantiate(checker) as GameObject;
+        checkerObject.transform.SetParent(canvasRight.transform, false);
+        checkerObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+        checkerObject.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(rightObject.transform.position);
+        checkerObject.SetActive(true);
         // Sibling index 0 draws the mark behind the canvas's other children.
-        checkCopie.transform.SetSiblingIndex(0);
+        checkerObject.transform.SetSiblingIndex(0);
         // Both members of the pair lose their colliders, so a tap on either scene cannot count the
         // same difference again.
-        objectToTurnOff.GetComponent<Collider2D>().enabled = false;
+        leftObject.GetComponent<Collider2D>().enabled = false;
 
-        checkCopie = Instantiate(checker) as GameObject;
-        checkCopie.transform.SetParent(canvasLeft.transform, false);
-        checkCopie.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-        checkCopie.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(objectToTurnOff.transform.position);
-        checkCopie.SetActive(true);
-        checkCopie.transform.SetSiblingIndex(0);
+        checkerObject = Instantiate(checker) as GameObject;
+        checkerObject.transform.SetParent(canvasLeft.transform, false);
+        checkerObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+        checkerObject.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(leftObject.transform.position);
+        checkerObject.SetActive(true);
+        checkerObject.transform.SetSiblingIndex(0);
 
-        objectToResize.GetComponent<Collider2D>().enabled = false;
+        rightObject.GetComponent<Collider2D>().enabled = false;
     }
     void SetBingo(string result, GameObject item)
     {
         // Choose canvas
-        string objectIReal = item.name;
-        Debug.Log(objectIReal);
+        string itemName = item.name;
+        Debug.Log(itemName);
         char delim = '_';
-        string[] words = objectIReal.Split(delim);
+        string[] words = itemName.Split(delim);
 
         // Parent is set through transform.parent, which keeps the world position. The position is
         // then set to the tapped item below.

@@ -269,7 +269,7 @@ public class LevelNineTimeAttack : MonoBehaviour
         Vector3 ViewportOrigin = cameraLeft.ViewportToWorldPoint(new Vector3(0f, 0f, cameraLeft.nearClipPlane));
         // Both points are taken at viewport y = 0. Only their x values are used, as the left and
         // right edges of the left camera's view.
-        Vector3 ViewportTopRight = cameraLeft.ViewportToWorldPoint(new Vector3(1f, 0f, cameraLeft.nearClipPlane));
+        Vector3 ViewportBottomRight = cameraLeft.ViewportToWorldPoint(new Vector3(1f, 0f, cameraLeft.nearClipPlane));
 
         for (int j = 0; j < numberOfObjects; j++)
         {
@@ -284,7 +284,7 @@ public class LevelNineTimeAttack : MonoBehaviour
             // Rejects objects within 0.2 world units of either screen edge, since the random
             // camera offset can push them partly out of view. Each new candidate is checked again
             // for duplicates.
-            while (!(hiddenObjectsInThisGame_left[tmp].transform.position.x > ViewportOrigin.x + 0.2f && hiddenObjectsInThisGame_left[tmp].transform.position.x < ViewportTopRight.x - 0.2f))
+            while (!(hiddenObjectsInThisGame_left[tmp].transform.position.x > ViewportOrigin.x + 0.2f && hiddenObjectsInThisGame_left[tmp].transform.position.x < ViewportBottomRight.x - 0.2f))
             {
                 tmp = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 
@@ -459,13 +459,13 @@ public class LevelNineTimeAttack : MonoBehaviour
         GameObject inst;
         // Object names must have the form Object_<id>_Left or Object_<id>_Right. The third part
         // picks the side, and the mirrored partner is named from the id.
-        string comparation = item.name;
+        string itemName = item.name;
 
         string leftCollider;
         string rightCollider;
 
             char delimiter = '_';
-            string[] substrings = comparation.Split(delimiter);
+            string[] substrings = itemName.Split(delimiter);
             if (substrings[2] == "Right")
             {
                 rightCollider = item.name;
@@ -477,8 +477,8 @@ public class LevelNineTimeAttack : MonoBehaviour
                 leftCollider = item.name;
             }
 
-            GameObject enableThisColliderLeft = GameObject.Find(leftCollider);
-            GameObject enableThisColliderRight = GameObject.Find(rightCollider);
+            GameObject leftObject = GameObject.Find(leftCollider);
+            GameObject rightObject = GameObject.Find(rightCollider);
 
             inst = Instantiate(checker) as GameObject;
             // The checker is parented with worldPositionStays false so it takes the canvas's local
@@ -486,30 +486,30 @@ public class LevelNineTimeAttack : MonoBehaviour
             // canvas.
             inst.transform.SetParent(canvasRight.transform, false); //da se sortiraju u poretku kako se spawnaju tj. da se nema druge stuacije da se nisu instancirale u canvasu nego da ga predju
             inst.transform.localScale = new Vector3(.8f, .8f, .8f);
-            inst.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(enableThisColliderRight.transform.position);
+            inst.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(rightObject.transform.position);
             inst.SetActive(true);
             // Sibling index 0 draws the check mark behind the canvas's other children.
             inst.transform.SetSiblingIndex(0);
             // Disabling the partner's collider too means the mirrored copy cannot score again.
-            enableThisColliderLeft.collider2D.enabled = false;
+            leftObject.collider2D.enabled = false;
 
             inst = Instantiate(checker) as GameObject;
             inst.transform.SetParent(canvasLeft.transform, false); //da se sortiraju u poretku kako se spawnaju
             inst.transform.localScale = new Vector3(.8f, .8f, .8f);
-            inst.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(enableThisColliderLeft.transform.position);
+            inst.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(leftObject.transform.position);
             inst.SetActive(true);
             inst.transform.SetSiblingIndex(0);
-            enableThisColliderRight.collider2D.enabled = false;
+            rightObject.collider2D.enabled = false;
     }
 
     private void SetBingo(string result, GameObject item)
     {
-        string comparation = item.name;
-        Debug.Log(comparation);
+        string itemName = item.name;
+        Debug.Log(itemName);
 
         //Get substring and set bingo to the correct parent
         char delimiter = '_';
-        string[] substrings = comparation.Split(delimiter);
+        string[] substrings = itemName.Split(delimiter);
         // A name whose third part is neither Right nor Left leaves the bingo where it was. Fewer
         // than three parts throws.
         if (substrings[2] == "Right")

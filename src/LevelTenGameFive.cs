@@ -243,28 +243,28 @@ public class LevelTenGameFive : MonoBehaviour
 
         for (int i = 0; i < numberOfObjects; ++i)
         {
-            int randomDragItem = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+            int randomItem = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 
             // Redraws until the index is not already stored in randomNumber, so one object is not
             // removed twice.
-            while (randomNumber.Contains(randomDragItem))
+            while (randomNumber.Contains(randomItem))
             {
-                randomDragItem = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+                randomItem = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
             }//while
 
             // The candidate must sit strictly inside the left camera's horizontal view, with a 0.2
             // world-unit margin on each side. Only the left camera's corners are used, so the
             // right view is assumed to match. If fewer than numberOfObjects candidates are both
             // unused and on screen, this retry loop never ends.
-            while (!(hiddenObjectsInThisGame_left[randomDragItem].transform.position.x > (left.x + 0.2f) && hiddenObjectsInThisGame_left[randomDragItem].transform.position.x < (right.x - 0.2f)))
+            while (!(hiddenObjectsInThisGame_left[randomItem].transform.position.x > (left.x + 0.2f) && hiddenObjectsInThisGame_left[randomItem].transform.position.x < (right.x - 0.2f)))
             {
-                randomDragItem = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+                randomItem = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 
                 // A fresh draw after an off-screen miss can hit an index already chosen, so the
                 // duplicate check runs again here.
-                while (randomNumber.Contains(randomDragItem))
+                while (randomNumber.Contains(randomItem))
                 {
-                    randomDragItem = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+                    randomItem = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
                 }//while
 
                 print(" is outside screen");
@@ -272,7 +272,7 @@ public class LevelTenGameFive : MonoBehaviour
 
             // randomNumber holds numberOfObjects entries but is allocated with a fixed length of
             // 6, so numberOfObjects must stay at 6 or less.
-            randomNumber[i] = randomDragItem;
+            randomNumber[i] = randomItem;
             print("i: " + i);
 
             //---choose left or right side which we keep---------------------------------

@@ -46,40 +46,40 @@ public class LevelTenGameFour : MonoBehaviour
 		#region camera
 		// Only the left camera is nudged further left, by an amount that depends on aspect. For
 		// example, x = 1.0 on a 16:9 screen becomes 0.925.
-		float n = cameraLeft.transform.position.x;
+		float cameraX = cameraLeft.transform.position.x;
 
 		if(Camera.main.aspect > 1.7f)
 		{
 			Debug.Log("16:9");
-			n = n - 0.075f;
+			cameraX = cameraX - 0.075f;
 		}
 		else if(Camera.main.aspect > 1.6f)
 		{
 			Debug.Log("15:9");
-			n = n - 0.06f;
+			cameraX = cameraX - 0.06f;
 		}
 		else if(Camera.main.aspect >= 1.6f)
 		{
 			Debug.Log("16:10");
-			n = n - 0.06f;
+			cameraX = cameraX - 0.06f;
 		}
 		else if(Camera.main.aspect >= 1.5f)
 		{
 			Debug.Log("3:2");
-			n = n - 0.058f;
+			cameraX = cameraX - 0.058f;
 		}
 		else if(Camera.main.aspect > 1.3f)
 		{
 			Debug.Log("4:3");
-			n = n - 0.058f;
+			cameraX = cameraX - 0.058f;
 		}
 		else 
 		{
 			Debug.Log("unknown aspect");
-			n = n - 0.058f;
+			cameraX = cameraX - 0.058f;
 		}
 
-		Vector3 v = new Vector3(n, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
+		Vector3 v = new Vector3(cameraX, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
 		cameraLeft.transform.position = v;
 		
 		#endregion
@@ -245,27 +245,27 @@ public class LevelTenGameFour : MonoBehaviour
 		for (int i = 0; i < numberOfObjects; i++)
 		{
 			//generate non repeating random number
-			int d = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+			int rnd = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 			// The retry loops only end if there are at least numberOfObjects distinct objects
 			// lying more than 0.2 inside both screen edges.
-			while(randomNumber.Contains(d))
+			while(randomNumber.Contains(rnd))
 			{
-				d = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+				rnd = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 			}
 			
 			//generate new random number if its outside screen
-			while(!(hiddenObjectsInThisGame_left[d].transform.position.x > min.x + 0.2f) || !(hiddenObjectsInThisGame_left[d].transform.position.x < max.x - 0.2f))
+			while(!(hiddenObjectsInThisGame_left[rnd].transform.position.x > min.x + 0.2f) || !(hiddenObjectsInThisGame_left[rnd].transform.position.x < max.x - 0.2f))
 			{
-				d = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
-				while(randomNumber.Contains(d))
+				rnd = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+				while(randomNumber.Contains(rnd))
 				{
-					d = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
+					rnd = Randomness.RndRange(0, hiddenObjectsInThisGame_left.Length);
 				}
 				Debug.Log(" is outside screen");
 			}
 			// An index is recorded only after it passes both the repeat check and the on-screen
 			// check.
-			randomNumber[i] = d;
+			randomNumber[i] = rnd;
 			Debug.Log("i: " + i);
 			
 			// A result of 1 hides the left picture; any other value hides the right one, so the
@@ -410,46 +410,46 @@ public class LevelTenGameFour : MonoBehaviour
 	/// </summary>
 	public void SpawnCheckImage(GameObject item)
 	{
-		GameObject g;
+		GameObject checkerObject;
 
 		string name = item.name;
-		string y, n;
-		char chck = '_';
+		string rightName, leftName;
+		char splitter = '_';
 		// A name with fewer than two underscores leaves no index 2 and throws here.
-		string[] listSplited = name.Split(chck);
+		string[] listSplited = name.Split(splitter);
 
 		if(listSplited[2] == "Right")
 		{
-			y = item.name;
-			n = "Object_" + listSplited[1] + "_Left";
+			rightName = item.name;
+			leftName = "Object_" + listSplited[1] + "_Left";
 		}
 		else
 		{
-			y = "Object_" + listSplited[1] + "_Right";
-			n = item.name;
+			rightName = "Object_" + listSplited[1] + "_Right";
+			leftName = item.name;
 		}
 
-		GameObject ii = GameObject.Find(n);
-		GameObject jj = GameObject.Find(y);
+		GameObject leftObject = GameObject.Find(leftName);
+		GameObject rightObject = GameObject.Find(rightName);
 
-		g = Instantiate(checker) as GameObject;
-		g.transform.SetParent (canvasRight.transform, false);
-		g.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+		checkerObject = Instantiate(checker) as GameObject;
+		checkerObject.transform.SetParent (canvasRight.transform, false);
+		checkerObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
 		// Converts the world position into the canvas's local space so the check sits over the
 		// object.
-		g.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(jj.transform.position);
-		g.SetActive(true);
+		checkerObject.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(rightObject.transform.position);
+		checkerObject.SetActive(true);
 		// Index 0 draws the check behind the canvas's other children.
-		g.transform.SetSiblingIndex(0);
-		ii.collider2D.enabled = false;
+		checkerObject.transform.SetSiblingIndex(0);
+		leftObject.collider2D.enabled = false;
 
-		g = Instantiate(checker) as GameObject;
-		g.transform.SetParent (canvasLeft.transform, false);
-		g.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-		g.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(ii.transform.position);
-		g.SetActive(true);
-		g.transform.SetSiblingIndex(0);
-		jj.collider2D.enabled = false;
+		checkerObject = Instantiate(checker) as GameObject;
+		checkerObject.transform.SetParent (canvasLeft.transform, false);
+		checkerObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+		checkerObject.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(leftObject.transform.position);
+		checkerObject.SetActive(true);
+		checkerObject.transform.SetSiblingIndex(0);
+		rightObject.collider2D.enabled = false;
 	}
 
 
@@ -458,8 +458,8 @@ public class LevelTenGameFour : MonoBehaviour
 	{
 		string name = item.name;
 		Debug.Log(name);
-		char chck = '_';
-		string[] listSplited = name.Split(chck);
+		char splitter = '_';
+		string[] listSplited = name.Split(splitter);
 
 		// Moves the shared bingo effect onto the canvas of the side that was tapped.
 		if(listSplited[2] == "Right")

@@ -219,8 +219,8 @@ public class LevelTenGameOne : MonoBehaviour
 
 	public void RemoveFromScreen ()
 	{
-		Vector3 topLeft = cameraLeft.ViewportToWorldPoint (new Vector3 (0, 0, cameraLeft.nearClipPlane));
-		Vector3 topRight = cameraLeft.ViewportToWorldPoint (new Vector3 (1f, 0, cameraLeft.nearClipPlane));
+		Vector3 bottomLeft = cameraLeft.ViewportToWorldPoint (new Vector3 (0, 0, cameraLeft.nearClipPlane));
+		Vector3 bottomRight = cameraLeft.ViewportToWorldPoint (new Vector3 (1f, 0, cameraLeft.nearClipPlane));
 
 		Debug.Log ("removing from screen"); 
 
@@ -235,7 +235,7 @@ public class LevelTenGameOne : MonoBehaviour
 			}
 			// Redrawing here also re-checks for duplicates, so the final index is both unused and
 			// inside the view.
-			while (!(hiddenObjectsInThisGame_left [randomK].transform.position.x > topLeft.x + 0.2f && hiddenObjectsInThisGame_left [randomK].transform.position.x < topRight.x - 0.2f)) {
+			while (!(hiddenObjectsInThisGame_left [randomK].transform.position.x > bottomLeft.x + 0.2f && hiddenObjectsInThisGame_left [randomK].transform.position.x < bottomRight.x - 0.2f)) {
 				randomK = Randomness.RndRange (0, hiddenObjectsInThisGame_left.Length);
 				while (randomNumber.Contains (randomK)) {
 					randomK = Randomness.RndRange (0, hiddenObjectsInThisGame_left.Length);
@@ -375,18 +375,18 @@ public class LevelTenGameOne : MonoBehaviour
 	public void SpawnCheckImage(GameObject item){
 		GameObject check;
 		string name = item.name;
-		string otherItem, thisItem;
+		string rightName, leftName;
 		string[] split = name.Split ('_');
 		if (split [2] == "Right") {
-			otherItem = item.name;
-			thisItem = "Object_"+split[1]+"_Left";
+			rightName = item.name;
+			leftName = "Object_"+split[1]+"_Left";
 		} else {
-			otherItem="Object_"+split[1]+"_Right";
-			thisItem = item.name;
+			rightName="Object_"+split[1]+"_Right";
+			leftName = item.name;
 		}
 
-		GameObject item1 = GameObject.Find (thisItem);
-		GameObject item2 = GameObject.Find (otherItem);
+		GameObject itemLeft = GameObject.Find (leftName);
+		GameObject itemRight = GameObject.Find (rightName);
 
 
 
@@ -396,23 +396,23 @@ public class LevelTenGameOne : MonoBehaviour
 		check.transform.localScale = new Vector3 (0.8f, 0.8f, 0.8f);
 		// The canvas-local point of the right object becomes the anchored position. This works
 		// when the anchors sit at the canvas pivot.
-		check.GetComponent<RectTransform> ().anchoredPosition = canvasRight.transform.InverseTransformPoint (item2.transform.position);
+		check.GetComponent<RectTransform> ().anchoredPosition = canvasRight.transform.InverseTransformPoint (itemRight.transform.position);
 		check.SetActive (true);
 		
 		// Moving the mark to sibling index 0 draws it behind the canvas's other children.
 		check.transform.SetSiblingIndex(0);
-		item1.collider2D.enabled = false;
+		itemLeft.collider2D.enabled = false;
 		
 		check = Instantiate (this.checker) as GameObject;
 		check.transform.SetParent (canvasLeft.transform, false);
 		check.transform.localScale = new Vector3 (0.8f, 0.8f, 0.8f);
-		check.GetComponent<RectTransform> ().anchoredPosition = canvasLeft.transform.InverseTransformPoint (item1.transform.position);
+		check.GetComponent<RectTransform> ().anchoredPosition = canvasLeft.transform.InverseTransformPoint (itemLeft.transform.position);
 		check.SetActive (true);
 		
 		check.transform.SetSiblingIndex(0);
 
 		
-		item2.collider2D.enabled = false;
+		itemRight.collider2D.enabled = false;
 
 	}
 	

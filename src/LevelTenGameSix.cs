@@ -478,20 +478,20 @@ public class LevelTenGameSix : MonoBehaviour {
 		// For example, "Object_12_Right" splits into { "Object", "12", "Right" }.
 		if (splitedName [2] == "Right") {
 
-			leftName = item.name;
-			rightName = "Object_" + splitedName [1] + "_Left";
+			rightName = item.name;
+			leftName = "Object_" + splitedName [1] + "_Left";
 
 		} else {
 
-			leftName = "Object_" + splitedName [1] + "_Right";
-			rightName = item.name;
+			rightName = "Object_" + splitedName [1] + "_Right";
+			leftName = item.name;
 
 		}
 
-		GameObject leftGameObject = GameObject.Find (rightName);
-		GameObject rightGameObject = GameObject.Find (leftName);
+		GameObject leftGameObject = GameObject.Find (leftName);
+		GameObject rightGameObject = GameObject.Find (rightName);
 
-		NowObject = (GameObject)Instantiate (checker) as GameObject;
+		NowObject = Instantiate (checker) as GameObject;
 		NowObject.transform.SetParent (canvasRight.transform, false);
 		NowObject.transform.localScale = new Vector3 (0.8f, 0.8f, 0.8f);
 		// InverseTransformPoint converts the object's world position into canvas-local space,
@@ -504,7 +504,7 @@ public class LevelTenGameSix : MonoBehaviour {
 
 		leftGameObject.collider2D.enabled = false;
 
-		NowObject = (GameObject)Instantiate (checker) as GameObject;
+		NowObject = Instantiate (checker) as GameObject;
 		NowObject.transform.SetParent (canvasLeft.transform, false);
 		NowObject.transform.localScale = new Vector3 (0.8f, 0.8f, 0.8f);
 		NowObject.GetComponent<RectTransform> ().anchoredPosition = canvasLeft.transform.InverseTransformPoint (leftGameObject.transform.position);

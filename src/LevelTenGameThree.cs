@@ -38,7 +38,7 @@ public class LevelTenGameThree : MonoBehaviour
         
         // Only the left camera gets the aspect-dependent nudge below, so after this block the two
         // cameras are no longer at the same x.
-        float value = cameraLeft.transform.position.x;
+        float cameraX = cameraLeft.transform.position.x;
 
 
         // The branches are tried from the widest aspect down, so the first match wins. For
@@ -48,34 +48,34 @@ public class LevelTenGameThree : MonoBehaviour
         if (Camera.main.aspect > 1.7f)
         {
             Debug.Log("16:9");
-            value -= 0.075f;
+            cameraX -= 0.075f;
         }
         else if (Camera.main.aspect > 1.6f)
         { 
             Debug.Log("15:9");
-            value -= 0.06f;
+            cameraX -= 0.06f;
         }
         else if (Camera.main.aspect >= 1.6f)
         {
             Debug.Log("16:10");
-            value -= 0.06f;
+            cameraX -= 0.06f;
         }
         else if (Camera.main.aspect >= 1.5f)
         {
             Debug.Log("3:2");
-            value -= 0.058f;
+            cameraX -= 0.058f;
         }
         else if (Camera.main.aspect > 1.3f)
         {
             Debug.Log("4:3");
-            value -= 0.058f;
+            cameraX -= 0.058f;
         }
         else
         {
             Debug.Log("unknown aspect");
-            value -= 0.058f;
+            cameraX -= 0.058f;
         }
-        Vector3 position = new Vector3(value, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
+        Vector3 position = new Vector3(cameraX, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
         cameraLeft.transform.position = position;
 
         // Each left and right slot with the same index must hold the same item, because both sides
@@ -393,7 +393,7 @@ public class LevelTenGameThree : MonoBehaviour
 
     public void SpawnCheckImage(GameObject item)
     {
-        GameObject a;
+        GameObject checkerObject;
 
         string str = item.name;
         string LeftRight;
@@ -424,24 +424,24 @@ public class LevelTenGameThree : MonoBehaviour
         GameObject itemRight = GameObject.Find(nameRight);
         GameObject itemLeft = GameObject.Find(nameLeft);
 
-        a = Instantiate(checker) as GameObject;
+        checkerObject = Instantiate(checker) as GameObject;
         // Each check mark goes on the canvas of its own side, placed at that side's object through
         // InverseTransformPoint.
-        a.transform.SetParent(canvasRight.transform, false);
-        a.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-        a.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(itemRight.transform.position);
-        a.SetActive(true);
+        checkerObject.transform.SetParent(canvasRight.transform, false);
+        checkerObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+        checkerObject.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(itemRight.transform.position);
+        checkerObject.SetActive(true);
         // A sibling index of 0 draws the check mark behind the canvas's other children.
-        a.transform.SetSiblingIndex(0);
+        checkerObject.transform.SetSiblingIndex(0);
         // Both colliders are turned off, so the other copy of the pair cannot be scored again.
         itemLeft.collider2D.enabled = false;
 
-        a = Instantiate(checker) as GameObject;
-        a.transform.SetParent(canvasLeft.transform, false);
-        a.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-        a.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(itemLeft.transform.position);
-        a.SetActive(true);
-        a.transform.SetSiblingIndex(0);
+        checkerObject = Instantiate(checker) as GameObject;
+        checkerObject.transform.SetParent(canvasLeft.transform, false);
+        checkerObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+        checkerObject.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(itemLeft.transform.position);
+        checkerObject.SetActive(true);
+        checkerObject.transform.SetSiblingIndex(0);
         itemRight.collider2D.enabled = false;
     }
     

@@ -36,38 +36,38 @@ public class LevelTenGameTwo : MonoBehaviour
 
 		// The left camera is then nudged by a small amount that depends on the main camera's
 		// aspect ratio. For example, a start x of 1.0 at 16:9 becomes 0.925.
-		var testCam2ToMove = cameraLeft.transform.position.x;
+		var cameraX = cameraLeft.transform.position.x;
 		if (Camera.main.aspect > 1.7f)		// 16:9
 		{
 			Debug.Log("16:9");
-			testCam2ToMove -= 0.075f;
+			cameraX -= 0.075f;
 		}
 		else if (Camera.main.aspect > 1.6f)	// 15:9
 		{
 			Debug.Log("15:9");
-			testCam2ToMove -= 0.06f;
+			cameraX -= 0.06f;
 		}
 		else if (Camera.main.aspect >= 1.6f)	// 16:10
 		{
 			Debug.Log("16:10");
-			testCam2ToMove -= 0.06f;
+			cameraX -= 0.06f;
 		}
 		else if (Camera.main.aspect >= 1.5f)	// 3:2
 		{
 			Debug.Log("3:2");
-			testCam2ToMove -= 0.058f;
+			cameraX -= 0.058f;
 		}
 		else if (Camera.main.aspect > 1.3f)		// 4:3
 		{
 			Debug.Log("4:3");
-			testCam2ToMove -= 0.058f;
+			cameraX -= 0.058f;
 		}
 		else
 		{
 			Debug.Log("unknown aspect");
-			testCam2ToMove -= 0.058f;
+			cameraX -= 0.058f;
 		}
-		var tempVec = new Vector3(testCam2ToMove, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
+		var tempVec = new Vector3(cameraX, cameraLeft.transform.position.y, cameraLeft.transform.position.z);
 		cameraLeft.transform.position = tempVec;
 
 		// The indices here must match the scene's array order, and both arrays need at least 45
@@ -345,16 +345,16 @@ public class LevelTenGameTwo : MonoBehaviour
 					else
 					{
 						Debug.Log("object: ");
-						GameObject collider2Mouse;
+						GameObject item;
 						// Looks the object up by name. A hit name that matches no active object
 						// gives null, and GetComponent below would then throw.
-						collider2Mouse = GameObject.Find(result);
+						item = GameObject.Find(result);
 						// Objects that were not picked, or were already found, have their
 						// colliders off. Tapping them does nothing and is not counted as a miss.
-						if (collider2Mouse.GetComponent<Collider2D>().enabled)
+						if (item.GetComponent<Collider2D>().enabled)
 						{
 							Debug.Log("spawning check");
-							SetBingo(result, collider2Mouse);
+							SetBingo(result, item);
 							// The count must rise before Win's check on the next frame; reaching
 							// numberOfObjects ends the round.
 							gameController.numberOfHiddenObjects++;
@@ -371,7 +371,7 @@ public class LevelTenGameTwo : MonoBehaviour
 							gameController.DisableHint();
 							// This disables both colliders, so the same difference cannot be
 							// counted twice.
-							SpawnCheckImage(collider2Mouse);
+							SpawnCheckImage(item);
 						}
 					}
 				}
@@ -390,60 +390,60 @@ public class LevelTenGameTwo : MonoBehaviour
 	{
 		GameObject spawnObject;
 
-		string _systemTime = item.name;
-		string partLeftTemp;
-		string partRightTemp;
-		char partOfSystemTime = '_';
-		string[] partsOfTime = _systemTime.Split(partOfSystemTime);
-		if (partsOfTime[2] == "Right")
+		string itemName = item.name;
+		string leftName;
+		string rightName;
+		char splitter = '_';
+		string[] nameParts = itemName.Split(splitter);
+		if (nameParts[2] == "Right")
 		{
-			partRightTemp = item.name;
-			partLeftTemp = "Object" + "_" + partsOfTime[1] + "_Left";
+			rightName = item.name;
+			leftName = "Object" + "_" + nameParts[1] + "_Left";
 		}
 		else
 		{
-			partRightTemp = "Object" + "_" + partsOfTime[1] + "_Right";
-			partLeftTemp = item.name;
+			rightName = "Object" + "_" + nameParts[1] + "_Right";
+			leftName = item.name;
 		}
 
-		GameObject temp1 = GameObject.Find(partLeftTemp);
-		GameObject temp2 = GameObject.Find(partRightTemp);
+		GameObject leftObject = GameObject.Find(leftName);
+		GameObject rightObject = GameObject.Find(rightName);
 
 		spawnObject = Instantiate(checker) as GameObject;
 		spawnObject.transform.SetParent(canvasRight.transform, false);
 		spawnObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
 		// Converts the object's world position into the canvas's local space, so the check mark
 		// sits over the matching object on each side.
-		spawnObject.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(temp2.transform.position);
+		spawnObject.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(rightObject.transform.position);
 		spawnObject.SetActive(true);
 		// Sibling index 0 draws the check mark behind the canvas's other children.
 		spawnObject.transform.SetSiblingIndex(0);
 
-		temp1.GetComponent<Collider2D>().enabled = false;
+		leftObject.GetComponent<Collider2D>().enabled = false;
 
 		spawnObject = Instantiate(checker) as GameObject;
 		spawnObject.transform.SetParent(canvasLeft.transform, false);
 		spawnObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-		spawnObject.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(temp1.transform.position);
+		spawnObject.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(leftObject.transform.position);
 		spawnObject.SetActive(true);
 		spawnObject.transform.SetSiblingIndex(0);
 
-		temp2.GetComponent<Collider2D>().enabled = false;
+		rightObject.GetComponent<Collider2D>().enabled = false;
 	}
 
 	private void SetBingo(string result, GameObject item)
 	{
-		string _systemTime = item.name;
-		Debug.Log(_systemTime);
-		char partOfSystemTime = '_';
-		string[] partsOfTime = _systemTime.Split(partOfSystemTime);
-		if (partsOfTime[2] == "Right")
+		string itemName = item.name;
+		Debug.Log(itemName);
+		char splitter = '_';
+		string[] nameParts = itemName.Split(splitter);
+		if (nameParts[2] == "Right")
 		{
 			// Moves the one shared bingo effect to the side that was tapped. A third part that is
 			// neither Left nor Right leaves it where it was.
 			gameController.bingos.bingo.transform.SetParent(canvasRight.transform);
 		}
-		else if (partsOfTime[2] == "Left")
+		else if (nameParts[2] == "Left")
 		{
 			gameController.bingos.bingo.transform.SetParent(canvasLeft.transform);
 		}

@@ -435,7 +435,7 @@ public class LevelTenTimeAttack : MonoBehaviour
 	{
 		GameObject checkSpawned;
 		
-		string nameArray = item.name;
+		string itemName = item.name;
 
 		string itemLeft;
 		string itemRight;
@@ -443,7 +443,7 @@ public class LevelTenTimeAttack : MonoBehaviour
 		char delimiter = '_';
 		// Names must follow Object_<id>_<Side>. A name with fewer than three underscore-separated
 		// parts throws here.
-		string[] nameArraySplit = nameArray.Split(delimiter);
+		string[] nameArraySplit = itemName.Split(delimiter);
 		
 		if(nameArraySplit[2] == "Right")
 		{
@@ -489,11 +489,11 @@ public class LevelTenTimeAttack : MonoBehaviour
 	/// </summary>
 	void SetBingo(string result, GameObject item)
 	{
-		string nameArray = item.name;
-		print(nameArray);
+		string itemName = item.name;
+		print(itemName);
 		
 		char delimiter = '_';
-		string[] nameArraySplit = nameArray.Split(delimiter);
+		string[] nameArraySplit = itemName.Split(delimiter);
 		
 		if(nameArraySplit[2] == "Right")
 		{
