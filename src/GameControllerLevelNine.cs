@@ -76,7 +76,7 @@ public class GameControllerLevelNine : MonoBehaviour {
 	void Awake ()
 	{
 		//save the game we played in
-		PlayerPrefs.SetInt ("world2Level", (int)GeneralSettings.world2CurrentLevel);
+		PlayerPrefs.SetInt ("world2Level", GeneralSettings.world2CurrentLevel);
 		PlayerPrefs.Save ();
 			
 		print ("game in level " + GeneralSettings.world2CurrentLevel + ": " + GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel]);
@@ -120,7 +120,7 @@ public class GameControllerLevelNine : MonoBehaviour {
 
 		//items on canvas
 		if (GeneralSettings.world2CurrentLevel == 6) {
-			switch ((int)GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel]) {
+			switch (GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel]) {
 			case 1:
 				games.game1.SetActive (true);
 				numberOfObjects = 4;
@@ -153,7 +153,7 @@ public class GameControllerLevelNine : MonoBehaviour {
 			}
 		} else if (GeneralSettings.world2CurrentLevel == 7) {
 			//timed game used in level 8
-			if ((int)GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel] == 1) {
+			if (GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel] == 1) {
 				if (!games.gameTA.activeSelf) {
 					games.gameTA.SetActive (true);
 				}
@@ -350,7 +350,7 @@ public class GameControllerLevelNine : MonoBehaviour {
 		} while (animator.GetCurrentAnimatorStateInfo(0).normalizedTime < 1.0f);
 
 		if (GeneralSettings.world2CurrentLevel == 6) {
-			switch ((int)GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel]) {
+			switch (GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel]) {
 			case 1:
 				if (games.game1.activeSelf) {
 					games.game1.SetActive (false);
@@ -384,7 +384,7 @@ public class GameControllerLevelNine : MonoBehaviour {
 			}
 		} else if (GeneralSettings.world2CurrentLevel == 7) {
 			//timed game used in level 8
-			if ((int)GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel] == 1) {
+			if (GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel] == 1) {
 				if (games.gameTA.activeSelf) {
 					games.gameTA.SetActive (false);
 				}
@@ -417,7 +417,7 @@ public class GameControllerLevelNine : MonoBehaviour {
 		Variables.startGame = true;
 		Variables.pauseOn = false;
 		if (GeneralSettings.world2CurrentLevel == 6) {
-			switch ((int)GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel]) {
+			switch (GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel]) {
 			case 1:
 				if (!games.game1.activeSelf) {
 					games.game1.SetActive (true);
@@ -454,7 +454,7 @@ public class GameControllerLevelNine : MonoBehaviour {
 			StartCoroutine (Playtimer ());
 		} else if (GeneralSettings.world2CurrentLevel == 7) {
 			//timed game used in level 8
-			if ((int)GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel] == 1) {
+			if (GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel] == 1) {
 				if (!games.gameTA.activeSelf) {
 					games.gameTA.SetActive (true);
 				}
@@ -1022,7 +1022,7 @@ public class GameControllerLevelNine : MonoBehaviour {
 			Variables.pauseOn = true;
 			StopAllCoroutines ();
 			if (GeneralSettings.world2CurrentLevel == 6) {
-				switch ((int)GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel]) {
+				switch (GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel]) {
 				case 1:
 					if (games.game1.activeSelf) {
 						games.game1.SetActive (false);
@@ -1056,7 +1056,7 @@ public class GameControllerLevelNine : MonoBehaviour {
 				}
 			} else if (GeneralSettings.world2CurrentLevel == 7) {
 				//timed game used in level 8
-				if ((int)GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel] == 1) {
+				if (GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel] == 1) {
 					if (games.gameTA.activeSelf) {
 						games.gameTA.SetActive (false);
 					}
@@ -1082,7 +1082,7 @@ public class GameControllerLevelNine : MonoBehaviour {
 		Variables.startGame = true;
 		Variables.pauseOn = false;
 		if (GeneralSettings.world2CurrentLevel == 6) {
-			switch ((int)GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel]) {
+			switch (GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel]) {
 			case 1:
 				if (!games.game1.activeSelf) {
 					games.game1.SetActive (true);
@@ -1117,7 +1117,7 @@ public class GameControllerLevelNine : MonoBehaviour {
 			StartCoroutine (Playtimer ());
 		} else if (GeneralSettings.world2CurrentLevel == 7) {
 			//timed game used in level 8
-			if ((int)GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel] == 1) {
+			if (GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel] == 1) {
 				if (!games.gameTA.activeSelf) {
 					games.gameTA.SetActive (true);
 				}
@@ -1138,7 +1138,7 @@ public class GameControllerLevelNine : MonoBehaviour {
 		Variables.startGame = true;
 		Variables.pauseOn = false;
 		if (GeneralSettings.world2CurrentLevel == 6) {
-			switch ((int)GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel]) {
+			switch (GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel]) {
 			case 1:
 				if (!games.game1.activeSelf) {
 					games.game1.SetActive (true);
@@ -1173,7 +1173,7 @@ public class GameControllerLevelNine : MonoBehaviour {
 			StartCoroutine (Playtimer ());
 		} else if (GeneralSettings.world2CurrentLevel == 7) {
 			//timed game used in level 8
-			if ((int)GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel] == 1) {
+			if (GeneralSettings.world2GameNumberInLevel [GeneralSettings.world2CurrentLevel] == 1) {
 				if (!games.gameTA.activeSelf) {
 					games.gameTA.SetActive (true);
 				}
