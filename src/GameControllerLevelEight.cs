@@ -931,22 +931,22 @@ public GameObject[] hiddenObjectsInThisGame;
 					GameObject objectRight = GameObject.Find ("Object_" + splitName [1] + "_Right");
 
 					//on right
-					GameObject checkerL = Instantiate (checker) as GameObject;
-					checkerL.transform.SetParent (canvasRight.transform, false);
-					checkerL.transform.localScale = new Vector3 (.8f, .8f, .8f);
-					checkerL.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint (objectRight.transform.position);
-					checkerL.SetActive (true);
-					checkerL.transform.SetSiblingIndex (0);
+					GameObject checkerRight = Instantiate (checker) as GameObject;
+					checkerRight.transform.SetParent (canvasRight.transform, false);
+					checkerRight.transform.localScale = new Vector3 (.8f, .8f, .8f);
+					checkerRight.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint (objectRight.transform.position);
+					checkerRight.SetActive (true);
+					checkerRight.transform.SetSiblingIndex (0);
 
 					objectRight.collider2D.enabled = false;
 
 					//on left
-					GameObject checkerR = Instantiate (checker) as GameObject;
-					checkerR.transform.SetParent (canvasLeft.transform, false);
-					checkerR.transform.localScale = new Vector3 (.8f, .8f, .8f);
-					checkerR.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint (objectLeft.transform.position);
-					checkerR.SetActive (true);
-					checkerR.transform.SetSiblingIndex (0);
+					GameObject checkerLeft = Instantiate (checker) as GameObject;
+					checkerLeft.transform.SetParent (canvasLeft.transform, false);
+					checkerLeft.transform.localScale = new Vector3 (.8f, .8f, .8f);
+					checkerLeft.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint (objectLeft.transform.position);
+					checkerLeft.SetActive (true);
+					checkerLeft.transform.SetSiblingIndex (0);
 
 					objectLeft.collider2D.enabled = false;
 					// hintOn is set true so DisableHintAfterSeconds counts down for this hint and

@@ -1230,30 +1230,30 @@ public class GameControllerLevelFive : MonoBehaviour
                 if (hiddenObjects.transform.GetChild(i).collider2D.enabled)
                 {
                     GameObject go;
-                    GameObject hide = hiddenObjects.transform.GetChild(i).gameObject;
+                    GameObject leftObj = hiddenObjects.transform.GetChild(i).gameObject;
 
                     // Names must follow the "Object_N_Left" pattern. parts[1] is N, which locates
                     // the matching "_Right" object.
-                    string[] parts = hide.name.Split(new char[] { '_' });
-                    GameObject show = GameObject.Find("Object_" + parts[1] + "_Right");
+                    string[] parts = leftObj.name.Split(new char[] { '_' });
+                    GameObject rightObj = GameObject.Find("Object_" + parts[1] + "_Right");
 
                     go = Instantiate(checker) as GameObject;
                     go.transform.SetParent(canvasRight.transform, false);
                     go.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
                     // The world position is turned into canvas-local space, so the marker sits
                     // over the object on each canvas.
-                    go.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(show.transform.position);
+                    go.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(rightObj.transform.position);
                     go.SetActive(true);
                     go.transform.SetSiblingIndex(0);
-                    show.collider2D.enabled = false;
+                    rightObj.collider2D.enabled = false;
 
                     go = Instantiate(checker) as GameObject;
                     go.transform.SetParent(canvasLeft.transform, false);
                     go.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
-                    go.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(hide.transform.position);
+                    go.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint(leftObj.transform.position);
                     go.SetActive(true);
                     go.transform.SetSiblingIndex(0);
-                    hide.collider2D.enabled = false;
+                    leftObj.collider2D.enabled = false;
 
                     // hintOn is set true so DisableHintAfterSeconds counts down for this hint and
                     // no further hint can be bought until it ends.

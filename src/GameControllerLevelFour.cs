@@ -909,10 +909,10 @@ public class GameControllerLevelFour : MonoBehaviour {
 				if (hiddenObjects.transform.GetChild (i).collider2D.enabled) {
 					GameObject hintChecker;
 					GameObject hintObjectLeft = hiddenObjects.transform.GetChild (i).gameObject;
-					string hintObjectLeftNumber = hintObjectLeft.name;
+					string hintObjectLeftName = hintObjectLeft.name;
 					// Relies on left objects being named "Object_N_Left" so that index 1 of the
 					// split is N and the right twin is "Object_N_Right".
-					string[] objectNumberText = hintObjectLeftNumber.Split ('_');
+					string[] objectNumberText = hintObjectLeftName.Split ('_');
 
 					GameObject otherHiddenObject = GameObject.Find ("Object_" + objectNumberText [1] + "_Right");
 					hintChecker = Instantiate (checker) as GameObject;
@@ -1175,10 +1175,10 @@ public class GameControllerLevelFour : MonoBehaviour {
 
         // A zero-direction 2D ray hits only colliders under the point; the hit object's name is
         // returned, or an empty string when nothing is there.
-        RaycastHit2D RC = Physics2D.Raycast(v1, Vector2.zero);
-        if (RC.collider != null)
+        RaycastHit2D hit = Physics2D.Raycast(v1, Vector2.zero);
+        if (hit.collider != null)
         {
-            return RC.transform.name;
+            return hit.transform.name;
         }
         return string.Empty;
     }

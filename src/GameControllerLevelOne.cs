@@ -1037,9 +1037,9 @@ public class GameControllerLevelOne : MonoBehaviour
 		
 		if(hiddenObjects != null)
 		{
-			int numberOfObjects = hiddenObjects.transform.childCount;
+			int childCount = hiddenObjects.transform.childCount;
 			
-			for(int i = 0; i < numberOfObjects; i++)
+			for(int i = 0; i < childCount; i++)
 			{
 				// The first child that can still be clicked becomes the hint; children whose
 				// colliders are off are skipped.

@@ -170,8 +170,8 @@ public class GameControllerLevelSeven : MonoBehaviour
         }
         else if (GeneralSettings.world2CurrentLevel == 3)
         {
-            int test = GeneralSettings.world2GameNumberInLevel[3];
-            switch (test)
+            int gameNumber = GeneralSettings.world2GameNumberInLevel[3];
+            switch (gameNumber)
             {
                 case 1:
                     if (!games.gameTA.activeSelf)
@@ -454,8 +454,8 @@ public class GameControllerLevelSeven : MonoBehaviour
         }
         else if (GeneralSettings.world2CurrentLevel == 3)
         {
-            int test = GeneralSettings.world2GameNumberInLevel[3];
-            switch (test)
+            int gameNumber = GeneralSettings.world2GameNumberInLevel[3];
+            switch (gameNumber)
             {
                 case 1:
                     if (games.gameTA.activeSelf) { games.gameTA.SetActive(false); }
@@ -518,8 +518,8 @@ public class GameControllerLevelSeven : MonoBehaviour
         }
         else if (GeneralSettings.world2CurrentLevel == 3)
         {
-            int test = GeneralSettings.world2GameNumberInLevel[3];
-            switch (test)
+            int gameNumber = GeneralSettings.world2GameNumberInLevel[3];
+            switch (gameNumber)
             {
                 case 1:
                     if (!games.gameTA.activeSelf) { games.gameTA.SetActive(true); }
@@ -1050,27 +1050,27 @@ public class GameControllerLevelSeven : MonoBehaviour
             {
                 if (hiddenObjects.transform.GetChild(i).collider2D.enabled)
                 {
-                    GameObject checkerClone = hiddenObjects.transform.GetChild(i).gameObject;
-                    string[] checkerCloneName = checkerClone.name.Split('_');
+                    GameObject leftObj = hiddenObjects.transform.GetChild(i).gameObject;
+                    string[] parts = leftObj.name.Split('_');
 
-                    GameObject hintChecker = GameObject.Find("Object_" + checkerCloneName[1] + "_Right");
+                    GameObject rightObj = GameObject.Find("Object_" + parts[1] + "_Right");
                     GameObject hint = Instantiate(checker) as GameObject;
                     hint.transform.SetParent(canvasRight.transform, false);
                     hint.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
                     hint.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint
-                        (hintChecker.transform.position);
+                        (rightObj.transform.position);
                     hint.SetActive(true);
                     hint.transform.SetSiblingIndex(0);
-                    hintChecker.collider2D.enabled = false;
+                    rightObj.collider2D.enabled = false;
 
                     hint = Instantiate(checker) as GameObject;
                     hint.transform.SetParent(canvasLeft.transform, false);
                     hint.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
                     hint.GetComponent<RectTransform>().anchoredPosition = canvasLeft.transform.InverseTransformPoint
-                        (checkerClone.transform.position);
+                        (leftObj.transform.position);
                     hint.SetActive(true);
                     hint.transform.SetSiblingIndex(0);
-                    checkerClone.collider2D.enabled = false;
+                    leftObj.collider2D.enabled = false;
                     // hintOn is set true so DisableHintAfterSeconds counts down for this hint and
                     // no further hint can be bought until it ends.
                     hints.hintOn = true;
@@ -1165,8 +1165,8 @@ public class GameControllerLevelSeven : MonoBehaviour
             }
             else if (GeneralSettings.world2CurrentLevel == 3)
             {
-                int test = GeneralSettings.world2GameNumberInLevel[3];
-                switch (test)
+                int gameNumber = GeneralSettings.world2GameNumberInLevel[3];
+                switch (gameNumber)
                 {
                     case 1:
                         if (games.gameTA.activeSelf) { games.gameTA.SetActive(false); }
@@ -1226,8 +1226,8 @@ public class GameControllerLevelSeven : MonoBehaviour
         }
         else if (GeneralSettings.world2CurrentLevel == 3)
         {
-            int test = GeneralSettings.world2GameNumberInLevel[3];
-            switch (test)
+            int gameNumber = GeneralSettings.world2GameNumberInLevel[3];
+            switch (gameNumber)
             {
                 case 1:
                     if (!games.gameTA.activeSelf) { games.gameTA.SetActive(true); }
@@ -1276,8 +1276,8 @@ public class GameControllerLevelSeven : MonoBehaviour
         }
         else if (GeneralSettings.world2CurrentLevel == 3)
         {
-            int test = GeneralSettings.world2GameNumberInLevel[3];
-            switch (test)
+            int gameNumber = GeneralSettings.world2GameNumberInLevel[3];
+            switch (gameNumber)
             {
                 case 1:
                     if (!games.gameTA.activeSelf) { games.gameTA.SetActive(true); }

@@ -961,18 +961,18 @@ public class GameControllerLevelTen : MonoBehaviour {
 					GameObject hiddenObject = hiddenObjects.transform.GetChild(i).gameObject;
 					string[] objectName = hiddenObject.name.Split('_');
 					
-					GameObject toggle = GameObject.Find("Object_" + objectName[1] + "_Right");
+					GameObject objectRight = GameObject.Find("Object_" + objectName[1] + "_Right");
 					
 					go = Instantiate(checker) as GameObject;
 					// Passing false keeps the checker's local layout, so the anchored position set
 					// next is in the canvas's own space.
 					go.transform.SetParent(canvasRight.transform, false);
 					go.transform.localScale = new Vector3(.8f, .8f, .8f);
-					go.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(toggle.transform.position);
+					go.GetComponent<RectTransform>().anchoredPosition = canvasRight.transform.InverseTransformPoint(objectRight.transform.position);
 					go.SetActive(true);
 					go.transform.SetSiblingIndex(0);
 					
-					toggle.collider2D.enabled = false;
+					objectRight.collider2D.enabled = false;
 					
 					go = Instantiate(checker) as GameObject;
 					go.transform.SetParent(canvasLeft.transform, false);

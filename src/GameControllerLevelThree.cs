@@ -1193,9 +1193,9 @@ public class GameControllerLevelThree : MonoBehaviour
 		
 		if (hiddenObjects != null)
 		{			
-			int hiddenObjectsEnumerator = hiddenObjects.transform.childCount;
+			int childCount = hiddenObjects.transform.childCount;
 			
-			for (int i = 0; i < hiddenObjectsEnumerator; i++) //searching for one of the hidden objects
+			for (int i = 0; i < childCount; i++) //searching for one of the hidden objects
 			{
 				// A hidden object still counts as unfound while its left collider is enabled; the
 				// first such child in hierarchy order is the one revealed.
