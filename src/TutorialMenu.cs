@@ -55,7 +55,7 @@ public class TutorialMenu : MonoBehaviour
 	/// <summary>
 	/// Holds the full sentence of the current step so SkipText can show it at once.
 	/// </summary>
-	private string loremIspum = string.Empty;
+	private string tutorialSentence = string.Empty;
 	private string str;
 	private int counter;
 
@@ -122,11 +122,11 @@ public class TutorialMenu : MonoBehaviour
 		{
 		case Enums.TutorialPhases.HIDDEN_OBJECTS:
 
-			loremIspum = LanguageManager.tutorialSentenceFTDGarden;
+			tutorialSentence = LanguageManager.tutorialSentenceFTDGarden;
 
 			if (PlayerPrefs.GetString("choosenLanguage") == "_th")
 			{
-				loremIspum = ThaiFontAdjuster.Adjust(loremIspum);
+				tutorialSentence = ThaiFontAdjuster.Adjust(tutorialSentence);
 			}
 
 			// activate focus for each area
@@ -142,16 +142,16 @@ public class TutorialMenu : MonoBehaviour
 			focusedObjectLeft = focusedHiddenObjectLeft;
 			focusedObjectRight = focusedHiddenObjectRight;
 
-			StartCoroutine(AnimateText(loremIspum, focusedObjectLeft));
+			StartCoroutine(AnimateText(tutorialSentence, focusedObjectLeft));
 			
 			break;
 		case Enums.TutorialPhases.HINT_1:
 
-			loremIspum = LanguageManager.tutorialSentenceHintFTD;
+			tutorialSentence = LanguageManager.tutorialSentenceHintFTD;
 
 			if (PlayerPrefs.GetString("choosenLanguage") == "_th")
 			{
-				loremIspum = ThaiFontAdjuster.Adjust(loremIspum);
+				tutorialSentence = ThaiFontAdjuster.Adjust(tutorialSentence);
 			}
 
 			// disable focus screen
@@ -168,10 +168,10 @@ public class TutorialMenu : MonoBehaviour
 			focusedObjectLeft = focusedHint;
 			focusedObjectRight = focusedHint;
 
-			StartCoroutine(AnimateText(loremIspum, focusedObjectLeft));
+			StartCoroutine(AnimateText(tutorialSentence, focusedObjectLeft));
 			
 			break;
-		// HINT_2 sets no new sentence, so it types again whatever text HINT_1 left in loremIspum.
+		// HINT_2 sets no new sentence, so it types again whatever text HINT_1 left in tutorialSentence.
 		case Enums.TutorialPhases.HINT_2:
 			// enable focus screen
 			tutorialFocusAnimatorLeft.gameObject.SetActive(true);
@@ -187,15 +187,15 @@ public class TutorialMenu : MonoBehaviour
 			focusedObjectLeft = focusedHint;
 			focusedObjectRight = focusedHint;
 
-			StartCoroutine(AnimateText(loremIspum, focusedObjectLeft));
+			StartCoroutine(AnimateText(tutorialSentence, focusedObjectLeft));
 			
 			break;
 		case Enums.TutorialPhases.DEFAULT:
 
-			loremIspum = LanguageManager.tutorialSentenceDefaultFTD;
+			tutorialSentence = LanguageManager.tutorialSentenceDefaultFTD;
 			if (PlayerPrefs.GetString("choosenLanguage") == "_th")
 			{
-				loremIspum = ThaiFontAdjuster.Adjust(loremIspum);
+				tutorialSentence = ThaiFontAdjuster.Adjust(tutorialSentence);
 			}
 
 			// deactivate all the click blocker
@@ -210,7 +210,7 @@ public class TutorialMenu : MonoBehaviour
 
 			// DEFAULT passes no focus object, and Counter marks that this step has been shown
 			// once.
-			StartCoroutine(AnimateText(loremIspum));
+			StartCoroutine(AnimateText(tutorialSentence));
 			Counter++;
 			break;
 
@@ -311,9 +311,9 @@ public class TutorialMenu : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Types strComplete one character per waitTime; the fo parameter is not used here.
+	/// Types strComplete one character per waitTime; the focusObject parameter is not used here.
 	/// </summary>
-	private IEnumerator AnimateText(string strComplete, Transform fo = null)
+	private IEnumerator AnimateText(string strComplete, Transform focusObject = null)
 	{
 		skipText.SetActive(true);
 
@@ -343,7 +343,7 @@ public class TutorialMenu : MonoBehaviour
 		skipText.SetActive(false);
 		TapToContinueText.SetActive(true);
 		nextStepInTutorialButton.interactable = true;
-		frameText.text = loremIspum;
+		frameText.text = tutorialSentence;
 	}
 
 	// button is pressed
@@ -369,9 +369,9 @@ public class TutorialMenu : MonoBehaviour
 	/// HIDDEN_OBJECTS and HINT_1 hide the menu, which advances the phase, but HINT_2 stays open and
 	/// hands control to gameController.
 	/// </summary>
-	public void PlayFocusAnimation(Transform fo = null)
+	public void PlayFocusAnimation(Transform focusObject = null)
 	{
-		SetFocusPosition(fo);
+		SetFocusPosition(focusObject);
 
 		switch (TutorialPhases)
 		{
@@ -409,11 +409,11 @@ public class TutorialMenu : MonoBehaviour
 	/// <summary>
 	/// A null focus object falls back to centerTransform, though only the HINT_1 branch reads it.
 	/// </summary>
-	private void SetFocusPosition(Transform fo = null)
+	private void SetFocusPosition(Transform focusObject = null)
 	{
-		if (fo == null)
+		if (focusObject == null)
 		{
-			fo = centerTransform;
+			focusObject = centerTransform;
 		}
 
 		// main screen
@@ -425,7 +425,7 @@ public class TutorialMenu : MonoBehaviour
 
 			// Viewport coordinates run from 0 to 1, so using them as both anchors pins the focus
 			// hole over the object, for example (0.5, 0.5) at screen center.
-			Vector2 vec = Camera.main.WorldToViewportPoint(fo.position);
+			Vector2 vec = Camera.main.WorldToViewportPoint(focusObject.position);
 			tutorialFocusAnimatorMainScreen.GetComponent<RectTransform>().anchorMin = vec;
 			tutorialFocusAnimatorMainScreen.GetComponent<RectTransform>().anchorMax = vec;
 		}
@@ -435,11 +435,8 @@ public class TutorialMenu : MonoBehaviour
 			clickBlockerLeft.SetActive(false);
 			clickBlockerRight.SetActive(false);
 
-			Transform tLeft = objectToHintLeft;
-			Transform tRight = objectToHintRight;
-
-			Vector2 vecLeft = cameraLeft.WorldToViewportPoint(tLeft.position);
-			Vector2 vecRight = cameraRight.WorldToViewportPoint(tRight.position);
+			Vector2 vecLeft = cameraLeft.WorldToViewportPoint(objectToHintLeft.position);
+			Vector2 vecRight = cameraRight.WorldToViewportPoint(objectToHintRight.position);
 
 			tutorialFocusAnimatorLeft.GetComponent<RectTransform>().anchorMin = vecLeft;
 			tutorialFocusAnimatorLeft.GetComponent<RectTransform>().anchorMax = vecLeft;
@@ -453,11 +450,8 @@ public class TutorialMenu : MonoBehaviour
 			clickBlockerLeft.SetActive(false);
 			clickBlockerRight.SetActive(false);
 
-			Transform tLeft = focusedHiddenObjectLeft;
-			Transform tRight = focusedHiddenObjectRight;
-
-			Vector2 vecLeft = cameraLeft.WorldToViewportPoint(tLeft.position);
-			Vector2 vecRight = cameraRight.WorldToViewportPoint(tRight.position);
+			Vector2 vecLeft = cameraLeft.WorldToViewportPoint(focusedHiddenObjectLeft.position);
+			Vector2 vecRight = cameraRight.WorldToViewportPoint(focusedHiddenObjectRight.position);
 
 			tutorialFocusAnimatorLeft.GetComponent<RectTransform>().anchorMin = vecLeft;
 			tutorialFocusAnimatorLeft.GetComponent<RectTransform>().anchorMax = vecLeft;
